@@ -1,0 +1,16 @@
+using System;
+
+using Vcl;
+
+using Ixvotix.Basic;
+
+namespace Ixvotix
+{
+	namespace PlotLab
+	{
+		/// <summary>
+		/// Handler for data tooltip requests; Args carries the tooltip data.
+		/// </summary>
+		public delegate void DataToolTipEvent( Object Sender, DataToolTipEventArgs Args );
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+using Vcl;
+
+using Ixvotix.Basic;
+
+namespace Ixvotix
+{
+	namespace PlotLab
+	{
+		/// <summary>
+		/// Level callback that takes plain EventArgs with no extra data.
+		/// </summary>
+		public delegate void LevelFunc( Object Sender, EventArgs Args );
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+using Vcl;
+
+using Ixvotix.Basic;
+
+namespace Ixvotix
+{
+	namespace PlotLab
+	{
+		/// <summary>
+		/// Handler for a click on a marker; Args describes the marker.
+		/// </summary>
+		public delegate void MarkerClickEvent( Object Sender, MarkerClickEventArgs Args );
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+using Vcl;
+
+using Ixvotix.Basic;
+
+namespace Ixvotix
+{
+	namespace PlotLab
+	{
+		/// <summary>
+		/// Callback that maps a value to a color; the result is returned through Args.
+		/// </summary>
+		public delegate void ValueToColorGBRFunc( Object Sender, ValueToColorGBRFuncArgs Args );
+	}
+}

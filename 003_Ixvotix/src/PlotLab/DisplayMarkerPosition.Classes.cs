@@ -1,0 +1,378 @@
+namespace Ixvotix.PlotLab
+{
+/// <summary>
+/// Marker text offset that adds a CoordinateMode on top of the base X/Y offsets. The mode is
+/// buffered until a native handle exists.
+/// </summary>
+[System.ComponentModel.ToolboxItem(false)]
+[System.ComponentModel.Description("X, Y marker text offsets from a variable coordinate property class.")]
+public class DisplayMarkerPosition : Ixvotix.SignalLab.CoordinateOffset
+{
+	
+private DisplayMarkerPosition.__T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
+
+[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+public override bool Get_Has_Storage()
+{
+int temp10;
+if(__VCL_TMP_Storage__ == (object) null) temp10 = 0;
+else temp10 = 1;
+
+bool temp11;
+temp11 = temp10 != 0;
+return temp11;
+}
+
+public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool InvalidateHandle)
+{
+if(__VCL_TMP_Storage__ == (object) null)
+{
+DisplayMarkerPosition.__T_VCL_TMP_STORAGE__ storage = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
+if(Get_Own_Handle() != 0)
+{
+// The value is round-tripped through int to match the native integer representation of the enum.
+storage.CoordinateMode.Set((Ixvotix.SignalLab.CoordinateMode) (int) CoordinateMode);
+}
+
+__VCL_TMP_Storage__ = storage;
+}
+
+base.VCL_PopulateStorage(InvalidateHandle);
+}
+
+public override void VCL_PopulateFromStorage()
+{
+// The buffer is only drained once a handle exists; until then buffered values are kept.
+if(Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != (object) null)
+{
+DisplayMarkerPosition.__T_VCL_TMP_STORAGE__ temp12;
+temp12 = __VCL_TMP_Storage__;
+// The field is cleared first so the CoordinateMode setter targets the native control rather than
+// the buffer.
+__VCL_TMP_Storage__ = null;
+if(temp12.CoordinateMode.IsAssigned())
+{
+CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) temp12.CoordinateMode.Get();
+}
+
+System.IDisposable temp13 = temp12 as System.IDisposable;
+if(temp13 != (object) null)
+{
+temp13.Dispose();
+}
+
+}
+
+base.VCL_PopulateFromStorage();
+}
+
+[System.ComponentModel.Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
+[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
+[System.ComponentModel.Browsable(true)]
+[System.ComponentModel.DefaultValue(Ixvotix.SignalLab.CoordinateMode.PlotXPlotY)]
+public Ixvotix.SignalLab.CoordinateMode CoordinateMode
+{
+	set
+	{
+		// With no handle, a buffer is created lazily so that early assignments are retained.
+		if(Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == (object) null)
+		{
+			__VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
+		}
+
+		if(__VCL_TMP_Storage__ != (object) null)
+		{
+			__VCL_TMP_Storage__.CoordinateMode.Set(value);
+		}
+		else
+		{
+			// The enum is sent to the native side as its underlying int value.
+			Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "CoordinateMode", (int) value);
+		}
+	}
+}
+
+
+/// <summary>
+/// Re-declared only to change the designer default to 4. Storage and behaviour remain in the base
+/// CX.
+/// </summary>
+[System.ComponentModel.DefaultValue((int) 4)]
+public new int CX
+{
+	get
+	{
+		int temp14 = base.CX;
+		return temp14;
+	}
+	set
+	{
+		base.CX = value;
+	}
+}
+
+
+public override void VCL_DestroyIntStorge()
+{
+if(__VCL_TMP_Storage__ != (object) null)
+{
+System.IDisposable temp15 = __VCL_TMP_Storage__ as System.IDisposable;
+if(temp15 != (object) null)
+{
+temp15.Dispose();
+}
+
+__VCL_TMP_Storage__ = null;
+}
+
+
+base.VCL_DestroyIntStorge();
+}
+
+public DisplayMarkerPosition(int handle) : base(handle)
+{
+}
+
+/// <summary>
+/// The copy order is: source buffer if present, else its live native value. Nothing is copied when
+/// it has neither.
+/// </summary>
+public DisplayMarkerPosition(Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.DisplayMarkerPosition other) : base(container, handle, other)
+{
+bool temp16 = false;
+try
+{
+// The item buffers only if its container buffers.
+if(container.Get_Has_Storage())
+{
+__VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
+}
+
+if(other == (object) null)
+{
+temp16 = true;
+return;
+}
+
+if(other.__VCL_TMP_Storage__ != (object) null)
+{
+if(other.__VCL_TMP_Storage__.CoordinateMode.IsAssigned())
+{
+CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) other.__VCL_TMP_Storage__.CoordinateMode.Get();
+}
+
+temp16 = true;
+return;
+}
+
+// A source with no storage and no handle has no readable mode, so the copy is skipped.
+if(other.Get_Has_Storage() == false && other.Get_Own_Handle() == 0)
+{
+temp16 = true;
+return;
+}
+
+
+CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) other.CoordinateMode;
+temp16 = true;
+}
+finally
+{
+// An exception raised during construction disposes the base, so no orphan native object is left.
+if(temp16 == false)
+{
+base.Dispose(true);
+}
+}
+
+
+}
+
+public DisplayMarkerPosition(Vcl.IVclContainer container, int handle) : base(container, handle)
+{
+bool temp17 = false;
+try
+{
+if(container.Get_Has_Storage() == false)
+{
+temp17 = true;
+return;
+}
+
+__VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
+temp17 = true;
+}
+finally
+{
+if(temp17 == false)
+{
+base.Dispose(true);
+}
+}
+
+
+}
+
+public DisplayMarkerPosition(Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.DisplayMarkerPosition other) : base(container, property_name, other)
+{
+bool temp18 = false;
+try
+{
+if(container.Get_Has_Storage())
+{
+__VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
+}
+
+if(other == (object) null)
+{
+temp18 = true;
+return;
+}
+
+if(other.__VCL_TMP_Storage__ != (object) null)
+{
+if(other.__VCL_TMP_Storage__.CoordinateMode.IsAssigned())
+{
+CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) other.__VCL_TMP_Storage__.CoordinateMode.Get();
+}
+
+temp18 = true;
+return;
+}
+
+if(other.Get_Has_Storage() == false && other.Get_Own_Handle() == 0)
+{
+temp18 = true;
+return;
+}
+
+
+CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) other.CoordinateMode;
+temp18 = true;
+}
+finally
+{
+if(temp18 == false)
+{
+base.Dispose(true);
+}
+}
+
+
+}
+
+public DisplayMarkerPosition(Vcl.IVclContainer container, string property_name) : base(container, property_name)
+{
+bool temp19 = false;
+try
+{
+if(container.Get_Has_Storage() == false)
+{
+temp19 = true;
+return;
+}
+
+__VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
+temp19 = true;
+}
+finally
+{
+if(temp19 == false)
+{
+base.Dispose(true);
+}
+}
+
+
+}
+
+public DisplayMarkerPosition(Vcl.IVclContainer container) : base(container)
+{
+bool temp20 = false;
+try
+{
+if(container.Get_Has_Storage() == false)
+{
+temp20 = true;
+return;
+}
+
+__VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
+temp20 = true;
+}
+finally
+{
+if(temp20 == false)
+{
+base.Dispose(true);
+}
+}
+
+
+}
+
+/// <summary>
+/// The parameterless form always starts buffered, because no handle exists yet.
+/// </summary>
+public DisplayMarkerPosition()
+{
+bool temp21 = false;
+try
+{
+__VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
+temp21 = true;
+}
+finally
+{
+if(temp21 == false)
+{
+base.Dispose(true);
+}
+}
+
+
+}
+
+private void _Dispose()
+{
+if(m_IsDisposed) return;
+if(__VCL_TMP_Storage__ != (object) null)
+{
+System.IDisposable temp22 = __VCL_TMP_Storage__ as System.IDisposable;
+if(temp22 != (object) null)
+{
+temp22.Dispose();
+}
+
+}
+
+}
+
+protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool dispose)
+{
+if(dispose)
+{
+try
+{
+_Dispose();
+}
+finally
+{
+base.Dispose(true);
+}
+
+return;
+}
+
+base.Dispose(false);
+}
+
+class __T_VCL_TMP_STORAGE__
+{
+	#pragma warning disable 169
+
+	public Vcl.VclTmpStorage<Ixvotix.SignalLab.CoordinateMode> CoordinateMode;
+	#pragma warning restore 169
+}; // class __T_VCL_TMP_STORAGE__
+} // class DisplayMarkerPosition
+} // namespace Ixvotix.PlotLab

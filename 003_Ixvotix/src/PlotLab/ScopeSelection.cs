@@ -1,0 +1,406 @@
+using System;
+namespace Ixvotix.PlotLab
+{
+    /// <summary>
+    /// Settings for the shaded area between two cursors. Visible is cached locally until a handle
+    /// exists. Brush is a child property object with its own storage.
+    /// </summary>
+    [System.ComponentModel.Description("Selection area between 2 cursors settings.")]
+    [System.ComponentModel.ToolboxItem(false)]
+    public class ScopeSelection : Vcl.VclProperty
+    {
+        private ScopeSelection.__T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
+        /// <summary>
+        /// This child object is created in every constructor. Methods call it without a null check,
+        /// so it must never be null after construction.
+        /// </summary>
+        private Ixvotix.SignalLab.DisplayBrush __m_VCL_Brush;
+        /// <summary>
+        /// Whether Storage availabe
+        /// </summary>
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Get_Has_Storage()
+        {
+            int local_tmp_int;
+            bool result;
+            if (__VCL_TMP_Storage__ != null)
+            {
+                local_tmp_int = 1;
+            }
+            else
+            {
+                local_tmp_int = 0;
+            }
+            result = local_tmp_int != 0;
+            return result;
+        }
+
+        /// <summary>
+        /// Copy ScopeSelection into storage
+        /// </summary>
+        /// <param name="InvalidateHandle">Invalidate handle</param>
+        public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool InvalidateHandle)
+        {
+            ScopeSelection.__T_VCL_TMP_STORAGE__ Storages;
+            if (__VCL_TMP_Storage__ == null)
+            {
+                // Only Visible is captured here. The brush handles its own storage through its own
+                // VCL methods.
+                Storages = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                if (Get_Own_Handle() != 0)
+                {
+                    Storages.Visible.Set(Visible);
+                }
+                __VCL_TMP_Storage__ = Storages;
+            }
+            base.VCL_PopulateStorage(InvalidateHandle);
+        }
+
+        /// <summary>
+        /// Copy storage back into ScopeSelection
+        /// </summary>
+        public override void VCL_PopulateFromStorage()
+        {
+            ScopeSelection.__T_VCL_TMP_STORAGE__ Storages;
+            // The field is cleared before replay so that the Visible setter writes to the native
+            // handle rather than back into storage.
+            if ((Get_Own_Handle() != 0) && (__VCL_TMP_Storage__ != null))
+            {
+                Storages = __VCL_TMP_Storage__;
+                __VCL_TMP_Storage__ = null;
+                if (Storages.Visible.IsAssigned()) Visible = Storages.Visible.Get();
+                IDisposable disposable = (object)Storages as IDisposable;
+                if (disposable != null) disposable.Dispose();
+            }
+            base.VCL_PopulateFromStorage();
+        }
+
+        /// <summary>
+        /// Specifies the Brush to be used for the painting of the selection.
+        /// </summary>
+        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Description("Specifies the Brush to be used for the painting of the selection.")]
+        [System.ComponentModel.Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        public Ixvotix.SignalLab.DisplayBrush Brush
+        {
+            get
+            {
+                Ixvotix.SignalLab.DisplayBrush result = __m_VCL_Brush;
+                return result;
+            }
+            // Assigning does not keep the given instance. The old child is detached and a new
+            // DisplayBrush bound to this object under "Brush" is built from the value.
+            set
+            {
+                Remove_VCL_Child(__m_VCL_Brush);
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush", value);
+            }
+        }
+
+        /// <summary>
+        /// Specifies if the selection is visible.
+        /// </summary>
+        [System.ComponentModel.Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [System.ComponentModel.DefaultValue(false)]
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
+        [System.ComponentModel.Description("Specifies if the selection is visible.")]
+        public bool Visible
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            get
+            {
+                bool result;
+                // Reading order is storage first, then native handle, then false when neither
+                // exists. Any non-zero native value counts as true.
+                if (__VCL_TMP_Storage__ != null)
+                {
+                    result = __VCL_TMP_Storage__.Visible.Get();
+                }
+                else if (Get_Own_Handle() != 0)
+                {
+                    int local_tmp1_int;
+                    int local_tmp_int = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), (string)("Visible"));
+                    if (local_tmp_int != 0)
+                    {
+                        local_tmp1_int = 1;
+                    }
+                    else
+                    {
+                        local_tmp1_int = 0;
+                    }
+                    result = local_tmp1_int != 0;
+                }
+                else
+                {
+                    result = false;
+                }
+                return result;
+            }
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            set
+            {
+                // Without a handle the value must be cached, so storage is created here on demand.
+                if ((Get_Own_Handle() == 0)
+                 && (__VCL_TMP_Storage__ == null))
+                {
+                    __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                }
+                if (__VCL_TMP_Storage__ != null)
+                {
+                    __VCL_TMP_Storage__.Visible.Set(value);
+                }
+                else
+                {
+                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), (string)("Visible"), value ? 1 : 0);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Kill internal storage
+        /// </summary>
+        public override void VCL_DestroyIntStorge()
+        {
+            if (__VCL_TMP_Storage__ != null)
+            {
+                IDisposable disposable = (object)__VCL_TMP_Storage__ as IDisposable;
+                if (disposable != null) disposable.Dispose();
+                __VCL_TMP_Storage__ = null;
+            }
+            // The brush's storage is destroyed together with this object's own storage, which
+            // keeps the two in step.
+            __m_VCL_Brush.VCL_DestroyIntStorge();
+            base.VCL_DestroyIntStorge();
+        }
+
+		public ScopeSelection(int handle) : base(handle)
+		{
+			bool messageInited = false;
+			try
+			{
+				__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+				messageInited = true;
+			}
+			finally
+			{
+				if (!messageInited)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+        public ScopeSelection(Vcl.IVclContainer container, int handle, ScopeSelection other) : base(container, handle, other)
+        {
+            bool messageInited = false;
+            try
+            {
+                if (container.Get_Has_Storage())
+                {
+                    __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                }
+                if (other == null)
+                {
+                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                    messageInited = true;
+                    return;
+                }
+                // The brush is always rebuilt from the source's brush, even when Visible is not
+                // copied later on.
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush", other.Brush);
+                if (other.__VCL_TMP_Storage__ != null)
+                {
+                    if (other.__VCL_TMP_Storage__.Visible.IsAssigned()) Visible = other.__VCL_TMP_Storage__.Visible.Get();
+                    messageInited = true;
+                    return;
+                }
+                else if (!other.Get_Has_Storage() && (other.Get_Own_Handle() == 0))
+                {
+                    messageInited = true;
+                    return;
+                }
+                Visible = other.Visible;
+                messageInited = true;
+            }
+            finally
+            {
+                if (!messageInited)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        public ScopeSelection(Vcl.IVclContainer container, int handle) : base(container, handle)
+        {
+            bool messageInited = false;
+            try
+            {
+                // Storage exists only if the container is caching. The brush child is created in
+                // both cases.
+                if (container.Get_Has_Storage())
+                {
+                    __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                }
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                messageInited = true;
+            }
+            finally
+            {
+                if (!messageInited)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        public ScopeSelection(Vcl.IVclContainer container, string property_name, ScopeSelection other) : base(container, property_name, other)
+        {
+            bool messageInited = false;
+            try
+            {
+                if (container.Get_Has_Storage())
+                {
+                    __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                }
+                if (other == null)
+                {
+                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                    messageInited = true;
+                    return;
+                }
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush", other.Brush);
+                if (other.__VCL_TMP_Storage__ != null)
+                {
+                    if (other.__VCL_TMP_Storage__.Visible.IsAssigned()) Visible = other.__VCL_TMP_Storage__.Visible.Get();
+                    messageInited = true;
+                    return;
+                }
+                else if (!other.Get_Has_Storage() && (other.Get_Own_Handle() == 0))
+                {
+                    messageInited = true;
+                    return;
+                }
+                Visible = other.Visible;
+                messageInited = true;
+            }
+            finally
+            {
+                if (!messageInited)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        public ScopeSelection(Vcl.IVclContainer container, string property_name) : base(container, property_name)
+        {
+            bool messageInited = false;
+            try
+            {
+                if (container.Get_Has_Storage())
+                {
+                    __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                }
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                messageInited = true;
+            }
+            finally
+            {
+                if (!messageInited)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        public ScopeSelection(Vcl.IVclContainer container) : base(container)
+        {
+            bool messageInited = false;
+            try
+            {
+                if (container.Get_Has_Storage())
+                {
+                    __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                }
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                messageInited = true;
+            }
+            finally
+            {
+                if (!messageInited)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        public ScopeSelection()
+        {
+            bool messageInited = false;
+            try
+            {
+                __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                messageInited = true;
+            }
+            finally
+            {
+                if (!messageInited)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns early if already disposed. Otherwise it releases both the storage and the brush
+        /// child.
+        /// </summary>
+        private void ReleaseResources()
+        {
+            if (m_IsDisposed)
+            {
+                return;
+            }
+            if (__VCL_TMP_Storage__ != null)
+            {
+                IDisposable disposable = (object)__VCL_TMP_Storage__ as IDisposable;
+                if (disposable != null) disposable.Dispose();
+            }
+            if (__m_VCL_Brush != null)
+            {
+                ((IDisposable)(__m_VCL_Brush)).Dispose();
+            }
+        }
+
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    ReleaseResources();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+
+        /// <summary>
+        /// Holds only Visible, because the brush keeps its own storage.
+        /// </summary>
+        private class __T_VCL_TMP_STORAGE__
+        {
+            public Vcl.VclTmpStorage<bool> Visible;
+        }
+    }
+}

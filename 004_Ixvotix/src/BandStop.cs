@@ -1,0 +1,86 @@
+namespace Ixvotix
+{
+namespace SignalLab
+{
+
+/// <summary>
+/// Concrete band-stop component sharing every setting with BandPass.
+/// </summary>
+[System.ComponentModel.Designer( typeof( Ixvotix.Design.SignalLab.LocalComponentDesigner ))]
+[System.ComponentModel.ToolboxItem( true )]
+[System.ComponentModel.Description("Performs a BandStop filter over the input signal.")]
+[System.Drawing.ToolboxBitmap(typeof( global::Ixvotix.SignalLab.BandStop ))]
+[System.ComponentModel.TypeConverter(typeof(Vcl.VCLCopmonentConverter))]
+public class BandStop : BandFilter
+{
+	/// <summary>
+	/// Loads the native library first, since OpenVcl needs the native class to be available.
+	/// </summary>
+	protected void _VCL_InitializeDefaults( bool FormInitSection )
+	{
+        Ixvotix.SignalLab.Native.TSLBandStop._LoagVCLLibrary_();
+		// Skipped while m_InUpdate is non-zero.
+		if( m_InUpdate == 0 )
+			OpenVcl( "TSLBandStop", FormInitSection);
+
+		base._VCL_InitializeDefaults( FormInitSection );
+
+	}
+
+	/// <summary>
+	/// On an initialization failure the base part is disposed before the exception leaves the
+	/// constructor.
+	/// </summary>
+	public BandStop( bool FormInitSection ): base( FormInitSection )
+	{
+		bool VCL_VCL_CreateSuccessfull = false;
+		try
+		{
+			_VCL_InitializeDefaults( FormInitSection );
+			VCL_VCL_CreateSuccessfull = true;
+		}
+		finally
+		{
+			if( !VCL_VCL_CreateSuccessfull )
+				base.Dispose( true );
+		}
+
+	}
+
+	public BandStop( System.ComponentModel.IComponent root ): base( root )
+	{
+		bool VCL_VCL_CreateSuccessfull = false;
+		try
+		{
+			_VCL_InitializeDefaults( root != null ? (System.Boolean)true : false );
+			VCL_VCL_CreateSuccessfull = true;
+		}
+		finally
+		{
+			if( !VCL_VCL_CreateSuccessfull )
+				base.Dispose( true );
+		}
+
+	}
+
+	public BandStop()
+	{
+		bool VCL_VCL_CreateSuccessfull = false;
+		try
+		{
+			_VCL_InitializeDefaults( false );
+			VCL_VCL_CreateSuccessfull = true;
+		}
+		finally
+		{
+			if( !VCL_VCL_CreateSuccessfull )
+				base.Dispose( true );
+		}
+
+	}
+
+}
+
+}
+
+}

@@ -1,0 +1,9 @@
+namespace Ixvotix.SignalLab.Native
+{
+	/// <summary>
+	/// Declares no members of its own.
+	/// </summary>
+	public class TSLSubtract
+	{
+	}
+}

@@ -1,0 +1,13 @@
+namespace Ixvotix.SignalLab.Native
+{
+	/// <summary>
+	/// Static forwarder; Instance names the native snapshot object.
+	/// </summary>
+	public class TSLSnapshot
+	{
+		public static void TakeSnapshot( int Instance )
+		{
+			NativeModule.TSLSnapshot_TakeSnapshot( Instance );
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Ixvotix.SignalLab.Native
+{
+//-----------------------------------------------------------------------------
+//--   TSLGenericComplexGen
+//-----------------------------------------------------------------------------
+  public class TSLGenericComplexGen
+  {
+	}
+};
