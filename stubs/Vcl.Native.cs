@@ -90,7 +90,15 @@ namespace Vcl.Native
         {
             if (Parent != null)
                 Parent.Changed();
+            else if (OnChanged != null)
+                OnChanged();
         }
+
+        /// <summary>Set by the control that shows this object, to repaint when it changed.</summary>
+        public Action OnChanged;
+
+        /// <summary>Draws the object, for the control that shows it.</summary>
+        public virtual void Paint(System.Drawing.Graphics g, System.Drawing.Rectangle bounds) { }
 
         public void SetMethod(string name, int data)
         {
