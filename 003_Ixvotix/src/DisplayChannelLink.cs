@@ -156,6 +156,13 @@ public partial class DisplayChannelLink : OptionalDisplayCollectionItem
     [System.ComponentModel.Browsable( true )]
     public ScopeChannelLinkMode ChannelLinkMode
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.ChannelLinkMode.Get();
+
+			return (ScopeChannelLinkMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ChannelLinkMode" );
+		}
 		set
 		{
             // This uses the same buffering as the channel indexes. The native side takes the enum

@@ -324,6 +324,13 @@ namespace Ixvotix
 			[System.ComponentModel.Editor( typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof( System.Drawing.Design.UITypeEditor ) )]
 			public DisplayCursorKind Kind
 			{
+				get
+				{
+					if( __VCL_TMP_Storage__ != null )
+						return __VCL_TMP_Storage__.Kind.Get();
+
+					return (DisplayCursorKind) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Kind" );
+				}
 				set 
 				{ 
 					if( Get_Own_Handle() == 0 )

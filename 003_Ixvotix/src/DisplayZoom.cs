@@ -289,7 +289,13 @@ public class DisplayZoom : DisplayPersistent
 	[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 	public DisplayZoomMode Mode
 	{
-		// Setter only; there is no getter in this class.
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.Mode.Get();
+
+			return (DisplayZoomMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+		}
 		set
 		{
 			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )

@@ -802,7 +802,7 @@ namespace PlotLab
     /// CreateInstance.
     /// </summary>
     [System.Reflection.DefaultMember("Item")]
-    public class BasicDisplayZones< _TMP_TYPE_ > : Ixvotix.PlotLab.OptionalDisplayCollection< _TMP_TYPE_ >
+    public abstract class BasicDisplayZones< _TMP_TYPE_ > : Ixvotix.PlotLab.OptionalDisplayCollection< _TMP_TYPE_ > where _TMP_TYPE_ : Vcl.VclCollectionItem
     {
         
 

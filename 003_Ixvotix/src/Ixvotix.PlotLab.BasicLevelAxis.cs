@@ -275,6 +275,13 @@ public class BasicLevelAxis : Vcl.VclProperty
 	[System.ComponentModel.Editor( typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
 	public PlotLab.ScaleMode ScaleMode
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.ScaleMode.Get();
+
+			return (PlotLab.ScaleMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ScaleMode" );
+		}
 		set
 		{
 			if( ( Get_Own_Handle() == (int)0 ) && ( __VCL_TMP_Storage__ == null ) )

@@ -9,7 +9,7 @@ namespace PlotLab
 	/// </summary>
 	[System.ComponentModel.ToolboxItem(false)]
 	[System.ComponentModel.Description("Display Highlighting settings class.")]
-	public class DisplayHighlighting : Ixvotix.Vcl.VclProperty
+	public class DisplayHighlighting : Vcl.VclProperty
 	{
 		private Ixvotix.PlotLab.ChannelItemHighlighting __m_VCL_Channels;
 		private Ixvotix.PlotLab.ChannelItemHighlighting __m_VCL_ChannelLinks;
@@ -196,7 +196,7 @@ namespace PlotLab
 			}
 		}
 
-		public DisplayHighlighting( Ixvotix.Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.DisplayHighlighting other ) : base( container, handle, other )
+		public DisplayHighlighting( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.DisplayHighlighting other ) : base( container, handle, other )
 		{
 			// If copying any child throws, ok stays false and the base is disposed before the
 			// exception leaves the constructor.
@@ -233,7 +233,7 @@ namespace PlotLab
 			}
 		}
 
-		public DisplayHighlighting( Ixvotix.Vcl.IVclContainer container, int handle ) : base( container, handle )
+		public DisplayHighlighting( Vcl.IVclContainer container, int handle ) : base( container, handle )
 		{
 			bool ok = false;
 
@@ -259,7 +259,7 @@ namespace PlotLab
 			}
 		}
 
-		public DisplayHighlighting( Ixvotix.Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.DisplayHighlighting other ) : base( container, property_name, other )
+		public DisplayHighlighting( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.DisplayHighlighting other ) : base( container, property_name, other )
 		{
 			bool ok = false;
 
@@ -292,7 +292,7 @@ namespace PlotLab
 			}
 		}
 
-		public DisplayHighlighting( Ixvotix.Vcl.IVclContainer container, string property_name ) : base( container, property_name )
+		public DisplayHighlighting( Vcl.IVclContainer container, string property_name ) : base( container, property_name )
 		{
 			bool ok = false;
 
@@ -318,7 +318,7 @@ namespace PlotLab
 			}
 		}
 
-		public DisplayHighlighting( Ixvotix.Vcl.IVclContainer container ) : base( container )
+		public DisplayHighlighting( Vcl.IVclContainer container ) : base( container )
 		{
 			bool ok = false;
 

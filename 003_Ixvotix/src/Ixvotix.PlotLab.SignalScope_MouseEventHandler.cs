@@ -1,4 +1,3 @@
-using Ixvotix.Basic;
 using System.Windows.Forms;
 
 namespace Ixvotix

@@ -2,7 +2,6 @@ using System;
 
 using Vcl;
 
-using Ixvotix.Basic;
 
 namespace Ixvotix
 {

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using Ixvotix.Basic;
 
 namespace Ixvotix
 {
@@ -89,6 +88,13 @@ namespace Ixvotix
 
 			public DisplayAxisTicksMode TicksMode
 			{
+				get
+				{
+					if( __VCL_TMP_Storage__ != null )
+						return __VCL_TMP_Storage__.TicksMode.Get();
+
+					return (DisplayAxisTicksMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "TicksMode" );
+				}
 				set
 				{
 					// Before a handle exists, the first write creates storage, so the value is
@@ -197,7 +203,7 @@ namespace Ixvotix
 				}
 			}
 
-			public override string GetAxisLabelText()
+			public virtual string GetAxisLabelText()
 			{
 				string _rv_tmp =  Ixvotix.PlotLab.Native.TSLWaterfallYAxis.GetAxisLabelText( Get_Own_Handle() );
 				return _rv_tmp;

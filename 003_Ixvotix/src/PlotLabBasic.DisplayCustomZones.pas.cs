@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Design;
 using Vcl;
-using Vcl.Design;
 using Vcl.Native;
 namespace Ixvotix
 {

@@ -6,7 +6,6 @@ using Vcl.Native;
 #pragma warning disable 169, 660, 661, 659, 649
 
 using Vcl;
-using Vcl.Types;
 
 using Ixvotix;
 
@@ -1092,7 +1091,7 @@ namespace PlotLab
 	/// Typed collection property. Every constructor simply forwards to the base Vcl collection.
 	/// </summary>
 	[System.Reflection.DefaultMember("Item")]
-	public class DisplayCollection<_TMP_TYPE_> : Vcl.VclCollectionProperty<_TMP_TYPE_>
+	public abstract class DisplayCollection<_TMP_TYPE_> : Vcl.VclCollectionProperty<_TMP_TYPE_> where _TMP_TYPE_ : Vcl.VclCollectionItem
 	{
 
 		public override void VCL_DestroyIntStorge()

@@ -3,7 +3,7 @@ namespace Ixvotix
 namespace PlotLab
 {
 [System.ComponentModel.Editor(typeof(ScopeXAxesCollectionCollectionEditor),typeof(System.Drawing.Design.UITypeEditor))]
-public class ScopeXAxesCollection : Ixvotix.Vcl.VclCollectionProperty<ScopeXAxesCollectionItem>
+public class ScopeXAxesCollection : Vcl.VclCollectionProperty<ScopeXAxesCollectionItem>
 {
 	/// <summary>
 	/// Factory overloads let the base collection build typed items for each construction path:
@@ -35,23 +35,23 @@ public class ScopeXAxesCollection : Ixvotix.Vcl.VclCollectionProperty<ScopeXAxes
 	{
 	}
 
-	public ScopeXAxesCollection(Ixvotix.Vcl.IVclContainer container, int handle, ScopeXAxesCollection other) : base(container, handle, other)
+	public ScopeXAxesCollection(Vcl.IVclContainer container, int handle, ScopeXAxesCollection other) : base(container, handle, other)
 	{
 	}
 
-	public ScopeXAxesCollection(Ixvotix.Vcl.IVclContainer container, int handle) : base(container, handle)
+	public ScopeXAxesCollection(Vcl.IVclContainer container, int handle) : base(container, handle)
 	{
 	}
 
-	public ScopeXAxesCollection(Ixvotix.Vcl.IVclContainer container, string property_name, ScopeXAxesCollection other) : base(container, property_name, other)
+	public ScopeXAxesCollection(Vcl.IVclContainer container, string property_name, ScopeXAxesCollection other) : base(container, property_name, other)
 	{
 	}
 
-	public ScopeXAxesCollection(Ixvotix.Vcl.IVclContainer container, string property_name) : base(container, property_name)
+	public ScopeXAxesCollection(Vcl.IVclContainer container, string property_name) : base(container, property_name)
 	{
 	}
 
-	public ScopeXAxesCollection(Ixvotix.Vcl.IVclContainer container) : base(container)
+	public ScopeXAxesCollection(Vcl.IVclContainer container) : base(container)
 	{
 	}
 
@@ -102,29 +102,29 @@ public class ScopeXAxis : BasicScopeXAxis
 		__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes"); 
 	}
 
-	public ScopeXAxis(Ixvotix.Vcl.IVclContainer container, int handle, ScopeXAxis other) : base(container, handle, other)
+	public ScopeXAxis(Vcl.IVclContainer container, int handle, ScopeXAxis other) : base(container, handle, other)
 	{
 		if( other == null ) return;
 		__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes", other.AdditionalAxes); 
 	}
 
-	public ScopeXAxis(Ixvotix.Vcl.IVclContainer container, int handle) : base(container, handle)
+	public ScopeXAxis(Vcl.IVclContainer container, int handle) : base(container, handle)
 	{
 		__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes"); 
 	}
 
-	public ScopeXAxis(Ixvotix.Vcl.IVclContainer container, string property_name, ScopeXAxis other) : base(container, property_name, other)
+	public ScopeXAxis(Vcl.IVclContainer container, string property_name, ScopeXAxis other) : base(container, property_name, other)
 	{
 		if( other == null ) return;
 		__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes", other.AdditionalAxes); 
 	}
 
-	public ScopeXAxis(Ixvotix.Vcl.IVclContainer container, string property_name) : base(container, property_name)
+	public ScopeXAxis(Vcl.IVclContainer container, string property_name) : base(container, property_name)
 	{
 		__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes"); 
 	}
 
-	public ScopeXAxis(Ixvotix.Vcl.IVclContainer container) : base(container)
+	public ScopeXAxis(Vcl.IVclContainer container) : base(container)
 	{
 		__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes"); 
 	}
@@ -226,27 +226,27 @@ public class ScopeChannels : DisplayChannels<Ixvotix.PlotLab.ScopeChannel>
 		__m_VCL_OnClickDispatch = new Native.SLScope._ChannelClickEvent_(this);
 	}
 
-	public ScopeChannels(Ixvotix.Vcl.IVclContainer container, int handle, ScopeChannels other) : base(container, handle, other)
+	public ScopeChannels(Vcl.IVclContainer container, int handle, ScopeChannels other) : base(container, handle, other)
 	{
 		__m_VCL_OnClickDispatch = new Native.SLScope._ChannelClickEvent_(this);
 	}
 
-	public ScopeChannels(Ixvotix.Vcl.IVclContainer container, int handle) : base(container, handle)
+	public ScopeChannels(Vcl.IVclContainer container, int handle) : base(container, handle)
 	{
 		__m_VCL_OnClickDispatch = new Native.SLScope._ChannelClickEvent_(this);
 	}
 
-	public ScopeChannels(Ixvotix.Vcl.IVclContainer container, string property_name, ScopeChannels other) : base(container, property_name, other)
+	public ScopeChannels(Vcl.IVclContainer container, string property_name, ScopeChannels other) : base(container, property_name, other)
 	{
 		__m_VCL_OnClickDispatch = new Native.SLScope._ChannelClickEvent_(this);
 	}
 
-	public ScopeChannels(Ixvotix.Vcl.IVclContainer container, string property_name) : base(container, property_name)
+	public ScopeChannels(Vcl.IVclContainer container, string property_name) : base(container, property_name)
 	{
 		__m_VCL_OnClickDispatch = new Native.SLScope._ChannelClickEvent_(this);
 	}
 
-	public ScopeChannels(Ixvotix.Vcl.IVclContainer container) : base(container)
+	public ScopeChannels(Vcl.IVclContainer container) : base(container)
 	{
 		__m_VCL_OnClickDispatch = new Native.SLScope._ChannelClickEvent_(this);
 	}

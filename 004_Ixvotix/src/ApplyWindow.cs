@@ -41,7 +41,7 @@ public class ApplyWindow : CommonRealFilter
 		if( __VCL_TMP_Storage__ == null )
 		{
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				// The native side stores the enum as an integer, so it is cast back on read.
 				__VCL_TMP_Storage__.WindowType.Set( (global::Ixvotix.SignalLab.ExtendedWindowType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" ));
@@ -57,7 +57,7 @@ public class ApplyWindow : CommonRealFilter
 	/// </summary>
 	public override void VCL_PopulateFromStorage()
 	{
-		if( Get_Own_Handle() != System.IntPtr.Zero )
+		if( Get_Own_Handle() != 0 )
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
@@ -103,13 +103,13 @@ public class ApplyWindow : CommonRealFilter
 		{
 			// Read order is storage, then native handle, then the declared default Rectangular
 			// when neither exists.
-			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.WindowType.Get() : ( Get_Own_Handle() != System.IntPtr.Zero ? (global::Ixvotix.SignalLab.ExtendedWindowType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" ) : Ixvotix.SignalLab.ExtendedWindowType.Rectangular);
+			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.WindowType.Get() : ( Get_Own_Handle() != 0 ? (global::Ixvotix.SignalLab.ExtendedWindowType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" ) : Ixvotix.SignalLab.ExtendedWindowType.Rectangular);
 		}
 		set
 		{
 			// Setting a value with no handle creates storage, so later reads return the stored
 			// value.
-			if ( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if ( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -129,11 +129,11 @@ public class ApplyWindow : CommonRealFilter
 		{
 			// With no storage and no handle this returns 0, and no DefaultValue is declared, so
 			// the designer always serializes Alpha.
-			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.Alpha.Get() : ( Get_Own_Handle() != System.IntPtr.Zero ? Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Alpha" ) : 0);
+			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.Alpha.Get() : ( Get_Own_Handle() != 0 ? Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Alpha" ) : 0);
 		}
 		set
 		{
-			if ( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if ( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )

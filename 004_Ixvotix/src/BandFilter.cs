@@ -32,7 +32,7 @@ public class BandFilter : SimpleFilter
 		if( __VCL_TMP_Storage__ == null )
 		{
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				__VCL_TMP_Storage__.FreqLow.Set( Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "FreqLow" ));
 				__VCL_TMP_Storage__.FreqHigh.Set( Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "FreqHigh" ));
@@ -43,7 +43,7 @@ public class BandFilter : SimpleFilter
 
 	public override void VCL_PopulateFromStorage()
 	{
-		if( Get_Own_Handle() != System.IntPtr.Zero )
+		if( Get_Own_Handle() != 0 )
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
@@ -84,11 +84,11 @@ public class BandFilter : SimpleFilter
 		{
 			// Without storage or a handle this returns 0, and no DefaultValue is declared, so the
 			// value is always serialized.
-			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.FreqLow.Get() : ( Get_Own_Handle() != System.IntPtr.Zero ? Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "FreqLow" ) : 0);
+			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.FreqLow.Get() : ( Get_Own_Handle() != 0 ? Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "FreqLow" ) : 0);
 		}
 		set
 		{
-			if ( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if ( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -107,12 +107,12 @@ public class BandFilter : SimpleFilter
 		get
 		{
 			// Same fallback as FreqLow: 0 with no handle and no storage.
-			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.FreqHigh.Get() : ( Get_Own_Handle() != System.IntPtr.Zero ? Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "FreqHigh" ) : 0);
+			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.FreqHigh.Get() : ( Get_Own_Handle() != 0 ? Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "FreqHigh" ) : 0);
 		}
 		set
 		{
 			// Storage is created lazily, only while no native handle exists.
-			if ( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if ( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using OpenWire.Serialization;
 using Ixvotix.SignalLab;
 using Vcl;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using OpenWire.Serialization;
 using Ixvotix.SignalLab;
 using Vcl;
 
@@ -103,7 +102,7 @@ namespace Ixvotix
 
 				// Frequency is copied only when a live handle can supply it. Otherwise the slot
 				// stays unassigned and is skipped when restoring.
-				if( Get_Own_Handle() != IntPtr.Zero )
+				if( Get_Own_Handle() != 0 )
 				{
 					Storage.Frequency.Set( Frequency );
 				}
@@ -117,7 +116,7 @@ namespace Ixvotix
 		{
 			// Restoring waits until a native handle exists, because values can only be applied to
 			// the native object.
-			if( Get_Own_Handle() != IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				{
 					var TMP = __VCL_TMP_Storage__;
@@ -182,7 +181,7 @@ namespace Ixvotix
 					if( TMP != null )
 						return TMP.Frequency.Get();
 				}
-				if( Get_Own_Handle() != IntPtr.Zero )
+				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Frequency" );
 				// With neither storage nor handle, 0 is returned; no value has been stored.
 				return 0; // Dummy
@@ -191,7 +190,7 @@ namespace Ixvotix
 			{
 				// Storage is created only when there is no handle. With a handle and no storage,
 				// the value goes straight to the native property.
-				if( Get_Own_Handle() == IntPtr.Zero && __VCL_TMP_Storage__ == null )
+				if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 				{

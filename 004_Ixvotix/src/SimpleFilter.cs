@@ -37,7 +37,7 @@ public class SimpleFilter : CommonRealFilter
 		if( __VCL_TMP_Storage__ == null )
 		{
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				// Values are read only when a handle exists; otherwise the slots stay unassigned.
 				__VCL_TMP_Storage__.NumTaps.Set( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "NumTaps" ));
@@ -50,7 +50,7 @@ public class SimpleFilter : CommonRealFilter
 
 	public override void VCL_PopulateFromStorage()
 	{
-		if( Get_Own_Handle() != System.IntPtr.Zero )
+		if( Get_Own_Handle() != 0 )
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
@@ -97,11 +97,11 @@ public class SimpleFilter : CommonRealFilter
 		{
 			// Falls back to 41, matching the DefaultValue attribute, when neither storage nor a
 			// handle exists.
-			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.NumTaps.Get() : ( Get_Own_Handle() != System.IntPtr.Zero ? Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "NumTaps" ) : 41);
+			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.NumTaps.Get() : ( Get_Own_Handle() != 0 ? Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "NumTaps" ) : 41);
 		}
 		set
 		{
-			if ( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if ( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -122,11 +122,11 @@ public class SimpleFilter : CommonRealFilter
 		{
 			// The fallback HanningPeriodic matches the declared DefaultValue, so the designer
 			// omits the value when unchanged.
-			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.WindowType.Get() : ( Get_Own_Handle() != System.IntPtr.Zero ? (global::Ixvotix.SignalLab.WindowType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" ) : Ixvotix.SignalLab.WindowType.HanningPeriodic);
+			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.WindowType.Get() : ( Get_Own_Handle() != 0 ? (global::Ixvotix.SignalLab.WindowType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" ) : Ixvotix.SignalLab.WindowType.HanningPeriodic);
 		}
 		set
 		{
-			if ( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if ( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -146,11 +146,11 @@ public class SimpleFilter : CommonRealFilter
 		{
 			// Falls back to 0; Alpha has no DefaultValue attribute, so it is always written by the
 			// designer.
-			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.Alpha.Get() : ( Get_Own_Handle() != System.IntPtr.Zero ? Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Alpha" ) : 0);
+			return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.Alpha.Get() : ( Get_Own_Handle() != 0 ? Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Alpha" ) : 0);
 		}
 		set
 		{
-			if ( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+			if ( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )

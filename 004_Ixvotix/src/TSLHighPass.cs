@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using OpenWire.Serialization;
 using Ixvotix.SignalLab;
 using Vcl;
 
@@ -44,7 +43,7 @@ namespace Ixvotix
 			{
 				var Storage = new __T_VCL_TMP_STORAGE__();
 
-				if( Get_Own_Handle() != IntPtr.Zero )
+				if( Get_Own_Handle() != 0 )
 				{
 					Storage.Frequency.Set( Frequency );
 				}
@@ -59,7 +58,7 @@ namespace Ixvotix
 		/// </summary>
 		public override void VCL_PopulateFromStorage()
 		{
-			if( Get_Own_Handle() != IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				{
 					var TMP = __VCL_TMP_Storage__;
@@ -94,7 +93,7 @@ namespace Ixvotix
 					if( TMP != null )
 						return TMP.Frequency.Get();
 				}
-				if( Get_Own_Handle() != IntPtr.Zero )
+				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Frequency" );
 				return 0; // Dummy
 			}
@@ -102,7 +101,7 @@ namespace Ixvotix
 			{
 				// Storage is started only when there is no handle. Once a handle exists and
 				// storage is gone, values go directly to the native object.
-				if( Get_Own_Handle() == IntPtr.Zero && __VCL_TMP_Storage__ == null )
+				if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 				{

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
-using Vcl.Interop;
 using OpenWire.Proxy;
 using Microsoft.VisualC;
 

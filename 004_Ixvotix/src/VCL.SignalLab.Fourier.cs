@@ -39,7 +39,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 			__T_VCL_TMP_STORAGE__ TempVCLStorage = new __T_VCL_TMP_STORAGE__();
 			// Without a handle there is nothing to read. An empty cache is still installed, so
 			// later setters keep writing into it instead of calling native code.
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				TempVCLStorage.WindowType.Set( WindowType );
 				TempVCLStorage.Alpha.Set( Alpha );
@@ -61,7 +61,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 	/// </summary>
 	public override void VCL_PopulateFromStorage()
 	{
-		if( Get_Own_Handle() != System.IntPtr.Zero )
+		if( Get_Own_Handle() != 0 )
 		{
 			__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;
 			if( TempVCLStorage != null )
@@ -155,7 +155,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 			if( TempVCLStorage != null )
 				return TempVCLStorage.WindowType.Get();
 
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				return ( Ixvotix.SignalLab.ExtendedWindowType ) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" );
 			};
@@ -166,7 +166,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
         {
 				// A setter with no handle and no cache starts a cache, so values set before the
 				// native component exists are not lost.
-				if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
 				__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;
@@ -187,7 +187,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 			if( TempVCLStorage != null )
 				return TempVCLStorage.Alpha.Get();
 
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				// Alpha is the only property here read and written as a double. The others go
 				// through the integer accessors.
@@ -198,7 +198,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 		}
         set
         {
-				if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
 				__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;
@@ -217,7 +217,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 			if( TempVCLStorage != null )
 				return TempVCLStorage.Order.Get();
 
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Order" );
 			};
@@ -228,7 +228,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 		}
         set
         {
-				if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
 				__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;
@@ -248,7 +248,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 			if( TempVCLStorage != null )
 				return TempVCLStorage.IgnoreDC.Get();
 
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				// Any nonzero native value reads as true. Writes always send 1 or 0.
 				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "IgnoreDC" ) != 0;
@@ -259,7 +259,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 		[ param: MarshalAsAttribute( UnmanagedType.U1 )]
         set
         {
-				if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
 				__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;
@@ -278,7 +278,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 			if( TempVCLStorage != null )
 				return TempVCLStorage.SamplingWindowStep.Get();
 
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				// The native property is a signed int. Values above int.MaxValue wrap on the way
 				// in and wrap back on the way out. For example, 3000000000 is stored as
@@ -290,7 +290,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 		}
         set
         {
-				if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
 				__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;
@@ -448,7 +448,7 @@ public class Fourier : Ixvotix.SignalLab.FourierBase
 		if( __VCL_TMP_Storage__ == null )
 		{
 			__T_VCL_TMP_STORAGE__ TempVCLStorage = new __T_VCL_TMP_STORAGE__();
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				TempVCLStorage.Normalization.Set( Normalization );
 			}
@@ -460,7 +460,7 @@ public class Fourier : Ixvotix.SignalLab.FourierBase
 	}
 	public override void VCL_PopulateFromStorage()
 	{
-		if( Get_Own_Handle() != System.IntPtr.Zero )
+		if( Get_Own_Handle() != 0 )
 		{
 			__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;
 			if( TempVCLStorage != null )
@@ -493,7 +493,7 @@ public class Fourier : Ixvotix.SignalLab.FourierBase
 			if( TempVCLStorage != null )
 				return TempVCLStorage.Normalization.Get();
 
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				return ( Ixvotix.SignalLab.FourierNormalization ) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Normalization" );
 			};
@@ -502,7 +502,7 @@ public class Fourier : Ixvotix.SignalLab.FourierBase
 		}
         set
         {
-				if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
 				__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;

@@ -32,7 +32,7 @@ public class InverseFourier : Ixvotix.SignalLab.FourierComponent
 		if( __VCL_TMP_Storage__ == null )
 		{
 			__T_VCL_TMP_STORAGE__ TempVCLStorage = new __T_VCL_TMP_STORAGE__();
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				TempVCLStorage.Normalization.Set( Normalization );
 			}
@@ -47,7 +47,7 @@ public class InverseFourier : Ixvotix.SignalLab.FourierComponent
 	/// </summary>
 	public override void VCL_PopulateFromStorage()
 	{
-		if( Get_Own_Handle() != System.IntPtr.Zero )
+		if( Get_Own_Handle() != 0 )
 		{
 			__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;
 			if( TempVCLStorage != null )
@@ -109,7 +109,7 @@ public class InverseFourier : Ixvotix.SignalLab.FourierComponent
 			if( TempVCLStorage != null )
 				return TempVCLStorage.Normalization.Get();
 
-			if( Get_Own_Handle() != System.IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				return ( Ixvotix.SignalLab.FourierNormalization ) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Normalization" );
 			};
@@ -120,7 +120,7 @@ public class InverseFourier : Ixvotix.SignalLab.FourierComponent
         {
 				// With no handle yet, the value is cached so it can be applied once the native
 				// object exists.
-				if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
 				__T_VCL_TMP_STORAGE__ TempVCLStorage = __VCL_TMP_Storage__;

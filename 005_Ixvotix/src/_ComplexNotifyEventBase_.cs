@@ -10,7 +10,7 @@ namespace Ixvotix
 				/// _m_Dispatcher is set to null after each release, so a repeated ClearReff or
 				/// Dispose call does nothing to the callback.
 				/// </summary>
-				public abstract class _ComplexNotifyEventBase_ : System.IDisposable
+				public abstract partial class _ComplexNotifyEventBase_ : System.IDisposable
 				{
 					protected object mOwner;
 					protected unsafe _CALLBACK_ComplexNotifyEvent_* _m_Dispatcher;

@@ -10,7 +10,7 @@ namespace Ixvotix
 				/// Base for window-calculated handlers. Every release path nulls _m_Dispatcher, so
 				/// the native callback is deleted at most once.
 				/// </summary>
-				public abstract class _WindowCalculatedNotifyEventBase_ : System.IDisposable
+				public abstract partial class _WindowCalculatedNotifyEventBase_ : System.IDisposable
 				{
 					protected object mOwner;
 					protected unsafe _CALLBACK_WindowCalculatedNotifyEvent_* _m_Dispatcher;

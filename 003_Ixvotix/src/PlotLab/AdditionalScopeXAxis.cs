@@ -2,8 +2,6 @@ using System.ComponentModel.Design;
 using System.Design;
 using System.Drawing.Design;
 using System.ComponentModel;
-using Ixvotix.Basic;
-using Ixvotix.PlotLab.VCL;
 namespace Ixvotix.PlotLab
 {
 /// <summary>

@@ -93,8 +93,13 @@ namespace Ixvotix.PlotLab
         [System.ComponentModel.Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public PrecisionMode PrecisionMode
         {
-            // This property has a setter only. Its value can be written but not read back through
-            // this wrapper.
+            get
+            {
+                if( __VCL_TMP_Storage__ != null )
+                    return __VCL_TMP_Storage__.PrecisionMode.Get();
+
+                return (PrecisionMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PrecisionMode" );
+            }
             set
             {
                 // With no handle the setter must cache, so storage is created on demand. With a

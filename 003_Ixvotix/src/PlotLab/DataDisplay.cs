@@ -359,6 +359,13 @@ namespace Ixvotix.PlotLab
         [DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
         public DisplayNavigateMode NavigateMode
         {
+            get
+            {
+                if( __VCL_TMP_Storage__ != null )
+                    return __VCL_TMP_Storage__.NavigateMode.Get();
+
+                return (DisplayNavigateMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "NavigateMode" );
+            }
             set
             {
                 // With no native handle, storage is created on demand, so the value is kept until
@@ -631,9 +638,11 @@ namespace Ixvotix.PlotLab
         private Native.SLScope._EventHandler_ __m_VCL_OnDblClickDispatch;
 
         private System.Windows.Forms.MouseEventHandler __m_VCL_OnMouseDown;
+        private Native.SLScope._MouseEventHandler_ __m_VCL_OnMouseDownDispatch;
         private System.Windows.Forms.MouseEventHandler __m_VCL_OnMouseMove;
         private Native.SLScope._MouseMoveEventHandler_ __m_VCL_OnMouseMoveDispatch;
         private System.Windows.Forms.MouseEventHandler __m_VCL_OnMouseUp;
+        private Native.SLScope._MouseEventHandler_ __m_VCL_OnMouseUpDispatch;
         
         private class __T_VCL_TMP_STORAGE__
         {

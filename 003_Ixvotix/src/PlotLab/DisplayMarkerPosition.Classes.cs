@@ -72,6 +72,13 @@ base.VCL_PopulateFromStorage();
 [System.ComponentModel.DefaultValue(Ixvotix.SignalLab.CoordinateMode.PlotXPlotY)]
 public Ixvotix.SignalLab.CoordinateMode CoordinateMode
 {
+	get
+	{
+		if( __VCL_TMP_Storage__ != null )
+			return __VCL_TMP_Storage__.CoordinateMode.Get();
+
+		return (Ixvotix.SignalLab.CoordinateMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "CoordinateMode" );
+	}
 	set
 	{
 		// With no handle, a buffer is created lazily so that early assignments are retained.

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Vcl;
-using Vcl.Graphics;
 
 namespace Ixvotix.PlotLab
 {

@@ -594,6 +594,13 @@ namespace Ixvotix.PlotLab
 		[Description("Specifies the channel display mode as line, bars or points.")]
 		public Ixvotix.PlotLab.ScopeChannelMode ChannelMode
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.ChannelMode.Get();
+
+				return (Ixvotix.PlotLab.ScopeChannelMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ChannelMode" );
+			}
 			set
 			{
 				if(( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
@@ -980,7 +987,7 @@ namespace Ixvotix.PlotLab
 	/// OptionalDisplayCollection.
 	/// </summary>
 	[System.Reflection.DefaultMember("Item")]
-	public class DisplayChannels < _TMP_TYPE_ > : Ixvotix.PlotLab.OptionalDisplayCollection < _TMP_TYPE_ >
+	public abstract class DisplayChannels < _TMP_TYPE_ > : Ixvotix.PlotLab.OptionalDisplayCollection < _TMP_TYPE_ > where _TMP_TYPE_ : Vcl.VclCollectionItem
 	{
 		public override void VCL_DestroyIntStorge()
 		{

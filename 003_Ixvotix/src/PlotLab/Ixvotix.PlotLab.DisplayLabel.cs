@@ -8,7 +8,7 @@ namespace Ixvotix.PlotLab
 	/// </summary>
 	[System.ComponentModel.Description("Optional visual Label class.")]
 	[ToolboxItem(false)]
-	public class DisplayLabel : Ixvotix.SignalLab.OptionalLabel
+	public class DisplayLabel : Ixvotix.PlotLab.OptionalLabel
 	{
 		/// <summary>
 		/// Forwards to the base; any cleanup added here should keep the base call.

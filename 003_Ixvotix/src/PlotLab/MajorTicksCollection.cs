@@ -438,6 +438,13 @@ namespace Ixvotix.PlotLab
 		[System.ComponentModel.Editor( typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof ( System.Drawing.Design.UITypeEditor ) )]
 		public Ixvotix.PlotLab.MajorTicksMode Mode
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Mode.Get();
+
+				return (Ixvotix.PlotLab.MajorTicksMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+			}
 			set
 			{
 				// With no handle and no buffer, a buffer is created so the value is kept.

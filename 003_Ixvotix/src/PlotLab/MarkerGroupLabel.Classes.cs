@@ -5,7 +5,7 @@ namespace Ixvotix.PlotLab
 /// </summary>
 [System.ComponentModel.ToolboxItem(false)]
 [System.ComponentModel.Description("Visual Marker Label class.")]
-public class MarkerGroupLabel : Ixvotix.SignalLab.OptionalLabel
+public class MarkerGroupLabel : Ixvotix.PlotLab.OptionalLabel
 {
 	
 private Ixvotix.PlotLab.DisplayMarkerPosition __m_VCL_Position;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 
-using Ixvotix.Basic;
 
 namespace Ixvotix.PlotLab
 {

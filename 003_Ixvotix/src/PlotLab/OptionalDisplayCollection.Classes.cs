@@ -5,7 +5,7 @@ namespace Ixvotix.PlotLab
 /// is fully delegated to the base.
 /// </summary>
 [System.Reflection.DefaultMember("Item")]
-public class OptionalDisplayCollection<_TMP_TYPE_> : Ixvotix.PlotLab.DisplayCollection<_TMP_TYPE_>
+public abstract class OptionalDisplayCollection<_TMP_TYPE_> : Ixvotix.PlotLab.DisplayCollection<_TMP_TYPE_> where _TMP_TYPE_ : Vcl.VclCollectionItem
 {
 	
 /// <summary>

@@ -81,6 +81,13 @@ public class CustomSizeDisplayView : CustomColorDisplayView
     {
     	// With no handle, the value is always kept in storage. Storage is created on demand, so
     	// values set before the native object exists are not lost.
+    	get
+    	{
+            if( __VCL_TMP_Storage__ != null )
+                return __VCL_TMP_Storage__.Align.Get();
+
+            return (ViewAlign) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Align" );
+    	}
     	set
     	{
     		if(( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))

@@ -1,14 +1,10 @@
-using Vcl.Braces;
 using System;
 using Vcl;
-using Vcl.Core;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Ixvotix.Types;
 using Ixvotix.SignalLab;
 using Ixvotix.PlotLab;
 using System.Windows.Forms;
-using Vcl.Drawing;
 
 namespace Ixvotix.PlotLab
 {
@@ -65,6 +61,13 @@ base.VCL_PopulateFromStorage();
 [Description("Specifies the scale mode - logarithmic or linear.")]
 public ScaleMode ScaleMode // enum 
 {
+	get
+	{
+		if( __VCL_TMP_Storage__ != null )
+			return __VCL_TMP_Storage__.ScaleMode.Get();
+
+		return (ScaleMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ScaleMode" );
+	}
 	set
 	{
 		// With no native handle yet, the value is buffered in storage; once storage exists it

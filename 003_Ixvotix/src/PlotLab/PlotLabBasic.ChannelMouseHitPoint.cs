@@ -5,7 +5,7 @@ namespace Ixvotix.PlotLab
 	public class ChannelMouseHitPoint : Ixvotix.PlotLab.DisplayPersistent
 	{
 		private System.Object __VCL_TMP_Storage__ = null;
-		private Ixvotix.SignalLab.OptionalLabel __m_VCL_PointLabel;
+		private Ixvotix.PlotLab.OptionalLabel __m_VCL_PointLabel;
 		
 		public override bool Get_Has_Storage()
 		{
@@ -75,7 +75,7 @@ namespace Ixvotix.PlotLab
 		[System.ComponentModel.Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Browsable( true )]
-		public Ixvotix.SignalLab.OptionalLabel PointLabel
+		public Ixvotix.PlotLab.OptionalLabel PointLabel
 		{
 			get
 			{
@@ -86,7 +86,7 @@ namespace Ixvotix.PlotLab
 				// The old child is detached before the replacement is built from value, so the
 				// previous label object is no longer tracked by this instance.
 				Remove_VCL_Child( __m_VCL_PointLabel );
-				__m_VCL_PointLabel = new Ixvotix.SignalLab.OptionalLabel( this, "PointLabel", value );
+				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel", value );
 			}
 		}
 		//VCL.PointLabel=PointLabel
@@ -210,7 +210,7 @@ namespace Ixvotix.PlotLab
 			bool ReturnDispose = false;
 			try
 			{
-				__m_VCL_PointLabel = new Ixvotix.SignalLab.OptionalLabel( this, "PointLabel" );
+				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
 				ReturnDispose = true;
 			}
 			finally
@@ -236,7 +236,7 @@ namespace Ixvotix.PlotLab
 					return; 
 				} 
 				//Copy End
-				__m_VCL_PointLabel = new Ixvotix.SignalLab.OptionalLabel( this, "PointLabel", other.PointLabel );
+				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel", other.PointLabel );
 				// A buffered source is copied slot by slot so only explicitly set values carry
 				// over; reading its getters instead would turn unset slots into concrete values.
 				if( other.__VCL_TMP_Storage__ != null )
@@ -281,7 +281,7 @@ namespace Ixvotix.PlotLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				//VCL_Create End
-				__m_VCL_PointLabel = new Ixvotix.SignalLab.OptionalLabel( this, "PointLabel" );
+				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
 				ReturnDispose = true;
 			}
 			finally
@@ -307,7 +307,7 @@ namespace Ixvotix.PlotLab
 					return; 
 				} 
 				//Copy End
-				__m_VCL_PointLabel = new Ixvotix.SignalLab.OptionalLabel( this, "PointLabel", other.PointLabel );
+				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel", other.PointLabel );
 				// Same copy rule as the handle-based copy constructor: assigned slots only.
 				if( other.__VCL_TMP_Storage__ != null )
 				{
@@ -351,7 +351,7 @@ namespace Ixvotix.PlotLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				//VCL_Create End
-				__m_VCL_PointLabel = new Ixvotix.SignalLab.OptionalLabel( this, "PointLabel" );
+				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
 				ReturnDispose = true;
 			}
 			finally
@@ -370,7 +370,7 @@ namespace Ixvotix.PlotLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				//VCL_Create End
-				__m_VCL_PointLabel = new Ixvotix.SignalLab.OptionalLabel( this, "PointLabel" );
+				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
 				ReturnDispose = true;
 			}
 			finally
@@ -388,7 +388,7 @@ namespace Ixvotix.PlotLab
 				// With no container, values are always buffered until a native control is
 				// attached.
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-				__m_VCL_PointLabel = new Ixvotix.SignalLab.OptionalLabel( this, "PointLabel" );
+				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
 				Dispose = true;
 			}
 			finally

@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Runtime.InteropServices;
-using Ixvotix.SystemHelpers;
-using Ixvotix.SystemWrapper;
-using Ixvotix.Unsafe;
 using Vcl;
 namespace Ixvotix.PlotLab
 {
@@ -73,6 +70,13 @@ namespace Ixvotix.PlotLab
         [Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public ScaleMode ScaleMode
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.ScaleMode.Get();
+
+				return (ScaleMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ScaleMode" );
+			}
 			set
 			{
                 // Without a native handle, the value must be kept aside. Storage is created on

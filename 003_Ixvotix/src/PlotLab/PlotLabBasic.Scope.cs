@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using Ixvotix.SystemHelpers;
-using Ixvotix.SystemWrapper;
-using Ixvotix.Unsafe;
 using Vcl;
 namespace Ixvotix.PlotLab
 {

@@ -182,7 +182,7 @@ namespace Ixvotix.PlotLab
         {
             public Vcl.VclTmpStorage< bool> UseChannelColor;
             public Vcl.VclTmpStorage< uint> Size;
-            public Vcl.VclTmpStorage< Ixvotix.SignalLab.DisplayMarkerShape> Shape;
+            public Vcl.VclTmpStorage< Ixvotix.PlotLab.DisplayMarkerShape> Shape;
             public Vcl.VclTmpStorage< int> ChannelIndex;
         }
 
@@ -417,11 +417,18 @@ namespace Ixvotix.PlotLab
 
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [System.ComponentModel.Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
-        [System.ComponentModel.DefaultValue( Ixvotix.SignalLab.DisplayMarkerShape.Circle ) ]
+        [System.ComponentModel.DefaultValue( Ixvotix.PlotLab.DisplayMarkerShape.Circle ) ]
         [System.ComponentModel.Description("Specifies the Shape of the intersection marker.") ]
         [System.ComponentModel.Browsable(true) ]
-        public Ixvotix.SignalLab.DisplayMarkerShape Shape
+        public Ixvotix.PlotLab.DisplayMarkerShape Shape
         {
+            get
+            {
+                if( __VCL_TMP_Storage__ != null )
+                    return __VCL_TMP_Storage__.Shape.Get();
+
+                return (Ixvotix.PlotLab.DisplayMarkerShape) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Shape" );
+            }
             set
             {
                 if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
@@ -498,7 +505,7 @@ namespace Ixvotix.PlotLab
                 __VCL_TMP_Storage__ = null;
             }
             
-            ((Vcl.IVclContainer)__m_VCL_Pen).VCL_DestroyIntStorge();
+            __m_VCL_Pen.VCL_DestroyIntStorge();
             __m_VCL_Brush.VCL_DestroyIntStorge();
             __m_VCL_ChannelLabel.VCL_DestroyIntStorge();
             base.VCL_DestroyIntStorge();

@@ -1,26 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using Vcl.StdCtrls;
-using Vcl.Forms;
-using Vcl.Dialogs;
-using Vcl.Controls;
-using Vcl.Graphics;
 using Vcl;
-using Vcl.Printers;
-using Vcl.ExtCtrls;
-using Vcl.ComCtrls;
-using Vcl.Grids;
-using Vcl.Buttons;
-using Vcl.Navigator;
-using Vcl.Imaging.Jpeg;
-using Ixvotix.BasicTypes;
-using Ixvotix.PlatformBasics;
 using Ixvotix.PlotLab;
-using Ixvotix.PlotLabVCLBasics;
-using Ixvotix.SignalLabVCLBasics;
-using Vcl.Edge;
 
-using Vcl.ComponentModel;
 namespace Ixvotix.PlotLab
 {
 
@@ -104,6 +86,13 @@ __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 	[System.ComponentModel.Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
 	[System.ComponentModel.Description("Specifies the way the value will be calculated.")]
 	public MaxAxisMode Mode {
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.Mode.Get();
+
+			return (MaxAxisMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+		}
 		set {
 			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();

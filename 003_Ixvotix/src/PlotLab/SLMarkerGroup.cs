@@ -1,7 +1,6 @@
 using System;
 using Vcl;
 using Ixvotix.SignalLab;
-using Ixvotix.PlotLab.Design;
 
 namespace Ixvotix.PlotLab
 {
@@ -140,9 +139,16 @@ namespace Ixvotix.PlotLab
         [System.ComponentModel.Browsable( true )]
         [System.ComponentModel.Editor( typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof( System.Drawing.Design.UITypeEditor ) )]
         [System.ComponentModel.Description( "Specifies the shapes of the markers in the marker group." )]
-        [System.ComponentModel.DefaultValue( typeof( Ixvotix.SignalLab.DisplayMarkerShape ), "4" )]
-        public Ixvotix.SignalLab.DisplayMarkerShape Shape
+        [System.ComponentModel.DefaultValue( typeof( Ixvotix.PlotLab.DisplayMarkerShape ), "4" )]
+        public Ixvotix.PlotLab.DisplayMarkerShape Shape
         {
+            get
+            {
+                if( __VCL_TMP_Storage__ != null )
+                    return __VCL_TMP_Storage__.Shape.Get();
+
+                return (Ixvotix.PlotLab.DisplayMarkerShape) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Shape" );
+            }
             set
             {
                 // While no native control exists, writes go to the cache, which is created on
@@ -457,7 +463,7 @@ namespace Ixvotix.PlotLab
         /// </summary>
         private class __T_VCL_TMP_STORAGE__
         {
-            public Vcl.VclTmpStorage<Ixvotix.SignalLab.DisplayMarkerShape> Shape;
+            public Vcl.VclTmpStorage<Ixvotix.PlotLab.DisplayMarkerShape> Shape;
             public Vcl.VclTmpStorage<uint> Size;
         }
 	}

@@ -1,26 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using Vcl.StdCtrls;
-using Vcl.Forms;
-using Vcl.Dialogs;
-using Vcl.Controls;
-using Vcl.Graphics;
 using Vcl;
-using Vcl.Printers;
-using Vcl.ExtCtrls;
-using Vcl.ComCtrls;
-using Vcl.Grids;
-using Vcl.Buttons;
-using Vcl.Navigator;
-using Vcl.Imaging.Jpeg;
-using Ixvotix.BasicTypes;
-using Ixvotix.PlatformBasics;
 using Ixvotix.PlotLab;
-using Ixvotix.PlotLabVCLBasics;
-using Ixvotix.SignalLabVCLBasics;
-using Vcl.Edge;
 
-using Vcl.ComponentModel;
 namespace Ixvotix.PlotLab
 {
 

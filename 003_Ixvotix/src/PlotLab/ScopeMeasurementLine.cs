@@ -29,7 +29,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		__T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
-		Ixvotix.SignalLab.OptionalLabel	__m_VCL_MeasurementLabel;
+		Ixvotix.PlotLab.OptionalLabel	__m_VCL_MeasurementLabel;
 		public override bool Get_Has_Storage()
 		{
 			return __VCL_TMP_Storage__ != null;
@@ -108,18 +108,18 @@ namespace Ixvotix.PlotLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor(typeof(Ixvotix.Design.PlotLabBasic.LocalPropertyEditor), typeof(UITypeEditor))]
 		[Description ( "Specifies the label of the measurement line." )]
-		public Ixvotix.SignalLab.OptionalLabel MeasurementLabel
+		public Ixvotix.PlotLab.OptionalLabel MeasurementLabel
 		{
 			get
 			{
-				return ( Ixvotix.SignalLab.OptionalLabel )__m_VCL_MeasurementLabel;
+				return ( Ixvotix.PlotLab.OptionalLabel )__m_VCL_MeasurementLabel;
 			}
 			set
 			{
 				// The current label is detached before a new one is built around the given value,
 				// so only one label is registered under "MeasurementLabel".
 				Remove_VCL_Child( __m_VCL_MeasurementLabel );
-				__m_VCL_MeasurementLabel	=	new Ixvotix.SignalLab.OptionalLabel( this, "MeasurementLabel", value );
+				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel", value );
 			}
 		}
 
@@ -262,6 +262,13 @@ namespace Ixvotix.PlotLab
 		[Description ( "Specifies the pen style of the measurement line." )]
 		public Vcl.PenStyle Style
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Style.Get();
+
+				return (Vcl.PenStyle) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Style" );
+			}
 			set
 			{
 				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
@@ -281,6 +288,13 @@ namespace Ixvotix.PlotLab
 		[Description ( "Specifies the pen mode of the measurement line." )]
 		public Vcl.PenMode Mode
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Mode.Get();
+
+				return (Vcl.PenMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+			}
 			set
 			{
 				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
@@ -320,7 +334,7 @@ namespace Ixvotix.PlotLab
 			bool InConstructor = true;
 			try
 			{
-				__m_VCL_MeasurementLabel	=	new Ixvotix.SignalLab.OptionalLabel( this, "MeasurementLabel" );
+				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel" );
 				InConstructor = false;
 			}
 			finally
@@ -350,7 +364,7 @@ namespace Ixvotix.PlotLab
 					NoCloneConstructor = true;
 					return;
 				}
-				__m_VCL_MeasurementLabel	=	new Ixvotix.SignalLab.OptionalLabel( this, "MeasurementLabel", other.MeasurementLabel );
+				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel", other.MeasurementLabel );
 				// When the source is still buffering, only the values it was explicitly given are
 				// copied.
 				if( other.__VCL_TMP_Storage__ != null )
@@ -391,8 +405,8 @@ namespace Ixvotix.PlotLab
 				this.X = other.X;
 				this.Y = other.Y;
 				this.Visible = other.Visible;
-				global::System.Drawing.Color _tempColor = other.Color;
-				this.Color = _tempColor;
+				global::System.Drawing.Color _otherColor = other.Color;
+				this.Color = _otherColor;
 				this.Style = other.Style;
 				this.Mode = other.Mode;
 				NoCloneConstructor = true;
@@ -414,7 +428,7 @@ namespace Ixvotix.PlotLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				__m_VCL_MeasurementLabel	=	new Ixvotix.SignalLab.OptionalLabel( this, "MeasurementLabel" );
+				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel" );
 				InConstructor = false;
 			}
 			finally
@@ -441,7 +455,7 @@ namespace Ixvotix.PlotLab
 					NoCloneConstructor = true;
 					return;
 				}
-				__m_VCL_MeasurementLabel	=	new Ixvotix.SignalLab.OptionalLabel( this, "MeasurementLabel", other.MeasurementLabel );
+				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel", other.MeasurementLabel );
 				if( other.__VCL_TMP_Storage__ != null )
 				{
 					if( other.__VCL_TMP_Storage__.X.IsAssigned() )
@@ -476,8 +490,8 @@ namespace Ixvotix.PlotLab
 				this.X = other.X;
 				this.Y = other.Y;
 				this.Visible = other.Visible;
-				global::System.Drawing.Color _tempColor = other.Color;
-				this.Color = _tempColor;
+				global::System.Drawing.Color _otherColor = other.Color;
+				this.Color = _otherColor;
 				this.Style = other.Style;
 				this.Mode = other.Mode;
 				NoCloneConstructor = true;
@@ -497,7 +511,7 @@ namespace Ixvotix.PlotLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				__m_VCL_MeasurementLabel	=	new Ixvotix.SignalLab.OptionalLabel( this, "MeasurementLabel" );
+				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel" );
 				InConstructor = false;
 			}
 			finally
@@ -515,7 +529,7 @@ namespace Ixvotix.PlotLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				__m_VCL_MeasurementLabel	=	new Ixvotix.SignalLab.OptionalLabel( this, "MeasurementLabel" );
+				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel" );
 				InConstructor = false;
 			}
 			finally
@@ -535,7 +549,7 @@ namespace Ixvotix.PlotLab
 			try
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-	__m_VCL_MeasurementLabel	=	new Ixvotix.SignalLab.OptionalLabel( this, "MeasurementLabel" );
+	__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel" );
 				InConstructor = false;
 			}
 			finally

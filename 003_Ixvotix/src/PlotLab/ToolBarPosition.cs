@@ -67,6 +67,13 @@ public class ToolBarPosition : SignalLab.CoordinateOffset
 	[System.ComponentModel.DefaultValue(SignalLab.CoordinateMode.cmCoordinate)]
 	public SignalLab.CoordinateMode CoordinateMode
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.CoordinateMode.Get();
+
+			return (SignalLab.CoordinateMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "CoordinateMode" );
+		}
 		set
 		{
 			// With no native handle yet, the first assignment creates the storage, so a value set
@@ -114,6 +121,13 @@ public class ToolBarPosition : SignalLab.CoordinateOffset
 	[System.ComponentModel.Description("Specifies the view hosting the toolbar.")]
 	public ToolBarHostView HostView
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.HostView.Get();
+
+			return (ToolBarHostView) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "HostView" );
+		}
 		set
 		{
 			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )

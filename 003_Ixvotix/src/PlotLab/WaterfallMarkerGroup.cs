@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 
-using Ixvotix.BasicTypes;
 using Ixvotix.PlotLab;
 using Ixvotix.PlotLab.Native;
-using Ixvotix.Utility;
 
 namespace Ixvotix.PlotLab
 {
@@ -123,6 +121,13 @@ namespace Ixvotix.PlotLab
 		[Description( "Specifies the markers mode." )]
 		public Ixvotix.PlotLab.WaterfallMarkerMode Mode
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Mode.Get();
+
+				return (Ixvotix.PlotLab.WaterfallMarkerMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+			}
 			set
 			{
 			   if(( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))

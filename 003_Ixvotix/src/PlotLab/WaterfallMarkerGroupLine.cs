@@ -5,9 +5,7 @@ using System.Drawing.Design;
 using Microsoft.Win32;
 using System.Windows.Forms;
 
-using Ixvotix.BasicTypes;
 using Ixvotix.PlotLab;
-using Ixvotix.Utility;
 
 namespace Ixvotix.PlotLab
 {

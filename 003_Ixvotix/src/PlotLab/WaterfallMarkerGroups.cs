@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 
-using Ixvotix.BasicTypes;
 using Ixvotix.PlotLab.Native;
-using Ixvotix.Utility;
 
 namespace Ixvotix.PlotLab
 {

@@ -1,5 +1,4 @@
 using System;
-using Ixvotix.SignalLab.Vcl;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using Ixvotix.SignalLab.Vcl;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;

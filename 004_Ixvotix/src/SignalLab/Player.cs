@@ -48,7 +48,7 @@ public class Player : CommonBaseRealGen
 			__T_VCL_TMP_STORAGE__ TempStorage = new __T_VCL_TMP_STORAGE__();
 			// Without a handle there is nothing to read, so the storage stays empty and the
 			// getters fall back to their defaults until a setter fills it.
-			if (Get_Own_Handle() != (IntPtr) (0))
+			if (Get_Own_Handle() != 0)
 			{
 				TempStorage.Mode.Set( Mode );
 				TempStorage.FileName.Set( FileName );
@@ -64,7 +64,7 @@ public class Player : CommonBaseRealGen
 	{
 		// Values can only be pushed once the native object exists; without a handle the storage is
 		// kept for a later call.
-		if( Get_Own_Handle() != (IntPtr) (0) )
+		if( Get_Own_Handle() != 0 )
 		{
 			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
 			if( TempStorage != null )
@@ -140,7 +140,7 @@ public class Player : CommonBaseRealGen
 	[Description("Specifies the player mode - pmStop, pmRepeat, pmZero.")]
 	[Browsable(true)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-	[DefaultValue(PlayerMode.pmStop)]
+	[DefaultValue(PlayerMode.Stop)]
 	[Editor(typeof(Ixvotix.Design.SignalLab.LocalPropertyEditor), typeof(UITypeEditor))]
 	public PlayerMode Mode
 	{
@@ -151,17 +151,17 @@ public class Player : CommonBaseRealGen
 			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
 			if( TempStorage != null )
 				return TempStorage.Mode.Get(); 
-			if (Get_Own_Handle() != (IntPtr) (0))
+			if (Get_Own_Handle() != 0)
 				return ((PlayerMode) (Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode")));
 			// Matches the DefaultValue attribute so the designer does not serialize an untouched
 			// Mode.
-			return PlayerMode.pmStop;
+			return PlayerMode.Stop;
 		}
 		set 
 		{ 
 			// Lazily creates storage when there is no handle, so a setter called before the native
 			// object exists never calls native code with a zero handle.
-			if( Get_Own_Handle() == (IntPtr) (0) && __VCL_TMP_Storage__ == null )
+			if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
 			if( TempStorage != null )
@@ -183,14 +183,14 @@ public class Player : CommonBaseRealGen
 			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
 			if( TempStorage != null )
 				return TempStorage.FileName.Get(); 
-			if (Get_Own_Handle() != (IntPtr) (0))
+			if (Get_Own_Handle() != 0)
 				return Vcl.Native.Access.VCL_GetStringProperty( Get_VCL_Handle(), "FileName");
 			// Matches DefaultValue("") so an untouched FileName is not serialized.
 			return "";
 		}
 		set 
 		{ 
-			if( Get_Own_Handle() == (IntPtr) (0) && __VCL_TMP_Storage__ == null )
+			if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
 			if( TempStorage != null )

@@ -60,7 +60,7 @@ namespace Ixvotix.SignalLab
     [System.ComponentModel.Editor(typeof(Ixvotix.Design.SignalLab.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
     [System.ComponentModel.Description("The way the dB will be calculated.")]
     [System.ComponentModel.Browsable(true)]
-    [System.ComponentModel.DefaultValue(LdBMode.Voltage)]
+    [System.ComponentModel.DefaultValue(LdBMode.Amplitude)]
     [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
     public LdBMode Mode
     {
@@ -75,7 +75,7 @@ namespace Ixvotix.SignalLab
         if (Get_Own_Handle() != 0)
           return (Ixvotix.SignalLab.LdBMode)(Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Mode"));
 
-        return LdBMode.Voltage;
+        return LdBMode.Amplitude;
 
       }
       set

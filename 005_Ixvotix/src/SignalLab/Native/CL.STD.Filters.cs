@@ -3,15 +3,15 @@ namespace Ixvotix.SignalLab.Native
 	/// <summary>
 	/// These filter classes declare no members of their own.
 	/// </summary>
-	public class TSLBandFilter
+	public partial class TSLBandFilter
 	{
 	}
 
-	public class TSLCommonIirFilter
+	public partial class TSLCommonIirFilter
 	{
 	}
 
-	public class TSLSimpleFilter
+	public partial class TSLSimpleFilter
 	{
 	}
 }

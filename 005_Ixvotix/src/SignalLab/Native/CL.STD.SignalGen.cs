@@ -4,7 +4,7 @@ namespace Ixvotix.SignalLab.Native
 	/// Static forwarders to the native module; Instance picks the native generator object, and no
 	/// value is checked or clamped here.
 	/// </summary>
-	public class TSLSignalGen
+	public partial class TSLSignalGen
 	{
 		public static double GetAsymmetry( int Instance )
 		{

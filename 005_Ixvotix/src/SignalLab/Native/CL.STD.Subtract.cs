@@ -3,7 +3,7 @@ namespace Ixvotix.SignalLab.Native
 	/// <summary>
 	/// Declares no members of its own.
 	/// </summary>
-	public class TSLSubtract
+	public partial class TSLSubtract
 	{
 	}
 }

@@ -3,7 +3,7 @@ namespace Ixvotix.SignalLab.Native
 	/// <summary>
 	/// Declares no members of its own.
 	/// </summary>
-	public class TSLToSquare
+	public partial class TSLToSquare
 	{
 	}
 }

@@ -3,7 +3,7 @@ namespace Ixvotix.SignalLab.Native
 	/// <summary>
 	/// Static forwarder; Instance names the native snapshot object.
 	/// </summary>
-	public class TSLSnapshot
+	public partial class TSLSnapshot
 	{
 		public static void TakeSnapshot( int Instance )
 		{

@@ -3,35 +3,35 @@ namespace Ixvotix.SignalLab.Native
 {
 	using System.Runtime.InteropServices;
 	
-	public class TSLAbs 
+	public partial class TSLAbs 
 	{
 	}
 	
-	public class TSLAdd 
+	public partial class TSLAdd 
 	{
 	}
 
-	public class TSLApplyComplexConst 
+	public partial class TSLApplyComplexConst 
 	{
 	}
 	
-	public class TSLApplyIntConst 
+	public partial class TSLApplyIntConst 
 	{
 	}
 	
-	public class TSLApplyRealConst 
+	public partial class TSLApplyRealConst 
 	{
 	}
 	
-	public class TSLApplyWindow 
+	public partial class TSLApplyWindow 
 	{
 	}
 	
-	public class TSLBandPass 
+	public partial class TSLBandPass 
 	{
 	}
 	
-	public class TSLBandStop 
+	public partial class TSLBandStop 
 	{
 	}
 	
@@ -67,47 +67,47 @@ namespace Ixvotix.SignalLab.Native
 	   public static void SetAItem(int Instance, System.Int32 QuadIndex, System.Int32 TapIndex, System.Double Value) { TSLBiQuads_SetAItem(Instance, QuadIndex, TapIndex, Value); }
     }
 	
-	public class TSLBiQuadIir 
+	public partial class TSLBiQuadIir 
 	{
 	}
 	
-	public class TSLCartToPolar 
+	public partial class TSLCartToPolar 
 	{
 	}
 	
-	public class TSLComplexToReal 
+	public partial class TSLComplexToReal 
 	{
 	}
 	
-	public class TSLConjugate 
+	public partial class TSLConjugate 
 	{
 	}
 	
-	public class TSLDct 
+	public partial class TSLDct 
 	{
 	}
 	
-	public class TSLInverseDct 
+	public partial class TSLInverseDct 
 	{
 	}
 	
-	public class TSLDelayLine 
+	public partial class TSLDelayLine 
 	{
 	}
 	
-	public class TSLDft 
+	public partial class TSLDft 
 	{
 	}
 	
-	public class TSLInverseDft 
+	public partial class TSLInverseDft 
 	{
 	}
 
-	public class TSLInverseComplexDft 
+	public partial class TSLInverseComplexDft 
 	{
 	}
 	
-	public class TSLDivide 
+	public partial class TSLDivide 
 	{
 	}
 	
@@ -129,51 +129,51 @@ namespace Ixvotix.SignalLab.Native
 	   public static int GetCount(int Instance) { return TSLReals_GetCount(Instance); }
     }
 	
-	public class TSLFir 
+	public partial class TSLFir 
 	{
 	}
 	
-	public class TSLFourierComponent 
+	public partial class TSLFourierComponent 
 	{
 	}
 
-	public class TSLFourierBase 
+	public partial class TSLFourierBase 
 	{
 	}
 	
-	public class TSLFourier 
+	public partial class TSLFourier 
 	{
 	}
 	
-	public class TSLInverseFourier 
+	public partial class TSLInverseFourier 
 	{
 	}
 	
-	public class TSLInverseComplexFourier 
+	public partial class TSLInverseComplexFourier 
 	{
 	}
 
-	public class TSLGaussGen 
+	public partial class TSLGaussGen 
 	{
 	}
 	
-	public class TSLGoertzOne 
+	public partial class TSLGoertzOne 
 	{
 	}
 	
-	public class TSLHaar 
+	public partial class TSLHaar 
 	{
 	}
 	
-	public class TSLInverseHaar 
+	public partial class TSLInverseHaar 
 	{
 	}
 	
-	public class TSLHighPass 
+	public partial class TSLHighPass 
 	{
 	}
 	
-	public class TSLHilbert 
+	public partial class TSLHilbert 
 	{
 	}
 
@@ -200,11 +200,11 @@ namespace Ixvotix.SignalLab.Native
 	   public static void SetAItem(int Instance, System.Int32 Index, System.Double Value) { TSLDualReals_SetAItem(Instance, Index, Value); }
     }
 	
-	public class TSLIir 
+	public partial class TSLIir 
 	{
 	}
 	
-	public class TSLIntToReal 
+	public partial class TSLIntToReal 
 	{
 	}
 }
@@ -447,15 +447,15 @@ namespace Ixvotix.SignalLab.Native
 	   public static long GetVC_Logged(int Instance) { return TSLLogger_GetVC_Logged(Instance); }
 	}
 	
-	public class TSLLowPass 
+	public partial class TSLLowPass 
 	{
 	}
 	
-	public class TSLMedian 
+	public partial class TSLMedian 
 	{
 	}
 	
-	public class TSLMultiply 
+	public partial class TSLMultiply 
 	{
 	}
 }
@@ -672,35 +672,35 @@ namespace Ixvotix.SignalLab.Native
 	   public static void Pump(int Instance) { TSLPlayer_Pump(Instance); }
 	}
 	
-	public class TSLPolarToCart 
+	public partial class TSLPolarToCart 
 	{
 	}
 	
-	public class TSLPowerSpectrum 
+	public partial class TSLPowerSpectrum 
 	{
 	}
 	
-	public class TSLRandomGen 
+	public partial class TSLRandomGen 
 	{
 	}
 	
-	public class TSLRealToComplex 
+	public partial class TSLRealToComplex 
 	{
 	}
 	
-	public class TSLRealTodB 
+	public partial class TSLRealTodB 
 	{
 	}
 	
-	public class TSLRealToInt 
+	public partial class TSLRealToInt 
 	{
 	}
 	
-	public class TSLRemoveDC 
+	public partial class TSLRemoveDC 
 	{
 	}
 	
-	public class TSLRepack 
+	public partial class TSLRepack 
 	{
 	}
 }

@@ -3,7 +3,7 @@ namespace Ixvotix.SignalLab.Native
 //-----------------------------------------------------------------------------
 //--   TSLGenericComplexGen
 //-----------------------------------------------------------------------------
-  public class TSLGenericComplexGen
+  public partial class TSLGenericComplexGen
   {
 	}
 };

@@ -3,7 +3,7 @@ namespace Ixvotix.SignalLab.Native
 //-----------------------------------------------------------------------------
 //--   TSLGenericIntGen
 //-----------------------------------------------------------------------------
-  public class TSLGenericIntGen
+  public partial class TSLGenericIntGen
   {
   }
 };

@@ -1,5 +1,4 @@
 using System;
-using Vcl.Native.Types;
 
 namespace Ixvotix.SignalLab.Native.SLGoertzOne
 {

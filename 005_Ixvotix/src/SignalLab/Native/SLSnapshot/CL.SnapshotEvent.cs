@@ -7,7 +7,7 @@ namespace Ixvotix.SignalLab.Native.SLSnapshot
 	/// Holds an owner reference and a native dispatcher pointer that this object frees once it is
 	/// disposed or cleared.
 	/// </summary>
-	public abstract class _SnapshotEventBase_ : IDisposable
+	public abstract partial class _SnapshotEventBase_ : IDisposable
 	{
 		protected unsafe _CALLBACK_SnapshotEvent_* _m_Dispatcher;
 		protected Object mOwner;
