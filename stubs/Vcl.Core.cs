@@ -76,9 +76,9 @@ namespace Vcl
 
         public VclProperty() { }
         public VclProperty(int handle) { m_Handle = handle; }
-        public VclProperty(IVclContainer container, int handle, VclProperty other) : this(container, handle) { }
+        public VclProperty(IVclContainer container, int handle, VclProperty other) : this(container, handle) { CopyValues(other); }
         public VclProperty(IVclContainer container, int handle) { m_Container = container; m_Handle = handle; if (container != null) container.Add_VCL_Child(this); }
-        public VclProperty(IVclContainer container, string property_name, VclProperty other) : this(container, property_name) { }
+        public VclProperty(IVclContainer container, string property_name, VclProperty other) : this(container, property_name) { CopyValues(other); }
         public VclProperty(IVclContainer container, string property_name) { m_Container = container; m_PropertyName = property_name; if (container != null) container.Add_VCL_Child(this); }
         public VclProperty(IVclContainer container) : this(container, (string)null) { }
 
@@ -107,9 +107,51 @@ namespace Vcl
             VCL_PopulateFromStorage();
         }
 
+        readonly Dictionary<string, object> m_Local = new Dictionary<string, object>();
+        readonly HashSet<string> m_Names = new HashSet<string>();
+
+        /// <summary>Reads a value by name: from the native object, or, standing alone, from this wrapper.</summary>
+        protected T GetValue<T>(string name, T def)
+        {
+            var o = Native.Access.Get(Get_Own_Handle());
+            object v;
+            if (o != null)
+                return o.Props.TryGetValue(name, out v) ? (T)v : def;
+            return m_Local.TryGetValue(name, out v) ? (T)v : def;
+        }
+
+        /// <summary>Writes a value by name; standing alone, the wrapper keeps it until it is bound.</summary>
+        protected void SetValue(string name, object value)
+        {
+            m_Names.Add(name);
+            var o = Native.Access.Get(Get_Own_Handle());
+            if (o != null)
+                o.Set(name, value);
+            else
+                m_Local[name] = value;
+        }
+
+        void CopyValues(VclProperty other)
+        {
+            if (other != null)
+                foreach (string name in other.m_Names)
+                    SetValue(name, other.GetValue<object>(name, null));
+        }
+
         public virtual bool Get_Has_Storage() { return false; }
         public virtual void VCL_PopulateStorage(bool InvalidateHandle) { m_Children.PopulateStorage(InvalidateHandle); }
-        public virtual void VCL_PopulateFromStorage() { m_Children.PopulateFromStorage(); }
+
+        public virtual void VCL_PopulateFromStorage()
+        {
+            var o = Native.Access.Get(Get_Own_Handle());
+            if (o != null && m_Local.Count > 0)
+            {
+                foreach (var kv in m_Local)
+                    o.Set(kv.Key, kv.Value);
+                m_Local.Clear();
+            }
+            m_Children.PopulateFromStorage();
+        }
         public virtual void VCL_DestroyIntStorge() { }
         public virtual void VCLUpdate() { }
         public void Add_VCL_Child(IVclContainer child) { m_Children.Add(child); }
@@ -331,6 +373,7 @@ namespace Vcl
         public int Get_VCL_Handle() { return m_Handle; }
         public virtual bool Get_Has_Storage() { return false; }
         public virtual void VCL_PopulateStorage(bool InvalidateHandle) { m_Children.PopulateStorage(InvalidateHandle); }
+
         public virtual void VCL_PopulateFromStorage() { m_Children.PopulateFromStorage(); }
         public virtual void VCL_DestroyIntStorge() { }
         public virtual void _VCL_RegisterPins() { }

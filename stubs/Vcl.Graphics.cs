@@ -1,7 +1,6 @@
 // Stand-in for the VCL bridge runtime's graphic wrappers: font, pen and brush, whose values live
 // in the native object of their owner's property, or in the wrapper while it stands alone.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
@@ -29,52 +28,8 @@ namespace Vcl
     /// <summary>A wrapper whose values are read and written by name, in the native object or, standing alone, in itself.</summary>
     public class VclGraphicProperty : VclProperty
     {
-        readonly Dictionary<string, object> m_Local = new Dictionary<string, object>();
-
         public VclGraphicProperty() { }
-        public VclGraphicProperty(IVclContainer container, string property_name, VclGraphicProperty other) : base(container, property_name)
-        {
-            if (other == null)
-                return;
-            foreach (var kv in other.Values())
-                SetValue(kv.Key, kv.Value);
-        }
-
-        IEnumerable<KeyValuePair<string, object>> Values()
-        {
-            var o = Native.Access.Get(Get_Own_Handle());
-            return o != null ? o.Props : (IEnumerable<KeyValuePair<string, object>>)m_Local;
-        }
-
-        protected T GetValue<T>(string name, T def)
-        {
-            var o = Native.Access.Get(Get_Own_Handle());
-            object v;
-            if (o != null)
-                return o.Props.TryGetValue(name, out v) ? (T)v : def;
-            return m_Local.TryGetValue(name, out v) ? (T)v : def;
-        }
-
-        protected void SetValue(string name, object value)
-        {
-            var o = Native.Access.Get(Get_Own_Handle());
-            if (o != null)
-                o.Set(name, value);
-            else
-                m_Local[name] = value;
-        }
-
-        public override void VCL_PopulateFromStorage()
-        {
-            var o = Native.Access.Get(Get_Own_Handle());
-            if (o != null && m_Local.Count > 0)
-            {
-                foreach (var kv in m_Local)
-                    o.Set(kv.Key, kv.Value);
-                m_Local.Clear();
-            }
-            base.VCL_PopulateFromStorage();
-        }
+        public VclGraphicProperty(IVclContainer container, string property_name, VclGraphicProperty other) : base(container, property_name, other) { }
     }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]

@@ -212,7 +212,7 @@ namespace AdvancedScope
                 // If the first check box checked, adds the first channel link
                 if( checkBoxChannel0Link.Checked )
                 {
-                    DisplayChannelLink link = new DisplayChannelLink();
+                    DisplayCursorChannelLink link = new DisplayCursorChannelLink();
                     link.ChannelIndex = 0;
                     scope1.Cursors[ i ].Channels.Add( link );
                 }
@@ -220,7 +220,7 @@ namespace AdvancedScope
                 // If the second check box checked, adds the second channel link
                 if( checkBoxChannel1Link.Checked )
                 {
-                    DisplayChannelLink link = new DisplayChannelLink();
+                    DisplayCursorChannelLink link = new DisplayCursorChannelLink();
                     link.ChannelIndex = 1;
                     scope1.Cursors[ i ].Channels.Add( link );
                 }

@@ -209,7 +209,7 @@ public class DisplayAxis : TrackingOptionalAxis
 	[System.ComponentModel.Editor(typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof( System.Drawing.Design.UITypeEditor))]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
-	public DisplayTitleLabel AxisLabel
+	public DisplayLabel AxisLabel
 	{
 		get
 		{

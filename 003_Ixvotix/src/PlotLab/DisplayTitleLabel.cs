@@ -29,7 +29,7 @@ namespace Ixvotix.PlotLab
 		public DisplayTitleLabel(Vcl.IVclContainer container, int handle) : base(container, handle)
 		{
 		}
-		public DisplayTitleLabel(Vcl.IVclContainer container, string property_name, DisplayTitleLabel other) : base(container, property_name, other)
+		public DisplayTitleLabel(Vcl.IVclContainer container, string property_name, DisplayLabel other) : base(container, property_name, other)
 		{
 		}
 		public DisplayTitleLabel(Vcl.IVclContainer container, string property_name) : base(container, property_name)

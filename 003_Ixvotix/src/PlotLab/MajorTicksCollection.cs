@@ -18,7 +18,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		private class __T_VCL_TMP_STORAGE__
 		{
-			public VclTmpStorage<System.Int32> Count;
+			public VclTmpStorage<System.UInt32> Count;
 
 		} // class end
 
@@ -86,22 +86,22 @@ namespace Ixvotix.PlotLab
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Editor( typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof ( System.Drawing.Design.UITypeEditor ) )]
-		public System.Int32 Count
+		public System.UInt32 Count
 		{
 			get
 			{
-				System.Int32 rImplResult = default( System.Int32 );
+				System.UInt32 rImplResult = default( System.UInt32 );
 				if ( __VCL_TMP_Storage__ != null )
 				{
 					return __VCL_TMP_Storage__.Count.Get();
 				}
 				else if ( Get_Own_Handle() != 0 )
 				{
-					rImplResult = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Count" );
+					rImplResult = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Count" );
 				}
 				else
 				{
-					rImplResult = default (System.Int32);
+					rImplResult = default (System.UInt32);
 				}; // if
 				return rImplResult;
 
@@ -120,7 +120,7 @@ namespace Ixvotix.PlotLab
 				}
 				else
 				{
-					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Count", value );
+					Vcl.Native.Access.VCL_SetCardinalProperty( Get_VCL_Handle(), "Count", value );
 				}; // if
 			} // function Set
 

@@ -103,7 +103,7 @@ base.Dispose(true);
 
 }
 
-public MarkerGroupLabel(Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.MarkerGroupLabel other) : base(container, property_name, other)
+public MarkerGroupLabel(Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.OptionalLabel other) : base(container, property_name, other)
 {
 bool temp14 = false;
 try
@@ -114,7 +114,7 @@ temp14 = true;
 return;
 }
 
-__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position", other.Position);
+__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position", (other as MarkerGroupLabel)?.Position);
 temp14 = true;
 }
 finally

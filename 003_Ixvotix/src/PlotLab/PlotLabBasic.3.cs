@@ -26,8 +26,6 @@ if( __VCL_TMP_Storage__ == null )
 __T_VCL_TMP_STORAGE__ NewStorage = new __T_VCL_TMP_STORAGE__();
 if( Get_Own_Handle() != 0 )
 {
-	// ScaleMode is read here although the property shown only declares a setter; the getter is
-	// expected from the other part of this partial class.
 	NewStorage.ScaleMode.Set( ScaleMode ); // enum 
 }
 __VCL_TMP_Storage__ = NewStorage;

@@ -12,6 +12,15 @@ namespace Ixvotix.PlotLab
     [ToolboxItem(false)]
     public class ScopeYAxis : BasicScopeYAxis
     {
+		/// <summary>
+		/// True when the axis is logarithmic: the same setting as ScaleMode.
+		/// </summary>
+		public bool Logarithmic
+		{
+			get { return ScaleMode == ScaleMode.Logarithmic; }
+			set { ScaleMode = value ? ScaleMode.Logarithmic : ScaleMode.Linear; }
+		}
+
 
 		ScopeYAxesCollection __m_VCL_AdditionalAxes;
 		/// <summary>

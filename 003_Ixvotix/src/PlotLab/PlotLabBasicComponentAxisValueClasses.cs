@@ -16,6 +16,15 @@ namespace Ixvotix.PlotLab
 [System.ComponentModel.Description("Basic abstract class for axis values.")]
 public class BasicScopeAxisValue : BasicAxisValue
 {
+/// <summary>
+/// A plain number assigned to an axis limit becomes a standalone value holding it.
+/// </summary>
+public static implicit operator BasicScopeAxisValue( double AValue )
+{
+    BasicScopeAxisValue AResult = new BasicScopeAxisValue();
+    AResult.Value = AValue;
+    return AResult;
+}
 private class __T_VCL_TMP_STORAGE__
 {
 public

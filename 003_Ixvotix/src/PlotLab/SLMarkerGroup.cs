@@ -123,7 +123,7 @@ namespace Ixvotix.PlotLab
         [System.ComponentModel.Browsable( true )]
         [System.ComponentModel.Description( "Specifies the setting of labels of the markers of the marker group." )]
         [System.ComponentModel.Editor( typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof( System.Drawing.Design.UITypeEditor ) )]
-        public MarkerGroupLabel Labels
+        public OptionalLabel Labels
         {
             get { return __m_VCL_Labels; }
             set

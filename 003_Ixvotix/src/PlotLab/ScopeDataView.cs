@@ -12,6 +12,20 @@ namespace Ixvotix.PlotLab
 	{
 		DisplayGridLineSettings __m_VCL_Border;
 
+		[System.ComponentModel.Description( "Specifies the color of the grid." )]
+		public System.Drawing.Color GridColor
+		{
+			get { return Vcl.Native.Access.GetFromColorVCL( GetValue( "GridColor", 0x008000 ) ); }
+			set { SetValue( "GridColor", Vcl.Native.Access.GetVCLColor( value ) ); }
+		}
+
+		[System.ComponentModel.Description( "Specifies the color of the zero grid line." )]
+		public System.Drawing.Color ZeroGridColor
+		{
+			get { return Vcl.Native.Access.GetFromColorVCL( GetValue( "ZeroGridColor", 0xFFFFFF ) ); }
+			set { SetValue( "ZeroGridColor", Vcl.Native.Access.GetVCLColor( value ) ); }
+		}
+
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Editor( typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof( System.Drawing.Design.UITypeEditor ) )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]

@@ -8,6 +8,12 @@ namespace Ixvotix.PlotLab
 	[System.ComponentModel.ToolboxItem(false)]
 	public class ScopeLegendView : LegendView
 	{
+		// The colours of the legend's buttons, kept by its Buttons settings.
+		public System.Drawing.Color MouseDownBorderColor { get { return Buttons.MouseDownBorderColor; } set { Buttons.MouseDownBorderColor = value; } }
+		public System.Drawing.Color MouseDownButtonColor { get { return Buttons.MouseDownColor; } set { Buttons.MouseDownColor = value; } }
+		public System.Drawing.Color MouseOverBorderColor { get { return Buttons.MouseOverBorderColor; } set { Buttons.MouseOverBorderColor = value; } }
+		public System.Drawing.Color MouseOverButtonColor { get { return Buttons.MouseOverColor; } set { Buttons.MouseOverColor = value; } }
+
 		private LegendGroup __m_VCL_Channels;
 		private LegendGroup __m_VCL_ChannelLinks;
 		private LegendGroup __m_VCL_MarkerGroups;

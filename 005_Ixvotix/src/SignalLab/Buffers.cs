@@ -16,6 +16,8 @@ namespace Ixvotix.SignalLab
 
 		public uint GetSize() { return (uint)Data.Length; }
 
+		public static implicit operator RealBuffer(double[] AData) { return new RealBuffer(AData); }
+
 		public double this[uint AIndex] { get { return Data[AIndex]; } set { Data[AIndex] = value; } }
 		public double this[int AIndex] { get { return Data[AIndex]; } set { Data[AIndex] = value; } }
 	}

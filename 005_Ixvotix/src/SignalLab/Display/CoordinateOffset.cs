@@ -169,10 +169,25 @@ namespace Ixvotix.SignalLab
 
 	[ToolboxItem( false )]
 	[Description( "Brush property class." )]
-	public class DisplayBrush : Vcl.VclBrush
+	public class DisplayBrush : Vcl.VclGraphicProperty
 	{
-		public DisplayBrush( Vcl.IVclContainer container, string property_name, DisplayBrush other ) : base( container, property_name, other ) { }
-		public DisplayBrush( Vcl.IVclContainer container, string property_name ) : base( container, property_name ) { }
+		public DisplayBrush() { }
+		public DisplayBrush( Vcl.IVclContainer container, string property_name, Vcl.VclGraphicProperty other ) : base( container, property_name, other ) { }
+		public DisplayBrush( Vcl.IVclContainer container, string property_name ) : base( container, property_name, null ) { }
+
+		public System.Drawing.Color Color { get { return GetValue( "Color", System.Drawing.Color.White ); } set { SetValue( "Color", value ); } }
+		public Vcl.BrushStyle Style { get { return GetValue( "Style", Vcl.BrushStyle.bsSolid ); } set { SetValue( "Style", value ); } }
+
+		/// <summary>
+		/// The designer assigns a plain VclBrush; it becomes a standalone DisplayBrush with its values.
+		/// </summary>
+		public static implicit operator DisplayBrush( Vcl.VclBrush ABrush )
+		{
+			DisplayBrush AResult = new DisplayBrush();
+			AResult.Color = ABrush.Color;
+			AResult.Style = ABrush.Style;
+			return AResult;
+		}
 	}
 
 	[ToolboxItem( false )]
