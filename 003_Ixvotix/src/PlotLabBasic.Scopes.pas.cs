@@ -44,10 +44,11 @@ public class ScopeChannelMarker : DisplayMarker
 		{
 			__T_VCL_TMP_STORAGE__ lst;
 			lst = new __T_VCL_TMP_STORAGE__ ();
-			// Only Position is captured here. MarkerGroupIndex stays unassigned in the new
-			// storage, so a later push from storage does not change the native group index.
 			if( Get_Own_Handle() != 0  )
+			{
 				lst.Position.Set( Position );
+				lst.MarkerGroupIndex.Set( MarkerGroupIndex );
+			}
 			
 			__VCL_TMP_Storage__ = lst;
 		}
@@ -61,13 +62,14 @@ public class ScopeChannelMarker : DisplayMarker
 		{
 			__T_VCL_TMP_STORAGE__ lst;
 			lst = __VCL_TMP_Storage__;
-			// The storage is detached first, so the Position setter below reaches the native
-			// object and does not write back into the storage.
+			// The storage is detached first, so the setters below reach the native object and do
+			// not write back into the storage.
 			__VCL_TMP_Storage__ = null;
-			// Only Position is restored from the storage. A MarkerGroupIndex held there is
-			// discarded when the storage is disposed.
 			if( lst.Position.IsAssigned()  )
 				Position = lst.Position.Get();
+			
+			if( lst.MarkerGroupIndex.IsAssigned()  )
+				MarkerGroupIndex = lst.MarkerGroupIndex.Get();
 			
 			if( lst is IDisposable )
 				(lst as IDisposable).Dispose();

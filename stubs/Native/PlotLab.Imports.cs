@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Vcl.Native.Classes;
 
 namespace Vcl.Native
 {
@@ -13,6 +14,13 @@ namespace Vcl.Native
         public double SampleRate = 1;
     }
 
+    /// <summary>The zooms of a display before the current one (Undo) and after it (Redo); null stands for no zoom.</summary>
+    public class ZoomHistory
+    {
+        public readonly List<double[]> Undo = new List<double[]>();
+        public readonly List<double[]> Redo = new List<double[]>();
+    }
+
     public static partial class PlotLab
     {
         /// <summary>The object of a handle; for handle 0 an object outside the table, so that writes go nowhere.</summary>
@@ -20,7 +28,13 @@ namespace Vcl.Native
 
         static ChannelDataStore Store(int h) { return O(h).Ext<ChannelDataStore>(); }
 
-        static NativeObject ScopeOf(NativeObject o) { return o.Owner("TSLScope") ?? o.Owner("TSLScopeLayer"); }
+        static NativeObject ScopeOf(NativeObject o)
+        {
+            for (var p = o.Parent; p != null; p = p.Parent)
+                if (p is TSLScope)
+                    return p;
+            return null;
+        }
 
         /// <summary>The SizeLimit of the scope that owns the channel data (0: no limit).</summary>
         static uint SizeLimit(int h)
@@ -34,20 +48,140 @@ namespace Vcl.Native
         static void AddY(int h, double[] y) { Store(h).AddY(y, SizeLimit(h)); O(h).Changed(); }
         static void AddXY(int h, double[] x, double[] y) { Store(h).AddXY(x, y, SizeLimit(h)); O(h).Changed(); }
 
-        static void ZoomAxisTo(NativeObject axis, double min, double max)
+        /// <summary>The zoom of a display, {XMin, XMax, YMin, YMax} as its Zooming keeps it; null when not zoomed.</summary>
+        static double[] ZoomOf(NativeObject display)
         {
-            axis.Set("Min", Math.Min(min, max));
-            axis.Set("Max", Math.Max(min, max));
+            var z = display.Child("Zooming");
+            if (!ScopeProps.Flag(z, "IsZoomed", false))
+                return null;
+            return new[] { z.Get<double>("XMin"), z.Get<double>("XMax"), z.Get<double>("YMin"), z.Get<double>("YMax") };
         }
 
-        /// <summary>Narrows (factor above 1) or widens the axis range around its middle.</summary>
-        static void ZoomAxisBy(NativeObject axis, double factor)
+        /// <summary>Sets (or, with null, clears) the zoom of a display and raises its ZoomChanged.</summary>
+        static void SetZoom(NativeObject display, double[] r)
+        {
+            var z = display.Child("Zooming");
+            if (r != null)
+            {
+                z.Props["XMin"] = Math.Min(r[0], r[1]);
+                z.Props["XMax"] = Math.Max(r[0], r[1]);
+                z.Props["YMin"] = Math.Min(r[2], r[3]);
+                z.Props["YMax"] = Math.Max(r[2], r[3]);
+            }
+            z.Set("IsZoomed", r != null);
+            display.Raise("OnZoomChanged", display.Handle);
+        }
+
+        /// <summary>Zooms a display (null: unzooms it); with SaveHistory the zoom it leaves can be gone back to (UndoZoom).</summary>
+        static void Zoom(NativeObject display, double[] r, bool saveHistory)
+        {
+            if (r == null && ZoomOf(display) == null)
+                return;
+            var history = display.Ext<ZoomHistory>();
+            if (saveHistory)
+            {
+                history.Undo.Add(ZoomOf(display));
+                history.Redo.Clear();
+            }
+            SetZoom(display, r);
+        }
+
+        /// <summary>Goes back (undo) or forth in the zoom history.</summary>
+        static void ZoomStep(NativeObject display, bool undo)
+        {
+            var history = display.Ext<ZoomHistory>();
+            List<double[]> from = undo ? history.Undo : history.Redo, to = undo ? history.Redo : history.Undo;
+            if (from.Count == 0)
+                return;
+            to.Add(ZoomOf(display));
+            var r = from[from.Count - 1];
+            from.RemoveAt(from.Count - 1);
+            SetZoom(display, r);
+        }
+
+        /// <summary>The range a display shows: its zoom, else the axes' range of the last paint.</summary>
+        static double[] Shown(NativeObject display)
+        {
+            var r = ZoomOf(display);
+            if (r != null)
+                return r;
+            AxisScale x = display.Child("XAxis").Ext<AxisScale>(), y = display.Child("YAxis").Ext<AxisScale>();
+            return new[] { x.Min, x.Max, y.Min, y.Max };
+        }
+
+        /// <summary>Narrows (factor above 1) or widens the range r[i]..r[i + 1] around its middle.</summary>
+        static void ZoomRangeBy(double[] r, int i, double factor)
         {
             if (factor == 0)
                 return;
-            double min = axis.Get<double>("Min"), max = axis.Get<double>("Max");
-            double mid = (min + max) / 2, half = (max - min) / 2 / factor;
-            ZoomAxisTo(axis, mid - half, mid + half);
+            double mid = (r[i] + r[i + 1]) / 2, half = (r[i + 1] - r[i]) / 2 / factor;
+            r[i] = mid - half;
+            r[i + 1] = mid + half;
+        }
+
+        static void ZoomBy(int h, double xFactor, double yFactor, bool saveHistory)
+        {
+            var r = Shown(O(h));
+            ZoomRangeBy(r, 0, xFactor);
+            ZoomRangeBy(r, 2, yFactor);
+            Zoom(O(h), r, saveHistory);
+        }
+
+        static void ZoomTo(int h, double xMin, double xMax, double yMin, double yMax, bool saveHistory) { Zoom(O(h), new[] { xMin, xMax, yMin, yMax }, saveHistory); }
+
+        /// <summary>The display that an axis belongs to, and where the axis's range stands in a zoom (0: X, 2: Y).</summary>
+        static NativeObject AxisDisplay(NativeObject axis, out int i)
+        {
+            i = (axis.Name ?? (axis.Parent == null ? null : axis.Parent.Name) ?? "").StartsWith("Y") ? 2 : 0;
+            return axis.Owner() ?? new NativeObject();
+        }
+
+        /// <summary>Zooms one axis of a display to a range (factor 0) or by a factor, keeping the other's shown range.</summary>
+        static void ZoomAxis(int h, double min, double max, double factor, bool saveHistory)
+        {
+            int i;
+            var display = AxisDisplay(O(h), out i);
+            var r = Shown(display);
+            if (factor == 0)
+            {
+                r[i] = min;
+                r[i + 1] = max;
+            }
+            else
+                ZoomRangeBy(r, i, factor);
+            Zoom(display, r, saveHistory);
+        }
+
+        /// <summary>The shown minimum (i 0) or maximum (i 1) of an axis: its zoom, else its range of the last paint.</summary>
+        static double Current(int h, int end)
+        {
+            int i;
+            var axis = O(h);
+            var r = ZoomOf(AxisDisplay(axis, out i));
+            var scale = axis.Ext<AxisScale>();
+            return r != null ? r[i + end] : end == 0 ? scale.Min : scale.Max;
+        }
+
+        /// <summary>
+        /// Sets a cursor position's X or Y; when it changed, the scope's cursors raise PositionChange with
+        /// the cursor's index, and its cursor links each link that ends at that cursor.
+        /// </summary>
+        static void SetCursorPosition(int h, string name, double value)
+        {
+            var position = O(h);
+            if (position.Props.ContainsKey(name) && position.Get<double>(name) == value)
+                return;
+            position.Set(name, value);
+            var cursor = position.Parent;
+            var cursors = cursor == null ? null : cursor.Parent;
+            if (cursors == null || cursors.Name != "Cursors" || cursors.Parent == null)
+                return;
+            int index = cursors.Items.IndexOf(cursor);
+            cursors.Raise("OnPositionChange", cursors.Handle, index);
+            var links = cursors.Parent.Child("CursorLinks");
+            for (int i = 0; i < links.Items.Count; ++i)
+                if (links.Items[i].Get<int>("BeginCursorIndex") == index || links.Items[i].Get<int>("EndCursorIndex") == index)
+                    links.Raise("OnPositionChange", links.Handle, i);
         }
 
         /// <summary>The values where the channel's line crosses a value: Y values at an X (atX), else X values at a Y.</summary>
@@ -97,43 +231,43 @@ namespace Vcl.Native
         public static int TSLChannelData_GetDrawSize(int h) { return Store(h).Size; }
         public static double TSLChannelData_GetSampleRate(int h) { return Store(h).SampleRate; }
         public static void TSLChannelData_SetSampleRate(int h, double value) { Store(h).SampleRate = value; O(h).Changed(); }
-        public static void TSLDataDisplay_ZoomBy(int h, double XValue, double YValue) { ZoomAxisBy(O(h).Child("XAxis"), XValue); ZoomAxisBy(O(h).Child("YAxis"), YValue); }
-        public static void TSLDataDisplay_ZoomTo(int h, double XMin, double XMax, double YMin, double YMax) { ZoomAxisTo(O(h).Child("XAxis"), XMin, XMax); ZoomAxisTo(O(h).Child("YAxis"), YMin, YMax); }
-        public static void TSLDataDisplay_ZoomToData(int h, double XMin, double XMax, double YMin, double YMax) { ZoomAxisTo(O(h).Child("XAxis"), XMin, XMax); ZoomAxisTo(O(h).Child("YAxis"), YMin, YMax); }
-        public static void TSLDataDisplay_ZoomBy(int h, double XValue, double YValue, bool SaveHistory) { ZoomAxisBy(O(h).Child("XAxis"), XValue); ZoomAxisBy(O(h).Child("YAxis"), YValue); }
-        public static void TSLDataDisplay_ZoomTo(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { ZoomAxisTo(O(h).Child("XAxis"), XMin, XMax); ZoomAxisTo(O(h).Child("YAxis"), YMin, YMax); }
-        public static void TSLDataDisplay_ZoomToData(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { ZoomAxisTo(O(h).Child("XAxis"), XMin, XMax); ZoomAxisTo(O(h).Child("YAxis"), YMin, YMax); }
-        public static void TSLDataDisplay_ZoomBy(int h, double AValue) { ZoomAxisBy(O(h).Child("XAxis"), AValue); ZoomAxisBy(O(h).Child("YAxis"), AValue); }
-        public static void TSLDataDisplay_ZoomBy(int h, double AValue, bool SaveHistory) { ZoomAxisBy(O(h).Child("XAxis"), AValue); ZoomAxisBy(O(h).Child("YAxis"), AValue); }
-        public static void TSLBasicScopeXAxis_ZoomBy(int h, double AValue) { ZoomAxisBy(O(h), AValue); }
-        public static void TSLBasicScopeXAxis_ZoomTo(int h, double AMin, double AMax) { ZoomAxisTo(O(h), AMin, AMax); }
-        public static void TSLBasicScopeXAxis_ZoomToData(int h, double AMin, double AMax) { ZoomAxisTo(O(h), AMin, AMax); }
-        public static void TSLBasicScopeXAxis_ZoomBy(int h, double AValue, bool SaveHistory) { ZoomAxisBy(O(h), AValue); }
-        public static void TSLBasicScopeXAxis_ZoomTo(int h, double AMin, double AMax, bool SaveHistory) { ZoomAxisTo(O(h), AMin, AMax); }
-        public static void TSLBasicScopeXAxis_ZoomToData(int h, double AMin, double AMax, bool SaveHistory) { ZoomAxisTo(O(h), AMin, AMax); }
-        public static void TSLBasicScopeYAxis_ZoomBy(int h, double AValue) { ZoomAxisBy(O(h), AValue); }
-        public static void TSLBasicScopeYAxis_ZoomTo(int h, double AMin, double AMax) { ZoomAxisTo(O(h), AMin, AMax); }
-        public static void TSLBasicScopeYAxis_ZoomToData(int h, double AMin, double AMax) { ZoomAxisTo(O(h), AMin, AMax); }
-        public static void TSLBasicScopeYAxis_ZoomBy(int h, double AValue, bool SaveHistory) { ZoomAxisBy(O(h), AValue); }
-        public static void TSLBasicScopeYAxis_ZoomTo(int h, double AMin, double AMax, bool SaveHistory) { ZoomAxisTo(O(h), AMin, AMax); }
-        public static void TSLBasicScopeYAxis_ZoomToData(int h, double AMin, double AMax, bool SaveHistory) { ZoomAxisTo(O(h), AMin, AMax); }
-        public static void TSLDataChart_ZoomBy(int h, double XValue, double YValue, bool SaveHistory) { TSLDataDisplay_ZoomBy(h, XValue, YValue); }
-        public static void TSLDataChart_ZoomTo(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { TSLDataDisplay_ZoomTo(h, XMin, XMax, YMin, YMax); }
-        public static void TSLDataChart_ZoomToData(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { TSLDataDisplay_ZoomTo(h, XMin, XMax, YMin, YMax); }
+        public static void TSLDataDisplay_ZoomBy(int h, double XValue, double YValue) { ZoomBy(h, XValue, YValue, true); }
+        public static void TSLDataDisplay_ZoomTo(int h, double XMin, double XMax, double YMin, double YMax) { ZoomTo(h, XMin, XMax, YMin, YMax, true); }
+        public static void TSLDataDisplay_ZoomToData(int h, double XMin, double XMax, double YMin, double YMax) { ZoomTo(h, XMin, XMax, YMin, YMax, true); }
+        public static void TSLDataDisplay_ZoomBy(int h, double XValue, double YValue, bool SaveHistory) { ZoomBy(h, XValue, YValue, SaveHistory); }
+        public static void TSLDataDisplay_ZoomTo(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { ZoomTo(h, XMin, XMax, YMin, YMax, SaveHistory); }
+        public static void TSLDataDisplay_ZoomToData(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { ZoomTo(h, XMin, XMax, YMin, YMax, SaveHistory); }
+        public static void TSLDataDisplay_ZoomBy(int h, double AValue) { ZoomBy(h, AValue, AValue, true); }
+        public static void TSLDataDisplay_ZoomBy(int h, double AValue, bool SaveHistory) { ZoomBy(h, AValue, AValue, SaveHistory); }
+        public static void TSLBasicScopeXAxis_ZoomBy(int h, double AValue) { ZoomAxis(h, 0, 0, AValue, true); }
+        public static void TSLBasicScopeXAxis_ZoomTo(int h, double AMin, double AMax) { ZoomAxis(h, AMin, AMax, 0, true); }
+        public static void TSLBasicScopeXAxis_ZoomToData(int h, double AMin, double AMax) { ZoomAxis(h, AMin, AMax, 0, true); }
+        public static void TSLBasicScopeXAxis_ZoomBy(int h, double AValue, bool SaveHistory) { ZoomAxis(h, 0, 0, AValue, SaveHistory); }
+        public static void TSLBasicScopeXAxis_ZoomTo(int h, double AMin, double AMax, bool SaveHistory) { ZoomAxis(h, AMin, AMax, 0, SaveHistory); }
+        public static void TSLBasicScopeXAxis_ZoomToData(int h, double AMin, double AMax, bool SaveHistory) { ZoomAxis(h, AMin, AMax, 0, SaveHistory); }
+        public static void TSLBasicScopeYAxis_ZoomBy(int h, double AValue) { ZoomAxis(h, 0, 0, AValue, true); }
+        public static void TSLBasicScopeYAxis_ZoomTo(int h, double AMin, double AMax) { ZoomAxis(h, AMin, AMax, 0, true); }
+        public static void TSLBasicScopeYAxis_ZoomToData(int h, double AMin, double AMax) { ZoomAxis(h, AMin, AMax, 0, true); }
+        public static void TSLBasicScopeYAxis_ZoomBy(int h, double AValue, bool SaveHistory) { ZoomAxis(h, 0, 0, AValue, SaveHistory); }
+        public static void TSLBasicScopeYAxis_ZoomTo(int h, double AMin, double AMax, bool SaveHistory) { ZoomAxis(h, AMin, AMax, 0, SaveHistory); }
+        public static void TSLBasicScopeYAxis_ZoomToData(int h, double AMin, double AMax, bool SaveHistory) { ZoomAxis(h, AMin, AMax, 0, SaveHistory); }
+        public static void TSLDataChart_ZoomBy(int h, double XValue, double YValue, bool SaveHistory) { ZoomBy(h, XValue, YValue, SaveHistory); }
+        public static void TSLDataChart_ZoomTo(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { ZoomTo(h, XMin, XMax, YMin, YMax, SaveHistory); }
+        public static void TSLDataChart_ZoomToData(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { ZoomTo(h, XMin, XMax, YMin, YMax, SaveHistory); }
         public static uint TSLDataChart_GetRefreshInterval(int h) { return O(h).Get<uint>("RefreshInterval"); }
         public static void TSLDataChart_SetRefreshInterval(int h, uint value) { O(h).Set("RefreshInterval", value); }
-        public static void TSLBasicWaterfall_ZoomBy(int h, double XValue, double YValue, bool SaveHistory) { TSLDataDisplay_ZoomBy(h, XValue, YValue); }
-        public static void TSLBasicWaterfall_ZoomTo(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { TSLDataDisplay_ZoomTo(h, XMin, XMax, YMin, YMax); }
-        public static void TSLBasicWaterfall_ZoomToData(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { TSLDataDisplay_ZoomTo(h, XMin, XMax, YMin, YMax); }
+        public static void TSLBasicWaterfall_ZoomBy(int h, double XValue, double YValue, bool SaveHistory) { ZoomBy(h, XValue, YValue, SaveHistory); }
+        public static void TSLBasicWaterfall_ZoomTo(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { ZoomTo(h, XMin, XMax, YMin, YMax, SaveHistory); }
+        public static void TSLBasicWaterfall_ZoomToData(int h, double XMin, double XMax, double YMin, double YMax, bool SaveHistory) { ZoomTo(h, XMin, XMax, YMin, YMax, SaveHistory); }
         public static uint TSLBasicWaterfall_GetRefreshInterval(int h) { return O(h).Get<uint>("RefreshInterval"); }
         public static void TSLBasicWaterfall_SetRefreshInterval(int h, uint value) { O(h).Set("RefreshInterval", value); }
         public static void TSLBasicWaterfall_Print(int h) { TSLDataDisplay_Print(h); }
-        public static void TSLDataDisplay_ZoomOff(int h) { O(h).Child("Zooming").Set("IsZoomed", false); }
-        public static void TSLDataDisplay_UndoZoom(int h) { O(h).Changed(); }
-        public static void TSLDataDisplay_RedoZoom(int h) { O(h).Changed(); }
-        public static void TSLDataDisplay_ClearZoomUndo(int h) { O(h).Set("CanUndoZoom", false); }
-        public static bool TSLDataDisplay_GetCanUndoZoom(int h) { return O(h).Get<bool>("CanUndoZoom"); }
-        public static bool TSLDataDisplay_GetCanRedoZoom(int h) { return O(h).Get<bool>("CanRedoZoom"); }
+        public static void TSLDataDisplay_ZoomOff(int h) { Zoom(O(h), null, true); }
+        public static void TSLDataDisplay_UndoZoom(int h) { ZoomStep(O(h), true); }
+        public static void TSLDataDisplay_RedoZoom(int h) { ZoomStep(O(h), false); }
+        public static void TSLDataDisplay_ClearZoomUndo(int h) { O(h).Ext<ZoomHistory>().Undo.Clear(); O(h).Ext<ZoomHistory>().Redo.Clear(); }
+        public static bool TSLDataDisplay_GetCanUndoZoom(int h) { return O(h).Ext<ZoomHistory>().Undo.Count > 0; }
+        public static bool TSLDataDisplay_GetCanRedoZoom(int h) { return O(h).Ext<ZoomHistory>().Redo.Count > 0; }
         public static bool TSLDataDisplay_GetCanZoomIn(int h) { return O(h).Get<bool>("CanZoomIn", true); }
         public static bool TSLDataDisplay_GetCanZoomOut(int h) { return O(h).Get<bool>("CanZoomOut", true); }
         public static string TSLDataDisplay_GetToolTipText(int h) { return O(h).Get<string>("ToolTipText", ""); }
@@ -148,8 +282,8 @@ namespace Vcl.Native
         public static System.Drawing.Bitmap TSLDataDisplay_GetAsBitmap(int h) { var b = new Bitmap(Math.Max(1, O(h).Get<int>("Width", 450)), Math.Max(1, O(h).Get<int>("Height", 280))); using (var g = Graphics.FromImage(b)) O(h).Paint(g, new Rectangle(0, 0, b.Width, b.Height)); return b; }
         public static void TSLDataDisplay_SaveToBitmap(int h, string FileName) { using (var b = TSLDataDisplay_GetAsBitmap(h)) b.Save(FileName, System.Drawing.Imaging.ImageFormat.Bmp); }
         public static void TSLDataDisplay_SaveToJpeg(int h, string FileName) { using (var b = TSLDataDisplay_GetAsBitmap(h)) b.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg); }
-        public static double TSLDisplayAxis_GetCurrentMax(int h) { return O(h).Get<double>("Max"); }
-        public static double TSLDisplayAxis_GetCurrentMin(int h) { return O(h).Get<double>("Min"); }
+        public static double TSLDisplayAxis_GetCurrentMax(int h) { return Current(h, 1); }
+        public static double TSLDisplayAxis_GetCurrentMin(int h) { return Current(h, 0); }
         public static int TSLDisplayAxis_GetVC_AssociatedChannels(int h) { return Access.VCL_GetChild(h, "AssociatedChannels"); }
         public static void TSLDisplayAxis_SetTickText(int h, string AValue) { O(h).Ext<AxisTickText>().Text = AValue; }
         public static void TSLLevelAxis_SetNewTickText(int h, string value) { O(h).Ext<AxisTickText>().Text = value; }
@@ -185,9 +319,9 @@ namespace Vcl.Native
         public static int TSLScopeChannelMarker_GetGroupIndex(int h) { return O(h).Get<int>("GroupIndex"); }
         public static void TSLScopeChannelMarker_SetGroupIndex(int h, int value) { O(h).Set("GroupIndex", value); }
         public static double TSLDisplayCursorPosition_GetX(int h) { return O(h).Get<double>("X"); }
-        public static void TSLDisplayCursorPosition_SetX(int h, double value) { O(h).Set("X", value); }
+        public static void TSLDisplayCursorPosition_SetX(int h, double value) { SetCursorPosition(h, "X", value); }
         public static double TSLDisplayCursorPosition_GetY(int h) { return O(h).Get<double>("Y"); }
-        public static void TSLDisplayCursorPosition_SetY(int h, double value) { O(h).Set("Y", value); }
+        public static void TSLDisplayCursorPosition_SetY(int h, double value) { SetCursorPosition(h, "Y", value); }
         public static int TSLDisplayLevelView_GetLevelLabel(int h) { return Access.VCL_GetChild(h, "LevelLabel"); }
         public static int TSLDisplayView_GetHeightProp(int h) { return O(h).Get<int>("Height"); }
         public static int TSLDisplayView_GetLeftProp(int h) { return O(h).Get<int>("Left"); }

@@ -118,8 +118,8 @@ namespace Vcl.Native
 
         public static long TSLLogger_GetVC_Logged(int h) { return Prop<long>(h, "Logged"); }
 
-        /// <summary>The player sends from its own timer in the stand-in; a pump has nothing to do.</summary>
-        public static void TSLPlayer_Pump(int h) { }
+        /// <summary>Sends the player's next buffer, as a tick of its timer does.</summary>
+        public static void TSLPlayer_Pump(int h) { var o = Access.Get<TSLGenerator>(h); if (o != null) o.Pump(); }
 
         /// <summary>Asks the snapshot to keep the next buffer that reaches it.</summary>
         public static void TSLSnapshot_TakeSnapshot(int h) { var o = Access.Get(h); if (o != null) o.Set("SnapshotPending", true); }

@@ -19,16 +19,56 @@ namespace Ixvotix.PlotLab
 	{
 	}
 
+	/// <summary>
+	/// The index of the cursor (or, for the cursor links, of the link) whose position changed.
+	/// </summary>
 	public class PositionChangeEventArgs : System.EventArgs
 	{
+		int _m_Index;
+
+		public int Index { get { return _m_Index; } }
+
+		public PositionChangeEventArgs( int _a_Index )
+		{
+			_m_Index = _a_Index;
+		}
 	}
 
+	/// <summary>
+	/// The channel and sample that the mouse hit, and the sample's value; the handler gives the
+	/// label's text through the Scope's SetLabelText.
+	/// </summary>
 	public class CustomMouseLabelEventArgs : System.EventArgs
 	{
+		int _m_ChannelIndex;
+		int _m_SampleIndex;
+		RealPoint _m_DataPoint;
+
+		public int ChannelIndex { get { return _m_ChannelIndex; } }
+		public int SampleIndex { get { return _m_SampleIndex; } }
+		public RealPoint DataPoint { get { return _m_DataPoint; } }
+
+		public CustomMouseLabelEventArgs( int _a_ChannelIndex, int _a_SampleIndex, RealPoint _a_DataPoint )
+		{
+			_m_ChannelIndex = _a_ChannelIndex;
+			_m_SampleIndex = _a_SampleIndex;
+			_m_DataPoint = _a_DataPoint;
+		}
 	}
 
+	/// <summary>
+	/// The index of the clicked item of the group.
+	/// </summary>
 	public class ChartItemClickEventArgs : System.EventArgs
 	{
+		int _m_ItemIndex;
+
+		public int ItemIndex { get { return _m_ItemIndex; } }
+
+		public ChartItemClickEventArgs( int _a_ItemIndex )
+		{
+			_m_ItemIndex = _a_ItemIndex;
+		}
 	}
 
 	/// <summary>

@@ -235,6 +235,7 @@ namespace Ixvotix.PlotLab
                     new_storage.UseChannelColor.Set( UseChannelColor );
                     new_storage.Size.Set( Size );
                     new_storage.Shape.Set( Shape );
+                    new_storage.ChannelIndex.Set( ChannelIndex );
                 }
                 
                 __VCL_TMP_Storage__ = new_storage;
@@ -266,6 +267,9 @@ namespace Ixvotix.PlotLab
 
                 if( posible_storage.Shape.IsAssigned() )
                     Shape = posible_storage.Shape.Get();
+
+                if( posible_storage.ChannelIndex.IsAssigned() )
+                    ChannelIndex = posible_storage.ChannelIndex.Get();
 
                 (posible_storage as IDisposable)?.Dispose();
             }

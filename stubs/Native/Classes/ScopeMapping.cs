@@ -1,6 +1,7 @@
 // Stand-in for the native PlotLab library's scope painter: the one mapping between axis values and
 // pixels (Logarithmic, Reversed, Vertical), used both to paint and by GetAxisValueAt.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 
 namespace Vcl.Native.Classes
@@ -12,6 +13,8 @@ namespace Vcl.Native.Classes
         public double Max = 1;
         public bool Logarithmic;
         public bool Reversed;
+        /// <summary>The ticks of the last paint with their labels; empty when the axis was not shown.</summary>
+        public List<KeyValuePair<double, string>> Ticks = new List<KeyValuePair<double, string>>();
 
         /// <summary>Where a value lies along the axis: 0 at Min, 1 at Max (swapped when Reversed).</summary>
         public double Fraction(double value)

@@ -1,7 +1,8 @@
 // Stand-in for the native PlotLab library's scope painter: a plain painter (a renderer is not
 // rebuilt). It draws the background, the title, the X and Y axes with their ticks and labels, each
-// visible channel's data as a line with its markers, the cursors and the legend of the channels,
-// from the native objects that the PlotLab wrappers fill. Everything else is stored, not drawn.
+// visible channel's data as a line with its markers, the cursors with the marks where they cross
+// their linked channels, the cursor links (selection and measurement line) and the legend of the
+// channels, from the native objects that the PlotLab wrappers fill. Everything else is stored, not drawn.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,7 +10,7 @@ using System.Linq;
 
 namespace Vcl.Native.Classes
 {
-    public class TSLScope : NativeObject
+    public partial class TSLScope : NativeObject
     {
         const int TickLength = 4;
 
@@ -42,6 +43,8 @@ namespace Vcl.Native.Classes
                 int left = area.Left + (vTicks.Count == 0 ? 0 : (int)vTicks.Max(t => g.MeasureString(t.Value, vFont).Width) + TickLength + 2);
                 map.Plot = new Rectangle(left, top, Math.Max(2, area.Right - left), Math.Max(2, bottom - top));
                 var hTicks = hShown ? Ticks(hAxis, hScale, map.Plot.Width / 80) : new List<KeyValuePair<double, string>>();
+                vScale.Ticks = vTicks;
+                hScale.Ticks = hTicks;
                 if (vShown)
                     PaintAxis(g, map, vAxis, vScale, false, vTicks, vFont);
                 if (hShown)
@@ -51,9 +54,11 @@ namespace Vcl.Native.Classes
 
             var clip = g.Clip;
             g.SetClip(map.Plot);
+            PaintCursorLinks(g, map, true);
             for (int i = 0; i < channels.Count; ++i)
                 PaintChannel(g, map, channels[i], ChannelColor(channels[i]));
             PaintCursors(g, map);
+            PaintCursorLinks(g, map, false);
             g.Clip = clip;
             PaintLegend(g, new Rectangle(map.Plot.Right + 16, map.Plot.Top, bounds.Right - map.Plot.Right - 16, map.Plot.Height), channels);
         }
@@ -67,6 +72,8 @@ namespace Vcl.Native.Classes
         }
 
         public virtual void Print() { ++Printed; }
+
+        protected override string ItemClassOf(string collectionName) { return collectionName == "Cursors" ? "TSLDisplayCursor" : null; }
 
         static ChannelDataStore DataOf(NativeObject channel) { return channel.Child("Data").Ext<ChannelDataStore>(); }
 
@@ -260,24 +267,114 @@ namespace Vcl.Native.Classes
             }
         }
 
-        /// <summary>Each visible cursor as a line across the plot: at its Position X (Kind Vertical) or Y (Kind Horizontal).</summary>
+        /// <summary>Where a cursor lies: onY for Kind Horizontal (at its Position Y, else X); across when its line runs top to bottom.</summary>
+        static float CursorPos(ScopeMapping map, NativeObject cursor, out bool onY, out bool across)
+        {
+            onY = ScopeProps.EnumName(cursor, "Kind", "DisplayCursorKind", new[] { "Vertical", "Horizontal" }, "Vertical").Contains("Horizontal");
+            across = onY ? map.Vertical : !map.Vertical;
+            return map.Pos(onY ? map.Y : map.X, cursor.Child("Position").Get<double>(onY ? "Y" : "X"), across);
+        }
+
+        /// <summary>
+        /// Each visible cursor as a line across the plot: at its Position X (Kind Vertical) or Y (Kind
+        /// Horizontal); then, for each of its channel links, a mark where it crosses that (visible) channel.
+        /// </summary>
         void PaintCursors(Graphics g, ScopeMapping map)
         {
             var plot = map.Plot;
+            var channels = Child("Channels").Items;
             foreach (var cursor in Child("Cursors").Items)
             {
                 if (!ScopeProps.Flag(cursor, "Visible", true))
                     continue;
-                bool onY = ScopeProps.EnumName(cursor, "Kind", "DisplayCursorKind", new[] { "Vertical", "Horizontal" }, "Vertical").Contains("Horizontal");
-                var position = cursor.Child("Position");
-                bool horizontal = onY ? map.Vertical : !map.Vertical;
-                float p = map.Pos(onY ? map.Y : map.X, position.Get<double>(onY ? "Y" : "X"), horizontal);
+                bool onY, across;
+                float p = CursorPos(map, cursor, out onY, out across);
                 using (var pen = new Pen(ScopeProps.ColorOf(cursor, "Color", Color.Yellow)))
                 {
-                    if (horizontal)
+                    if (across)
                         g.DrawLine(pen, p, plot.Top, p, plot.Bottom);
                     else
                         g.DrawLine(pen, plot.Left, p, plot.Right, p);
+                }
+                double at = cursor.Child("Position").Get<double>(onY ? "Y" : "X");
+                foreach (var link in cursor.Child("Channels").Items)
+                {
+                    int index = link.Get<int>("ChannelIndex");
+                    if (index < 0 || index >= channels.Count || !ScopeProps.Flag(channels[index], "Visible", true))
+                        continue;
+                    var color = ChannelColor(channels[index]);
+                    bool channelColor = ScopeProps.Flag(link, "UseChannelColor", true);
+                    string shape = ScopeProps.EnumName(link, "Shape", "DisplayMarkerShape", new[] { "Circle", "Square", "Diamond" }, "Circle");
+                    using (var pen = new Pen(channelColor ? color : ScopeProps.ColorOf(link.Child("Pen"), "Color", color)))
+                    using (var brush = new SolidBrush(channelColor ? color : ScopeProps.ColorOf(link.Child("Brush"), "Color", color)))
+                        foreach (var point in Crossings(DataOf(channels[index]), at, !onY))
+                            PaintShape(g, shape, map.ToScreen(point[0], point[1]), Math.Max(1, link.Get<int>("Size", 3)), pen, brush);
+                }
+            }
+        }
+
+        /// <summary>The (x, y) points where the channel's line crosses x = value (atX) or y = value.</summary>
+        static List<double[]> Crossings(ChannelDataStore data, double value, bool atX)
+        {
+            var points = new List<double[]>();
+            for (int i = 0; i + 1 < data.Size; ++i)
+            {
+                double x0 = XAt(data, i), x1 = XAt(data, i + 1), y0 = data.Y[i], y1 = data.Y[i + 1];
+                double a0 = atX ? x0 : y0, a1 = atX ? x1 : y1;
+                if ((value - a0) * (value - a1) > 0 || a0 == a1 || (value == a1 && i + 2 < data.Size))
+                    continue;
+                double t = (value - a0) / (a1 - a0);
+                points.Add(new[] { x0 + t * (x1 - x0), y0 + t * (y1 - y0) });
+            }
+            return points;
+        }
+
+        /// <summary>
+        /// The links between two visible cursors of one kind. With selections (painted behind the data): the
+        /// area between the cursors in the Selection's brush, when the Selection is visible. Else the
+        /// measurement line from one cursor to the other, when visible, at its Y (X for horizontal cursors)
+        /// in percent of the plot along the cursors.
+        /// </summary>
+        void PaintCursorLinks(Graphics g, ScopeMapping map, bool selections)
+        {
+            var plot = map.Plot;
+            var cursors = Child("Cursors").Items;
+            foreach (var link in Child("CursorLinks").Items)
+            {
+                int b = link.Get<int>("BeginCursorIndex"), e = link.Get<int>("EndCursorIndex");
+                if (b < 0 || e < 0 || b >= cursors.Count || e >= cursors.Count
+                    || !ScopeProps.Flag(cursors[b], "Visible", true) || !ScopeProps.Flag(cursors[e], "Visible", true))
+                    continue;
+                bool onY, across, onY2, across2;
+                float p1 = CursorPos(map, cursors[b], out onY, out across), p2 = CursorPos(map, cursors[e], out onY2, out across2);
+                if (onY != onY2)
+                    continue;
+                float low = Math.Min(p1, p2), high = Math.Max(p1, p2);
+                if (selections)
+                {
+                    var selection = link.Child("Selection");
+                    if (!ScopeProps.Flag(selection, "Visible", false))
+                        continue;
+                    using (var brush = new SolidBrush(ScopeProps.ColorOf(selection.Child("Brush"), "Color", Color.Gray)))
+                        g.FillRectangle(brush, across ? RectangleF.FromLTRB(low, plot.Top, high, plot.Bottom) : RectangleF.FromLTRB(plot.Left, low, plot.Right, high));
+                    continue;
+                }
+                var line = link.Child("MeasurementLine");
+                if (!ScopeProps.Flag(line, "Visible", true))
+                    continue;
+                double along = line.Get<double>(onY ? "X" : "Y") / 100;
+                using (var pen = new Pen(ScopeProps.ColorOf(line, "Color", Color.Yellow)))
+                {
+                    if (across)
+                    {
+                        float y = (float)(plot.Bottom - along * plot.Height);
+                        g.DrawLine(pen, low, y, high, y);
+                    }
+                    else
+                    {
+                        float x = (float)(plot.Left + along * plot.Width);
+                        g.DrawLine(pen, x, low, x, high);
+                    }
                 }
             }
         }
@@ -322,4 +419,10 @@ namespace Vcl.Native.Classes
     }
 
     public class TSLScopeLayer : TSLScope { }
+
+    /// <summary>A cursor of a scope: it starts visible, as the wrappers' Visible default says.</summary>
+    public class TSLDisplayCursor : NativeObject
+    {
+        public TSLDisplayCursor() { Props["Visible"] = 1; }
+    }
 }

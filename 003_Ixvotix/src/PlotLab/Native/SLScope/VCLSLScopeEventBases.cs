@@ -134,22 +134,31 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		public abstract void Delegate( int P1 );
 	}
 
+	/// <summary>
+	/// P2 is the index of the item (cursor or cursor link) whose position changed.
+	/// </summary>
 	public abstract class _PositionChangeEventBase_ : _PlotLabEventBase_
 	{
 		protected _PositionChangeEventBase_( object aOwner ) : base( aOwner ) { }
-		public abstract void Delegate( int P1 );
+		public abstract void Delegate( int P1, int P2 );
 	}
 
+	/// <summary>
+	/// P2 and P3 are the channel and sample that the mouse hit; P4 is the sample's value.
+	/// </summary>
 	public abstract class _CustomMouseLabelEventBase_ : _PlotLabEventBase_
 	{
 		protected _CustomMouseLabelEventBase_( object aOwner ) : base( aOwner ) { }
-		public abstract void Delegate( int P1 );
+		public abstract void Delegate( int P1, int P2, int P3, Ixvotix.PlotLab.RealPoint P4 );
 	}
 
+	/// <summary>
+	/// P2 is the index of the clicked item.
+	/// </summary>
 	public abstract class _ChartItemClickEventBase_ : _PlotLabEventBase_
 	{
 		protected _ChartItemClickEventBase_( object aOwner ) : base( aOwner ) { }
-		public abstract void Delegate( int P1 );
+		public abstract void Delegate( int P1, int P2 );
 	}
 
 	public abstract class _CustomAxisLabelEventBase_ : _PlotLabEventBase_

@@ -78,9 +78,9 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 		}
 
-		public override void Delegate( int P1 )
+		public override void Delegate( int P1, int P2 )
 		{
-			mCallBack( mOwner, new Ixvotix.PlotLab.PositionChangeEventArgs() );
+			mCallBack( mOwner, new Ixvotix.PlotLab.PositionChangeEventArgs( P2 ) );
 		}
 
 		public void AddReff( int aHandle, string aEventName, Ixvotix.PlotLab.PositionChangeEvent aDelegate )
@@ -113,9 +113,9 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 		}
 
-		public override void Delegate( int P1 )
+		public override void Delegate( int P1, int P2, int P3, Ixvotix.PlotLab.RealPoint P4 )
 		{
-			mCallBack( mOwner, new Ixvotix.PlotLab.CustomMouseLabelEventArgs() );
+			mCallBack( mOwner, new Ixvotix.PlotLab.CustomMouseLabelEventArgs( P2, P3, P4 ) );
 		}
 
 		public void AddReff( int aHandle, string aEventName, Ixvotix.PlotLab.CustomMouseLabelEvent aDelegate )
@@ -148,9 +148,9 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 		}
 
-		public override void Delegate( int P1 )
+		public override void Delegate( int P1, int P2 )
 		{
-			mCallBack( mOwner, new Ixvotix.PlotLab.ChartItemClickEventArgs() );
+			mCallBack( mOwner, new Ixvotix.PlotLab.ChartItemClickEventArgs( P2 ) );
 		}
 
 		public void AddReff( int aHandle, string aEventName, Ixvotix.PlotLab.ChartItemClickEvent aDelegate )
