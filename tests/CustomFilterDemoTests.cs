@@ -47,9 +47,10 @@ namespace Ixvotix.Tests
         {
             Run(2, (form, channels) =>
             {
-                Assert.Equal(2048, channels[0].Size);
-                for (int i = 0; i < 2048; ++i)
-                    Assert.Equal(i % 300, channels[0].Y[i]);
+                // The channel keeps the X axis's 1024 samples: the second tick's ramp, 1024 to 2047.
+                Assert.Equal(1024, channels[0].Size);
+                for (int i = 0; i < 1024; ++i)
+                    Assert.Equal((1024 + i) % 300, channels[0].Y[i]);
             });
         }
 
@@ -73,7 +74,7 @@ namespace Ixvotix.Tests
                 Assert.Equal(1024, y.Count);
                 Assert.InRange(y[299], 270, 298);   // lags the rising ramp
                 Assert.InRange(y[300], 250, 290);   // no drop to 0 where the ramp falls
-                Assert.InRange(y[350], 40, 80);     // catches up with it
+                Assert.InRange(y[350], 20, 40);     // catches up with it, NumTaps / 2 samples behind
             });
         }
 
@@ -135,20 +136,23 @@ namespace Ixvotix.Tests
             return got;
         }
 
-        static List<double[]> ThroughLowPass(double rate, params double[][] buffers)
+        [Fact]
+        public void LowPassPassesBelowItsFrequencyAtTheStartsSampleRateAndRunsOnAcrossBuffers()
         {
-            var lp = new LowPass { Frequency = 1000 / (2 * Math.PI) };   // RC = 1 ms
-            return Through(lp.InputPin, lp.OutputPin, rate, buffers);
+            var lp = new LowPass { Frequency = 100 };
+            Func<double, double, double> gain = (f, rate) => Through(lp.InputPin, lp.OutputPin, rate, Sine(f, rate, 400)).Single().Skip(200).Max(Math.Abs);
+            // The cut-off stays at 100 Hz whatever the rate: 400 Hz is 0.08 of 5 kHz, below 100 Hz's 0.1 of 1 kHz.
+            Assert.InRange(gain(20, 1000), 0.95, 1.05);
+            Assert.InRange(gain(300, 1000), 0, 0.05);
+            Assert.InRange(gain(20, 5000), 0.95, 1.05);
+            Assert.InRange(gain(400, 5000), 0, 0.05);
+            var halves = Through(lp.InputPin, lp.OutputPin, 1000, Enumerable.Repeat(1.0, 50).ToArray(), Enumerable.Repeat(1.0, 50).ToArray());
+            Assert.Equal(1, halves[1][0], 6);   // the second buffer goes on from the first one's samples
         }
 
-        [Fact]
-        public void LowPassFollowsAStepAtItsFrequencyAndTheStartsSampleRate()
+        static double[] Sine(double f, double rate, int n)
         {
-            // At 1 kHz each sample closes half the gap, at 3 kHz a quarter; the state runs on into the next buffer.
-            var step = new double[] { 0, 1, 1, 1 };
-            Assert.Equal(new[] { 0, 0.5, 0.75, 0.875 }, ThroughLowPass(1000, step)[0], new Tol());
-            Assert.Equal(new[] { 0, 0.25, 0.4375, 0.578125 }, ThroughLowPass(3000, step)[0], new Tol());
-            Assert.Equal(new[] { 0.9375, 0.96875 }, ThroughLowPass(1000, step, new double[] { 1, 1 })[1], new Tol());
+            return Enumerable.Range(0, n).Select(i => Math.Cos(2 * Math.PI * f * i / rate)).ToArray();
         }
 
         [Fact]

@@ -36,11 +36,11 @@ namespace Vcl.Native
             return null;
         }
 
-        /// <summary>The SizeLimit of the scope that owns the channel data (0: no limit).</summary>
+        /// <summary>The sample limit of the scope that owns the channel data (0: no limit).</summary>
         static uint SizeLimit(int h)
         {
-            var s = ScopeOf(O(h));
-            return s == null ? 0 : s.Get<uint>("SizeLimit");
+            var s = ScopeOf(O(h)) as Classes.TSLScope;
+            return s == null ? 0 : s.SampleLimit();
         }
 
         static double[] ToReal(int[] a) { return Array.ConvertAll(a, x => (double)x); }
@@ -49,7 +49,7 @@ namespace Vcl.Native
         static void AddXY(int h, double[] x, double[] y) { Store(h).AddXY(x, y, SizeLimit(h)); O(h).Changed(); }
 
         /// <summary>The zoom of a display, {XMin, XMax, YMin, YMax} as its Zooming keeps it; null when not zoomed.</summary>
-        static double[] ZoomOf(NativeObject display)
+        internal static double[] ZoomOf(NativeObject display)
         {
             var z = display.Child("Zooming");
             if (!ScopeProps.Flag(z, "IsZoomed", false))

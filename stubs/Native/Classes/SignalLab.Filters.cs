@@ -30,31 +30,9 @@ namespace Vcl.Native.Classes
         }
     }
 
-    /// <summary>First-order low-pass at the cutoff "Frequency" (Hz): y += a (x - y), a = dt / (RC + dt), RC = 1 / (2 pi f).</summary>
-    public class TSLLowPass : TSLRealFilter
+    /// <summary>Passes below Frequency: the windowed-sinc design of the other simple filters (SignalLab.Filters2.cs).</summary>
+    public class TSLLowPass : TSLWindowedSinc
     {
-        double m_Last;
-        bool m_Started;
-
-        protected override void Reset() { m_Started = false; }
-
-        protected override double[] Process(double[] samples)
-        {
-            double f = Get<double>("Frequency");
-            double dt = 1 / SampleRate;
-            double a = f <= 0 ? 0 : dt / (1 / (2 * Math.PI * f) + dt);
-            var output = new double[samples.Length];
-            for (int i = 0; i < samples.Length; ++i)
-            {
-                if (!m_Started)
-                {
-                    m_Last = samples[i];
-                    m_Started = true;
-                }
-                m_Last += a * (samples[i] - m_Last);
-                output[i] = m_Last;
-            }
-            return output;
-        }
+        protected override double[] Taps() { return LowPass(Get<double>("Frequency")); }
     }
 }

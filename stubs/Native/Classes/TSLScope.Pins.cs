@@ -1,6 +1,6 @@
 // Stand-in for the native PlotLab library's scope input pins: the scope's "InputPins" list holds one
 // sink pin per channel, and the real data (see SignalData) that reaches pin i is appended to channel
-// i's data, within the scope's SizeLimit; a Start clears the channel.
+// i's data, within the scope's sample limit; a Start clears the channel.
 namespace Vcl.Native.Classes
 {
     public partial class TSLScope
@@ -38,7 +38,7 @@ namespace Vcl.Native.Classes
             if (d.Kind == SignalKind.Start)
                 store.Clear();
             else if (d.Kind == SignalKind.Data && d.Reals != null)
-                store.AddY(d.Reals, Get<uint>("SizeLimit"));
+                store.AddY(d.Reals, SampleLimit());
             channels[index].Child("Data").Changed();
         }
     }

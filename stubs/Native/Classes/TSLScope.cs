@@ -27,6 +27,14 @@ namespace Vcl.Native.Classes
             var map = new ScopeMapping { Vertical = ScopeProps.Flag(this, "Vertical", false) };
             map.X = Scale(Child("XAxis"), channels, true);
             map.Y = Scale(Child("YAxis"), channels, false);
+            var zoom = PlotLab.ZoomOf(this);
+            if (zoom != null)
+            {
+                map.X.Min = zoom[0];
+                map.X.Max = zoom[1];
+                map.Y.Min = zoom[2];
+                map.Y.Max = zoom[3];
+            }
             // On screen: the horizontal axis below the plot, the vertical one at its left.
             NativeObject hAxis = Child(map.Vertical ? "YAxis" : "XAxis"), vAxis = Child(map.Vertical ? "XAxis" : "YAxis");
             AxisScale hScale = map.Vertical ? map.Y : map.X, vScale = map.Vertical ? map.X : map.Y;
@@ -61,6 +69,20 @@ namespace Vcl.Native.Classes
             PaintCursorLinks(g, map, false);
             g.Clip = clip;
             PaintLegend(g, new Rectangle(map.Plot.Right + 16, map.Plot.Top, bounds.Right - map.Plot.Right - 16, map.Plot.Height), channels);
+            PaintToolBar(g);
+        }
+
+        /// <summary>The toolbar's buttons, plain squares where a click finds them.</summary>
+        void PaintToolBar(Graphics g)
+        {
+            var toolBar = Child("ToolBar");
+            using (var fill = new SolidBrush(ScopeProps.ColorOf(toolBar, "ButtonColor", Color.Black)))
+            using (var border = new Pen(ScopeProps.ColorOf(toolBar, "BorderColor", Color.Green)))
+                foreach (var button in ToolBarButtons())
+                {
+                    g.FillRectangle(fill, button.Value);
+                    g.DrawRectangle(border, button.Value);
+                }
         }
 
         /// <summary>Maps a pixel of the control to the axes' values, as the last paint mapped them; true inside the plot area.</summary>
@@ -73,7 +95,22 @@ namespace Vcl.Native.Classes
 
         public virtual void Print() { ++Printed; }
 
-        protected override string ItemClassOf(string collectionName) { return collectionName == "Cursors" ? "TSLDisplayCursor" : null; }
+        /// <summary>How many samples a channel keeps: SizeLimit, else the X axis's MaxSample (the samples shown); 0: all.</summary>
+        public uint SampleLimit()
+        {
+            uint limit = Get<uint>("SizeLimit");
+            return limit != 0 ? limit : Child("XAxis").Child("MaxSample").Get<uint>("Value");
+        }
+
+        /// <summary>Channels, marker groups and cursors start visible, as the wrappers' Visible default says.</summary>
+        protected override string ItemClassOf(string collectionName)
+        {
+            return collectionName == "Channels" || collectionName == "MarkerGroups" || collectionName == "Cursors" ? "TSLDisplayCursor"
+                : collectionName == "CursorLinks" ? "TSLVisibleParts" : null;
+        }
+
+        /// <summary>The legend's parts start visible too.</summary>
+        protected override string ChildClass(string name) { return name == "Legend" ? "TSLVisibleParts" : null; }
 
         static ChannelDataStore DataOf(NativeObject channel) { return channel.Child("Data").Ext<ChannelDataStore>(); }
 
@@ -420,9 +457,15 @@ namespace Vcl.Native.Classes
 
     public class TSLScopeLayer : TSLScope { }
 
-    /// <summary>A cursor of a scope: it starts visible, as the wrappers' Visible default says.</summary>
+    /// <summary>An item of a scope (cursor, channel, marker group): it starts visible, as the wrappers' Visible default says.</summary>
     public class TSLDisplayCursor : NativeObject
     {
         public TSLDisplayCursor() { Props["Visible"] = 1; }
+    }
+
+    /// <summary>An object that starts visible, as do its parts (the legend's groups, a cursor link's measurement line), but a Selection.</summary>
+    public class TSLVisibleParts : TSLDisplayCursor
+    {
+        protected override string ChildClass(string name) { return name == "Selection" ? null : "TSLDisplayCursor"; }
     }
 }
