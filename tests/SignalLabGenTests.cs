@@ -15,8 +15,12 @@ using static Ixvotix.Tests.Rig;
 namespace Ixvotix.Tests
 {
     /// <summary>The generators, the Logger, the Player and the Snapshot.</summary>
-    public class SignalLabGenTests
+    public class SignalLabGenTests : IDisposable
     {
+        readonly List<string> m_Files = new List<string>();
+
+        public void Dispose() { m_Files.ForEach(File.Delete); }
+
         static double[] D(params double[] x) { return x; }
 
         [Fact]
@@ -137,9 +141,10 @@ namespace Ixvotix.Tests
         }
 
         /// <summary>Logs the buffers to a new file, in one stream at 500 Hz; returns the file.</summary>
-        static string Log(Logger logger, params double[][] buffers)
+        string Log(Logger logger, params double[][] buffers)
         {
             logger.FileName = Path.GetTempFileName();
+            m_Files.Add(logger.FileName);
             var source = new GenericReal();
             source.OutputPin.Connect(logger.InputPin);
             source.SendStartCommand(buffers[0].Length, 500);
