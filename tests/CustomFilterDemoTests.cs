@@ -7,9 +7,6 @@ using Ixvotix.SignalLab;
 using Vcl.Native;
 using Xunit;
 
-// Mono's WinForms and GDI+ crash when forms are made on several threads at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Ixvotix.Tests
 {
     public class CustomFilterDemoTests

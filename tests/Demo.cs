@@ -1,6 +1,9 @@
 using System.Reflection;
 using Vcl.Native;
 
+// Forms are made one at a time: two threads making them at once crash libgdiplus under mono.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Ixvotix.Tests
 {
     /// <summary>Reaches a demo form's private members, as its own events do.</summary>
