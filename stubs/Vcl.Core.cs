@@ -178,9 +178,6 @@ namespace Vcl
         public VclCollectionItem(IVclContainer container, string property_name) : base(container, property_name) { }
         public VclCollectionItem(IVclContainer container) : base(container) { }
 
-        /// <summary>The collection that holds this item, if any.</summary>
-        public IVclContainer Collection { get { return m_Container; } }
-
         /// <summary>Binds the item to its native item and hands it the values kept so far.</summary>
         public override void VCL_SetHandle(IVclContainer container, int handle)
         {

@@ -25,18 +25,11 @@ namespace Vcl
         public bool Contains(FontStyle style) { return (Bits & (1u << (int)style)) != 0; }
     }
 
-    /// <summary>A wrapper whose values are read and written by name, in the native object or, standing alone, in itself.</summary>
-    public class VclGraphicProperty : VclProperty
-    {
-        public VclGraphicProperty() { }
-        public VclGraphicProperty(IVclContainer container, string property_name, VclGraphicProperty other) : base(container, property_name, other) { }
-    }
-
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class VclFont : VclGraphicProperty
+    public class VclFont : VclProperty
     {
         public VclFont() { }
-        public VclFont(IVclContainer container, string property_name) : base(container, property_name, null) { }
+        public VclFont(IVclContainer container, string property_name) : base(container, property_name) { }
         public VclFont(IVclContainer container, string property_name, VclFont other) : base(container, property_name, other) { }
         public VclFont(Color color, string name, FontCharset charset, FontPitch pitch, bool scaled, int size, FontStyles style)
         {
@@ -50,22 +43,13 @@ namespace Vcl
         public int Size { get { return GetValue("Size", 8); } set { SetValue("Size", value); } }
         public FontPitch Pitch { get { return GetValue("Pitch", FontPitch.fpDefault); } set { SetValue("Pitch", value); } }
         public FontStyles Style { get { return GetValue("Style", FontStyles.None); } set { SetValue("Style", value); } }
-
-        /// <summary>The font to draw with.</summary>
-        public Font ToFont()
-        {
-            var s = System.Drawing.FontStyle.Regular;
-            if (Style.Contains(FontStyle.Bold)) s |= System.Drawing.FontStyle.Bold;
-            if (Style.Contains(FontStyle.Italic)) s |= System.Drawing.FontStyle.Italic;
-            return new Font(Name, Math.Max(1, Size), s, GraphicsUnit.Point);
-        }
     }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class VclPen : VclGraphicProperty
+    public class VclPen : VclProperty
     {
         public VclPen() { }
-        public VclPen(IVclContainer container, string property_name) : base(container, property_name, null) { }
+        public VclPen(IVclContainer container, string property_name) : base(container, property_name) { }
         public VclPen(IVclContainer container, string property_name, VclPen other) : base(container, property_name, other) { }
         public VclPen(Color color, PenMode mode, PenStyle style, uint width) { Color = color; Mode = mode; Style = style; Width = width; }
         public VclPen(Color color, PenMode mode, PenStyle style, int width) : this(color, mode, style, (uint)width) { }
@@ -77,10 +61,10 @@ namespace Vcl
     }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class VclBrush : VclGraphicProperty
+    public class VclBrush : VclProperty
     {
         public VclBrush() { }
-        public VclBrush(IVclContainer container, string property_name) : base(container, property_name, null) { }
+        public VclBrush(IVclContainer container, string property_name) : base(container, property_name) { }
         public VclBrush(IVclContainer container, string property_name, VclBrush other) : base(container, property_name, other) { }
         public VclBrush(Color color, BrushStyle style) { Color = color; Style = style; }
 

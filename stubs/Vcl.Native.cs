@@ -60,12 +60,9 @@ namespace Vcl.Native
         /// <summary>The class of the child made under this property name; a plain object by default.</summary>
         protected virtual string ChildClass(string name) { return null; }
 
-        /// <summary>The class of the items of the collection this object stands for.</summary>
-        public virtual string ItemClass() { return null; }
-
         public NativeObject AddItem()
         {
-            var item = Access.Create(Parent != null ? Parent.ItemClassOf(Name) : ItemClass());
+            var item = Access.Create(Parent != null ? Parent.ItemClassOf(Name) : null);
             item.Parent = this;
             Items.Add(item);
             Changed();
@@ -108,8 +105,6 @@ namespace Vcl.Native
                 m_Methods[name] = data;
         }
 
-        public bool HasMethod(string name) { return m_Methods.ContainsKey(name); }
-
         /// <summary>Raises an event: calls Delegate on the object that registered it, with these arguments.</summary>
         public bool Raise(string name, params object[] args)
         {
@@ -120,16 +115,6 @@ namespace Vcl.Native
             var method = target.GetType().GetMethod("Delegate");
             method.Invoke(target, args);
             return true;
-        }
-
-        /// <summary>Copies the properties, children and items of another object into this one.</summary>
-        public void CopyFrom(NativeObject other)
-        {
-            foreach (var kv in other.Props)
-                Props[kv.Key] = kv.Value;
-            foreach (var kv in other.Children)
-                Child(kv.Key).CopyFrom(kv.Value);
-            Changed();
         }
 
         /// <summary>Takes data that reached one of this component's sink pins.</summary>
@@ -254,14 +239,6 @@ namespace Vcl.Native
             o.Items.RemoveAt(index);
             Destroy(item.Handle);
             o.Changed();
-        }
-
-        public static void VCL_CopyObject(int dest, int source)
-        {
-            var d = Get(dest);
-            var s = Get(source);
-            if (d != null && s != null && d != s)
-                d.CopyFrom(s);
         }
     }
 }

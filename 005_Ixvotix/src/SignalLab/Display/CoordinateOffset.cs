@@ -169,11 +169,11 @@ namespace Ixvotix.SignalLab
 
 	[ToolboxItem( false )]
 	[Description( "Brush property class." )]
-	public class DisplayBrush : Vcl.VclGraphicProperty
+	public class DisplayBrush : Vcl.VclProperty
 	{
 		public DisplayBrush() { }
-		public DisplayBrush( Vcl.IVclContainer container, string property_name, Vcl.VclGraphicProperty other ) : base( container, property_name, other ) { }
-		public DisplayBrush( Vcl.IVclContainer container, string property_name ) : base( container, property_name, null ) { }
+		public DisplayBrush( Vcl.IVclContainer container, string property_name, Vcl.VclProperty other ) : base( container, property_name, other ) { }
+		public DisplayBrush( Vcl.IVclContainer container, string property_name ) : base( container, property_name ) { }
 
 		public System.Drawing.Color Color { get { return GetValue( "Color", System.Drawing.Color.White ); } set { SetValue( "Color", value ); } }
 		public Vcl.BrushStyle Style { get { return GetValue( "Style", Vcl.BrushStyle.bsSolid ); } set { SetValue( "Style", value ); } }
