@@ -248,20 +248,13 @@ namespace Vcl.Native.Classes
             return null;
         }
 
-        /// <summary>The channel (its index) whose legend line lies at the pixel; -1 when none. The legend stands right of the plot, one line per visible channel.</summary>
+        /// <summary>The channel (its index) whose legend line, as the last paint drew it, lies at the pixel; -1 when none.</summary>
         int LegendItemAt(int x, int y)
         {
-            var all = Child("Channels").Items;
-            var channels = all.Where(c => ScopeProps.Flag(c, "Visible", true)).ToList();
-            var legend = Child("Legend");
-            if (m_Mapping == null || channels.Count == 0 || x < m_Mapping.Plot.Right + 16 || y < m_Mapping.Plot.Top
-                || !ScopeProps.Flag(legend, "Visible", true) || !ScopeProps.Flag(legend.Child("Channels"), "Visible", true))
-                return -1;
-            using (var font = ScopeProps.FontOf(legend.Child("Font")))
-            {
-                int line = (int)((y - m_Mapping.Plot.Top) / (font.GetHeight() + 2));
-                return line < channels.Count ? all.IndexOf(channels[line]) : -1;
-            }
+            foreach (var line in m_LegendLines)
+                if (line.Key.Contains(x, y))
+                    return line.Value;
+            return -1;
         }
 
         /// <summary>The distance from a pixel to the stretch a..b.</summary>

@@ -433,8 +433,12 @@ namespace Vcl.Native.Classes
         }
 
         /// <summary>The visible channels, one a line: a short line and the name, in the channel's colour.</summary>
+        /// <summary>Where the last paint drew each legend line, with its channel's index, for a click to find.</summary>
+        readonly List<KeyValuePair<RectangleF, int>> m_LegendLines = new List<KeyValuePair<RectangleF, int>>();
+
         void PaintLegend(Graphics g, Rectangle area, List<NativeObject> channels)
         {
+            m_LegendLines.Clear();
             if (!LegendShown(channels))
                 return;
             using (var font = ScopeProps.FontOf(Child("Legend").Child("Font")))
@@ -449,6 +453,7 @@ namespace Vcl.Native.Classes
                         g.DrawLine(pen, area.Left, y + h / 2, area.Left + 12, y + h / 2);
                         g.DrawString(ChannelName(channel), font, brush, area.Left + 16, y);
                     }
+                    m_LegendLines.Add(new KeyValuePair<RectangleF, int>(new RectangleF(area.Left, y, area.Width, h + 2), Child("Channels").Items.IndexOf(channel)));
                     y += h + 2;
                 }
             }
