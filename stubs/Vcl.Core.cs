@@ -17,6 +17,7 @@ namespace Vcl
         void Remove_VCL_Child(IVclContainer child);
         void VCL_PopulateStorage(bool InvalidateHandle);
         void VCL_PopulateFromStorage();
+        void VCL_DestroyIntStorge();
     }
 
     /// <summary>A value held until a native handle exists.</summary>

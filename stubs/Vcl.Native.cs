@@ -222,7 +222,6 @@ namespace Vcl.Native
 
         public static int VCL_CollectionCount(int handle) { var o = Get(handle); return o == null ? 0 : o.Items.Count; }
         public static int VCL_CollectionItem(int handle, int index) { return Get(handle).Items[index].Handle; }
-        public static int VCL_CollectionAdd(int handle) { return Get(handle).AddItem().Handle; }
 
         public static void VCL_CollectionInsert(int handle, int index)
         {

@@ -71,7 +71,7 @@ namespace Ixvotix.Tests
             using (var form = new AdvancedScope.Form1())
             {
                 var scope = ScopeOf(form);
-                foreach (var box in new[] { "checkBoxChannel1", "checkBoxVCursor", "checkBoxHCursor" })
+                foreach (var box in new[] { "checkBoxChannel1", "checkBoxVCursor", "checkBoxHCursor", "checkBoxMarkersLegend" })
                     Check(form, box, false);
                 Demo.Tick(form);
                 Rectangle diamond, square;
@@ -279,37 +279,22 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
-        public void RegularStepsKeepTheAxisStepWhenItFitsElseARoundOne()
+        public void TicksGoAtTheAxisStepWhereItFitsElseAtARoundOneAndAtDecadesWhenLogarithmic()
         {
-            Assert.Equal(10, ScopeTicks.RegularStep(0, 100, 10, 20));
-            Assert.Equal(20, ScopeTicks.RegularStep(0, 99, 3, 7));
-            Assert.Equal(500, ScopeTicks.NiceStep(1000, 4));
-            Assert.Equal(1, ScopeTicks.NiceStep(0, 4));
-            Assert.Equal(new double[] { -10, -5, 0, 5, 10 }, ScopeTicks.RegularTicks(-14, 14, 0, 5));
-            Assert.Equal(new double[] { -14, -9, -4, 1, 6, 11 }, ScopeTicks.RegularTicks(-14, 14, 1, 5));
-            Assert.Empty(ScopeTicks.RegularTicks(0, 1, 0, 0));
-        }
-
-        [Fact]
-        public void LogarithmicTicksAreDecadesThinnedOrFilled()
-        {
-            Assert.Equal(new double[] { 1, 10, 100, 1000 }, ScopeTicks.LogTicks(1, 1000, 10));
-            Assert.Equal(new double[] { -6, -2, 2, 6 }, ScopeTicks.LogTicks(1e-6, 1e6, 3).Select(v => Math.Round(Math.Log10(v))));
-            Assert.Equal(new double[] { 2, 5, 10, 20 }, ScopeTicks.LogTicks(2, 30, 10));
-            Assert.Empty(ScopeTicks.LogTicks(-1, 10, 10));
-        }
-
-        [Fact]
-        public void EventTicksFollowTheStepsAndDrawsTheHandlerGives()
-        {
-            Assert.Equal(new double[] { 0, 3, 9, 19, 21 }, ScopeTicks.EventTicks(-1, 22, 0, 3, (double v, ref double step, ref bool draw) =>
+            using (var form = new AdvancedScope.Form1())
             {
-                draw = v != 6;
-                if (v == 9) step = 10;
-                if (v >= 19) step = 2;
-            }));
-            Assert.Equal(new double[] { 2, 4 }, ScopeTicks.EventTicks(1, 100, 0, 2, (double v, ref double step, ref bool draw) => { if (v == 4) step = 0; }));
-            Assert.Empty(ScopeTicks.EventTicks(0, 10, 0, 0, (double v, ref double step, ref bool draw) => { }));
+                var scope = ScopeOf(form);
+                Demo.Tick(form);
+                Func<Vcl.VclProperty, string[]> ticks = axis => { Paint(scope).Dispose(); return Painted(axis).Ticks.Select(t => t.Value).ToArray(); };
+                // The form's X step of 3 would give 33 ticks.
+                Assert.Equal(new[] { "0", "20", "40", "60", "80" }, ticks(scope.XAxis));
+                scope.XAxis.MajorTicks.Step = 25;
+                Assert.Equal(new[] { "0", "25", "50", "75" }, ticks(scope.XAxis));
+                // Powers of ten, and 2 and 5 times them where fewer than two decades fit.
+                Check(form, "logarithmicCheckBox", true);
+                Assert.Contains("1000", ticks(scope.YAxis));
+                Assert.All(ticks(scope.YAxis), t => Assert.Matches("^[125]0*$", t));
+            }
         }
     }
 }

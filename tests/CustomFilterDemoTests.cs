@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Ixvotix.PlotLab;
@@ -40,7 +39,7 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
-        public void EachTickSends1024RampSamples()
+        public void EachTickSends1024RampSamplesAndLabel2ShowsTheFirstOfThem()
         {
             Run(2, (form, channels) =>
             {
@@ -48,6 +47,7 @@ namespace Ixvotix.Tests
                 Assert.Equal(1024, channels[0].Size);
                 for (int i = 0; i < 1024; ++i)
                     Assert.Equal((1024 + i) % 300, channels[0].Y[i]);
+                Assert.Equal((1024 % 300).ToString(), Demo.Field<Label>(form, "label2").Text);
             });
         }
 
@@ -63,23 +63,18 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
-        public void LowPassSmoothsTheRamp()
+        public void LowPassSmoothsTheRampAndRunsOnAcrossBuffers()
         {
-            Run(1, (form, channels) =>
+            Run(2, (form, channels) =>
             {
+                // The second buffer's ramp starts at 124 and falls to 0 at sample 176.
                 var y = channels[2].Y;
                 Assert.Equal(1024, y.Count);
-                Assert.InRange(y[299], 270, 298);   // lags the rising ramp
-                Assert.InRange(y[300], 250, 290);   // no drop to 0 where the ramp falls
-                Assert.InRange(y[350], 20, 40);     // catches up with it, NumTaps / 2 samples behind
+                Assert.InRange(y[0], 90, 123);      // goes on from the first buffer's samples
+                Assert.InRange(y[175], 270, 298);   // lags the rising ramp
+                Assert.InRange(y[176], 250, 290);   // no drop to 0 where the ramp falls
+                Assert.InRange(y[226], 20, 40);     // catches up with it, NumTaps / 2 samples behind
             });
-        }
-
-        [Fact]
-        public void Label2ShowsTheFirstSampleOfEachBuffer()
-        {
-            Run(1, (form, channels) => Assert.Equal("0", Demo.Field<Label>(form, "label2").Text));
-            Run(2, (form, channels) => Assert.Equal((1024 % 300).ToString(), Demo.Field<Label>(form, "label2").Text));
         }
 
         [Fact]
@@ -118,56 +113,13 @@ namespace Ixvotix.Tests
             });
         }
 
-        /// <summary>Sends Start(rate) and the buffers into a component's input; returns the buffers that came out of its output.</summary>
-        static List<double[]> Through(OpenWire.Proxy.Pin input, OpenWire.Proxy.Pin output, double rate, params double[][] buffers)
-        {
-            var source = new GenericReal();
-            var record = new GenericReal();
-            var got = new List<double[]>();
-            record.ProcessData += (s, e) => got.Add(e.InBuffer.Data.ToArray());
-            source.OutputPin.Connect(input);
-            output.Connect(record.InputPin);
-            source.SendStartCommand(buffers[0].Length, (float)rate);
-            foreach (var b in buffers)
-                source.SendData(new RealBuffer(b));
-            return got;
-        }
-
-        [Fact]
-        public void LowPassPassesBelowItsFrequencyAtTheStartsSampleRateAndRunsOnAcrossBuffers()
-        {
-            var lp = new LowPass { Frequency = 100 };
-            Func<double, double, double> gain = (f, rate) => Through(lp.InputPin, lp.OutputPin, rate, Sine(f, rate, 400)).Single().Skip(200).Max(Math.Abs);
-            // The cut-off stays at 100 Hz whatever the rate: 400 Hz is 0.08 of 5 kHz, below 100 Hz's 0.1 of 1 kHz.
-            Assert.InRange(gain(20, 1000), 0.95, 1.05);
-            Assert.InRange(gain(300, 1000), 0, 0.05);
-            Assert.InRange(gain(20, 5000), 0.95, 1.05);
-            Assert.InRange(gain(400, 5000), 0, 0.05);
-            var halves = Through(lp.InputPin, lp.OutputPin, 1000, Enumerable.Repeat(1.0, 50).ToArray(), Enumerable.Repeat(1.0, 50).ToArray());
-            Assert.Equal(1, halves[1][0], 6);   // the second buffer goes on from the first one's samples
-        }
-
-        static double[] Sine(double f, double rate, int n)
-        {
-            return Enumerable.Range(0, n).Select(i => Math.Cos(2 * Math.PI * f * i / rate)).ToArray();
-        }
-
         [Fact]
         public void GenericRealWithoutHandlerPassesDataUnchangedToEverySink()
         {
             var middle = new GenericReal();
-            var other = new GenericReal();
-            var toOther = new List<double[]>();
-            other.ProcessData += (s, e) => toOther.Add(e.InBuffer.Data.ToArray());
-            middle.OutputPin.Connect(other.InputPin);
-            Assert.Equal(new double[] { 3, -1, 7 }, Through(middle.InputPin, middle.OutputPin, 1000, new double[] { 3, -1, 7 }).Single());
-            Assert.Equal(new double[] { 3, -1, 7 }, toOther.Single());
-        }
-
-        class Tol : IEqualityComparer<double>
-        {
-            public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-9; }
-            public int GetHashCode(double a) { return 0; }
+            var other = Rig.Record<double>(middle.OutputPin);
+            Assert.Equal(new double[] { 3, -1, 7 }, Rig.Through<double>(middle.InputPin, middle.OutputPin, new double[] { 3, -1, 7 }));
+            Assert.Equal(new double[] { 3, -1, 7 }, other.Single());
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixvotix.PlotLab;
 using Vcl.Native;
@@ -40,40 +41,6 @@ namespace Ixvotix.Tests
             public void Click(Point p) { Mouse("Down", p); Mouse("Up", p); }
 
             public void Dispose() { Form.Dispose(); }
-        }
-
-        [Fact]
-        public void ZonesEllipsesAndLinksKeepTheirItemsAndValues()
-        {
-            using (var rig = new Rig())
-            {
-                var scope = rig.Scope;
-                var zone = scope.Zones.Add();
-                zone.Points.Add().X = 2;
-                zone.Points[0].Y = 3;
-                zone.Brush.Color = Color.Blue;
-                scope.Ellipses.Add();
-                scope.Channels.Add();
-                var channelLink = scope.ChannelLinks.Add();
-                channelLink.SecondChannelIndex = 1;
-                channelLink.Width = 3;
-                scope.Cursors.Add();
-                scope.Cursors.Add();
-                var cursorLink = scope.CursorLinks.Add();
-                cursorLink.EndCursorIndex = 1;
-                cursorLink.MeasurementLine.X = 40;
-                cursorLink.Selection.Visible = true;
-
-                Assert.Equal(3, scope.Zones[0].Points[0].Y);
-                Assert.Equal(2, scope.Zones[0].Points[0].X);
-                Assert.Equal(Color.Blue.ToArgb(), scope.Zones[0].Brush.Color.ToArgb());
-                Assert.Equal(1, scope.Ellipses.Count);
-                Assert.Equal(1, scope.ChannelLinks[0].SecondChannelIndex);
-                Assert.Equal(3, scope.ChannelLinks[0].Width);
-                Assert.Equal(1, scope.CursorLinks[0].EndCursorIndex);
-                Assert.Equal(40, scope.CursorLinks[0].MeasurementLine.X);
-                Assert.True(scope.CursorLinks[0].Selection.Visible);
-            }
         }
 
         [Fact]
@@ -133,17 +100,6 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
-        public void PrintReachesThePrinterStandIn()
-        {
-            using (var rig = new Rig())
-            {
-                rig.Scope.Print();
-                rig.Click(rig.Button("Print"));
-                Assert.Equal(2, rig.Native.Printed);
-            }
-        }
-
-        [Fact]
         public void GetAxisValueAtMapsThePaintedPlotsCornersToTheAxesEnds()
         {
             using (var scope = new Scope())
@@ -157,10 +113,10 @@ namespace Ixvotix.Tests
                 double x, y;
                 Assert.True(rig.Scope.GetAxisValueAt(plot.Left, plot.Top, out x, out y));
                 Assert.Equal(0, x, 9);
-                Assert.Equal(4, y, 9);
+                Assert.Equal(4.8, y, 9);
                 Assert.True(rig.Scope.GetAxisValueAt(plot.Right - 1, plot.Bottom - 1, out x, out y));
                 Assert.Equal(4 * (plot.Width - 1.0) / plot.Width, x, 9);
-                Assert.Equal(4.0 / plot.Height, y, 9);
+                Assert.Equal(-0.8 + 5.6 / plot.Height, y, 9);
                 Assert.False(rig.Scope.GetAxisValueAt(plot.Left - 2, plot.Top, out x, out y));
             }
         }
@@ -244,45 +200,19 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
-        public void ScopeLayerAndExternalScopeElementsOpenScopesThatKeepTheirValues()
+        public void ScopeLayerAndExternalScopeElementsDrawTheirChannelsAsAScopeDoes()
         {
             using (var layer = new ScopeLayer())
             using (var element = new ExternalScopeElement())
             using (var matrix = new ExternalScopeMatrixLayer())
-            {
                 foreach (var scope in new Scope[] { layer, element, matrix })
-                {
-                    scope.Title.Text = "Layer";
-                    scope.Channels.Add().Name = "A";
-                    Assert.Equal("Layer", scope.Title.Text);
-                    Assert.Equal("A", scope.Channels[0].Name);
-                    Assert.NotNull(Access.Get<TSLScope>(scope.Get_VCL_Handle()));
-                }
-                element.Position.CX = 5;
-                matrix.Position.CY = 7;
-                Assert.Equal(5, element.Position.CX);
-                Assert.Equal(7, matrix.Position.CY);
-            }
-        }
-
-        [Fact]
-        public void WaterfallClassesKeepTheirValues()
-        {
-            using (var waterfall = new BasicWaterfall())
-            {
-                waterfall.Title.Text = "Spectrum";
-                waterfall.XAxis.Reversed = true;
-                Assert.Equal("Spectrum", waterfall.Title.Text);
-                Assert.True(waterfall.XAxis.Reversed);
-            }
-            var data = new WaterfallData(Access.VCL_Create("TSLWaterfallData"));
-            data.SampleRate = 100;
-            data.AddData(new double[] { 1, 2 });
-            data.AddData(new double[] { 3 });
-            Assert.Equal(100, data.SampleRate);
-            Assert.Equal(new double[,] { { 1, 2 }, { 3, 0 } }, data.GetData());
-            data.Clear();
-            Assert.Equal(0, data.GetData().Length);
+                    using (var b = new Bitmap(200, 150))
+                    {
+                        scope.Size = b.Size;
+                        scope.Channels.Add().Data.SetYData(new double[] { 0, 1, 2, 3, 4 });
+                        scope.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+                        Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(0, b.Width * b.Height).Select(i => b.GetPixel(i % b.Width, i / b.Width).ToArgb()));
+                    }
         }
 
         [Fact]

@@ -204,6 +204,44 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
+        public void LoggerStartsAFileWhenEnabledOrRenamedWhileRunning()
+        {
+            string first = Path.GetTempFileName(), second = Path.GetTempFileName();
+            m_Files.AddRange(new[] { first, second });
+            var logger = new Logger { FileName = first, Enabled = false };
+            int closed = 0;
+            logger.FileClose += (s, e) => ++closed;
+            var source = new GenericReal();
+            source.OutputPin.Connect(logger.InputPin);
+            source.SendStartCommand(3, 300);
+            source.SendData(new RealBuffer(D(1, 2, 3)));
+            logger.Enabled = true;
+            source.SendData(new RealBuffer(D(4, 5, 6)));
+            logger.FileName = second;
+            source.SendData(new RealBuffer(D(7, 8, 9)));
+            source.SendStopCommand();
+            Assert.Equal(2, closed);
+            Near(D(4, 5, 6), Generate(new Player { FileName = first }));
+            Near(D(7, 8, 9), Generate(new Player { FileName = second }));
+        }
+
+        [Fact]
+        public void LoggerSendsItsProgressOnItsProgressPin()
+        {
+            var logger = new Logger { Ceiling = 10 };
+            var told = new List<int[]>();
+            logger.Progress += (s, e) => told.Add(new[] { e.CountSamples, e.CurrentSample });
+            var got = Record<int>(logger.ProgressPin);
+            string file = Log(logger, D(1, 2, 3), D(4, 5));
+            Assert.Equal(new[] { new[] { 10, 3 }, new[] { 10, 5 } }, told);
+            Assert.Equal(told, got);
+            var player = new Player { FileName = file };
+            var played = Record<int>(player.ProgressPin);
+            Pump(player);
+            Assert.Equal(new[] { new[] { 5, 5 } }, played);
+        }
+
+        [Fact]
         public void SnapshotKeepsTheNextSamplesWhenTold()
         {
             var snapshot = new Snapshot { SnapShotSize = 4 };

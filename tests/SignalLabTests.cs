@@ -96,6 +96,22 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
+        public void DelayLineTakesANewDelayAtTheNextBuffer()
+        {
+            var f = new DelayLine { Delay = 2 };
+            var got = Record<double>(f.OutputPin);
+            var source = new GenericReal();
+            source.OutputPin.Connect(f.InputPin);
+            source.SendStartCommand(3, 1000);
+            source.SendData(new RealBuffer(D(1, 2, 3)));
+            f.Delay = 1;
+            source.SendData(new RealBuffer(D(4, 5)));
+            f.Delay = 3;
+            source.SendData(new RealBuffer(D(6, 7, 8, 9)));
+            Near(D(0, 0, 1, 3, 4, 0, 0, 5, 6), got.SelectMany(b => b));
+        }
+
+        [Fact]
         public void ApplyWindowMultipliesByItsWindowAndTellsWhenItIsCalculated()
         {
             var f = new ApplyWindow { WindowType = ExtendedWindowType.Hanning };

@@ -17,6 +17,27 @@ namespace Vcl.Native
 
         public int Size { get { return Y.Count; } }
 
+        /// <summary>The sample at X = x: the one nearest by X in XY data, else sample x.</summary>
+        public int IndexAt(double x)
+        {
+            if (!HasX)
+                return (int)Math.Round(x);
+            int best = 0;
+            for (int i = 1; i < Size; ++i)
+                if (Math.Abs(X[i] - x) < Math.Abs(X[best] - x))
+                    best = i;
+            return best;
+        }
+
+        /// <summary>A copy of the samples as they are now.</summary>
+        public ChannelDataStore Copy()
+        {
+            var copy = new ChannelDataStore { HasX = HasX, SampleRate = SampleRate, WasChanged = WasChanged };
+            copy.X.AddRange(X);
+            copy.Y.AddRange(Y);
+            return copy;
+        }
+
         public void Clear() { X.Clear(); Y.Clear(); HasX = false; WasChanged = true; }
 
         public void SetY(double[] y, uint limit) { Clear(); AddY(y, limit); }
@@ -27,7 +48,7 @@ namespace Vcl.Native
             Y.AddRange(y);
             if (HasX)
                 for (int i = 0; i < y.Length; ++i)
-                    X.Add(X.Count == 0 ? 0 : X[X.Count - 1] + 1 / SampleRate);
+                    X.Add(X.Count == 0 ? 0 : X[X.Count - 1] + 1);
             Trim(limit);
         }
 
@@ -37,7 +58,7 @@ namespace Vcl.Native
             {
                 X.Clear();
                 for (int i = 0; i < Y.Count; ++i)
-                    X.Add(i / SampleRate);
+                    X.Add(i);
                 HasX = true;
             }
             int n = Math.Min(x.Length, y.Length);

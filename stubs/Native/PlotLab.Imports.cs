@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using Vcl.Native.Classes;
 
 namespace Vcl.Native
@@ -99,14 +100,26 @@ namespace Vcl.Native
             SetZoom(display, r);
         }
 
-        /// <summary>The range a display shows: its zoom, else the axes' range of the last paint.</summary>
+        /// <summary>The range a display shows now: its zoom, else the range that a scope's axes scale to.</summary>
         static double[] Shown(NativeObject display)
         {
             var r = ZoomOf(display);
+            var scope = display as TSLScope;
             if (r != null)
                 return r;
-            AxisScale x = display.Child("XAxis").Ext<AxisScale>(), y = display.Child("YAxis").Ext<AxisScale>();
+            if (scope == null)
+                return new double[] { 0, 1, 0, 1 };
+            AxisScale x = scope.Range(true), y = scope.Range(false);
             return new[] { x.Min, x.Max, y.Min, y.Max };
+        }
+
+        /// <summary>A scope can zoom in while the X range it shows holds two samples of a visible channel or more.</summary>
+        static bool CanZoomIn(NativeObject display)
+        {
+            var scope = display as TSLScope;
+            var r = Shown(display);
+            return scope != null && scope.Child("Channels").Items.Where(c => ScopeProps.Flag(c, "Visible", true)).Select(scope.DataOf)
+                .Any(d => Enumerable.Range(0, d.Size).Select(i => d.HasX ? d.X[i] : i).Count(x => x >= r[0] && x <= r[1]) >= 2);
         }
 
         /// <summary>Narrows (factor above 1) or widens the range r[i]..r[i + 1] around its middle.</summary>
@@ -152,14 +165,12 @@ namespace Vcl.Native
             Zoom(display, r, saveHistory);
         }
 
-        /// <summary>The shown minimum (i 0) or maximum (i 1) of an axis: its zoom, else its range of the last paint.</summary>
+        /// <summary>The shown minimum (end 0) or maximum (end 1) of an axis.</summary>
         static double Current(int h, int end)
         {
             int i;
-            var axis = O(h);
-            var r = ZoomOf(AxisDisplay(axis, out i));
-            var scale = axis.Ext<AxisScale>();
-            return r != null ? r[i + end] : end == 0 ? scale.Min : scale.Max;
+            var r = Shown(AxisDisplay(O(h), out i));
+            return r[i + end];
         }
 
         /// <summary>
@@ -184,21 +195,16 @@ namespace Vcl.Native
                     links.Raise("OnPositionChange", links.Handle, i);
         }
 
-        /// <summary>The values where the channel's line crosses a value: Y values at an X (atX), else X values at a Y.</summary>
+        /// <summary>Where the channel's line crosses a value, as the painter finds it: Y values at an X (atX), else X values at a Y.</summary>
         static double[] PointsAt(ChannelDataStore d, double value, bool atX)
         {
-            var r = new List<double>();
-            for (int i = 0; i + 1 < d.Size; ++i)
-            {
-                double x0 = d.HasX ? d.X[i] : i / d.SampleRate, x1 = d.HasX ? d.X[i + 1] : (i + 1) / d.SampleRate;
-                double a0 = atX ? x0 : d.Y[i], a1 = atX ? x1 : d.Y[i + 1];
-                double b0 = atX ? d.Y[i] : x0, b1 = atX ? d.Y[i + 1] : x1;
-                if ((value - a0) * (value - a1) > 0 || (a0 == a1 && value != a0))
-                    continue;
-                r.Add(a0 == a1 ? b0 : b0 + (b1 - b0) * (value - a0) / (a1 - a0));
-            }
-            return r.ToArray();
+            return TSLScope.Crossings(d, value, atX).Select(p => atX ? p[1] : p[0]).ToArray();
         }
+
+        /// <summary>The data of the channel that owns a markers list.</summary>
+        static ChannelDataStore MarkersData(int h) { var c = O(h).Parent; return c == null ? new ChannelDataStore() : c.Child("Data").Ext<ChannelDataStore>(); }
+
+        static int AddMarker(int h, int group, int position) { var m = O(h).AddItem(); m.Props["GroupIndex"] = group; m.Set("Position", position); return m.Handle; }
 
         /// <summary>The value of the waterfall that owns the view: row Y, sample X.</summary>
         static double WaterfallValue(NativeObject view, int x, int y)
@@ -268,8 +274,8 @@ namespace Vcl.Native
         public static void TSLDataDisplay_ClearZoomUndo(int h) { O(h).Ext<ZoomHistory>().Undo.Clear(); O(h).Ext<ZoomHistory>().Redo.Clear(); }
         public static bool TSLDataDisplay_GetCanUndoZoom(int h) { return O(h).Ext<ZoomHistory>().Undo.Count > 0; }
         public static bool TSLDataDisplay_GetCanRedoZoom(int h) { return O(h).Ext<ZoomHistory>().Redo.Count > 0; }
-        public static bool TSLDataDisplay_GetCanZoomIn(int h) { return O(h).Get<bool>("CanZoomIn", true); }
-        public static bool TSLDataDisplay_GetCanZoomOut(int h) { return O(h).Get<bool>("CanZoomOut", true); }
+        public static bool TSLDataDisplay_GetCanZoomIn(int h) { return CanZoomIn(O(h)); }
+        public static bool TSLDataDisplay_GetCanZoomOut(int h) { return ZoomOf(O(h)) != null; }
         public static string TSLDataDisplay_GetToolTipText(int h) { return O(h).Get<string>("ToolTipText", ""); }
         public static void TSLDataDisplay_SetToolTipText(int h, string AValue) { O(h).Set("ToolTipText", AValue); }
         public static bool TSLDataDisplay_GetVC_Hold(int h) { return O(h).Get<bool>("Hold"); }
@@ -279,7 +285,7 @@ namespace Vcl.Native
         public static void TSLDataDisplay_RefreshView(int h) { O(h).Changed(); }
         public static void TSLDataDisplay_Print(int h) { var s = Access.Get<Classes.TSLScope>(h); if (s != null) s.Print(); }
         public static void TSLDataDisplay_CopyToClipboard(int h) { using (var b = TSLDataDisplay_GetAsBitmap(h)) System.Windows.Forms.Clipboard.SetImage(b); }
-        public static System.Drawing.Bitmap TSLDataDisplay_GetAsBitmap(int h) { var b = new Bitmap(Math.Max(1, O(h).Get<int>("Width", 450)), Math.Max(1, O(h).Get<int>("Height", 280))); using (var g = Graphics.FromImage(b)) O(h).Paint(g, new Rectangle(0, 0, b.Width, b.Height)); return b; }
+        public static System.Drawing.Bitmap TSLDataDisplay_GetAsBitmap(int h) { var s = Access.Get<TSLScope>(h); return s != null ? s.GetAsBitmap() : new Bitmap(450, 280); }
         public static void TSLDataDisplay_SaveToBitmap(int h, string FileName) { using (var b = TSLDataDisplay_GetAsBitmap(h)) b.Save(FileName, System.Drawing.Imaging.ImageFormat.Bmp); }
         public static void TSLDataDisplay_SaveToJpeg(int h, string FileName) { using (var b = TSLDataDisplay_GetAsBitmap(h)) b.Save(FileName, System.Drawing.Imaging.ImageFormat.Jpeg); }
         public static double TSLDisplayAxis_GetCurrentMax(int h) { return Current(h, 1); }
@@ -323,10 +329,10 @@ namespace Vcl.Native
         public static double TSLDisplayCursorPosition_GetY(int h) { return O(h).Get<double>("Y"); }
         public static void TSLDisplayCursorPosition_SetY(int h, double value) { SetCursorPosition(h, "Y", value); }
         public static int TSLDisplayLevelView_GetLevelLabel(int h) { return Access.VCL_GetChild(h, "LevelLabel"); }
-        public static int TSLDisplayView_GetHeightProp(int h) { return O(h).Get<int>("Height"); }
-        public static int TSLDisplayView_GetLeftProp(int h) { return O(h).Get<int>("Left"); }
-        public static int TSLDisplayView_GetTopProp(int h) { return O(h).Get<int>("Top"); }
-        public static int TSLDisplayView_GetWidthProp(int h) { return O(h).Get<int>("Width"); }
+        public static int TSLDisplayView_GetHeightProp(int h) { return O(h).Ext<ViewBounds>().Bounds.Height; }
+        public static int TSLDisplayView_GetLeftProp(int h) { return O(h).Ext<ViewBounds>().Bounds.Left; }
+        public static int TSLDisplayView_GetTopProp(int h) { return O(h).Ext<ViewBounds>().Bounds.Top; }
+        public static int TSLDisplayView_GetWidthProp(int h) { return O(h).Ext<ViewBounds>().Bounds.Width; }
         public static double TSLDisplayZoom_GetXMax(int h) { return O(h).Get<double>("XMax"); }
         public static double TSLDisplayZoom_GetXMin(int h) { return O(h).Get<double>("XMin"); }
         public static double TSLDisplayZoom_GetYMax(int h) { return O(h).Get<double>("YMax"); }
@@ -335,8 +341,8 @@ namespace Vcl.Native
         public static bool TSLScope_GetAxisValueAt(int h, int X, int Y, out double AxisX, out double AxisY) { var s = Access.Get<Classes.TSLScope>(h); if (s != null) return s.GetAxisValueAt(X, Y, out AxisX, out AxisY); AxisX = 0; AxisY = 0; return false; }
         public static void TSLScope_Print(int h) { TSLDataDisplay_Print(h); }
         public static void TSLScope_SetLabelText(int h, string AValue) { O(h).Set("LabelText", AValue); }
-        public static int TSLScopeChannelMarkers_AddMarkerAt(int h, int AMarkerGroupIndex, double XValue) { var m = O(h).AddItem(); m.Props["GroupIndex"] = AMarkerGroupIndex; m.Set("Position", XValue); return m.Handle; }
-        public static int TSLScopeChannelMarkers_AddMarkerAtCurrentPos(int h, int AMarkerGroupIndex) { var c = O(h).Parent; int n = c == null ? 0 : c.Child("Data").Ext<ChannelDataStore>().Size; return TSLScopeChannelMarkers_AddMarkerAt(h, AMarkerGroupIndex, Math.Max(0, n - 1)); }
+        public static int TSLScopeChannelMarkers_AddMarkerAt(int h, int AMarkerGroupIndex, double XValue) { return AddMarker(h, AMarkerGroupIndex, MarkersData(h).IndexAt(XValue)); }
+        public static int TSLScopeChannelMarkers_AddMarkerAtCurrentPos(int h, int AMarkerGroupIndex) { return AddMarker(h, AMarkerGroupIndex, Math.Max(0, MarkersData(h).Size - 1)); }
         public static void TSLScopeMarkerGroup_Clear(int h) { O(h).Items.Clear(); O(h).Changed(); }
         public static void TSLBasicWaterfallData_AddData(int h, double[] ABuffer) { O(h).Ext<WaterfallDataStore>().Rows.Add(ABuffer); O(h).Changed(); }
         public static void TSLBasicWaterfallData_SetData(int h, uint AIndex, double[] ABuffer) { var r = O(h).Ext<WaterfallDataStore>().Rows; while (r.Count <= AIndex) r.Add(new double[0]); r[(int)AIndex] = ABuffer; O(h).Changed(); }

@@ -509,7 +509,7 @@ namespace Ixvotix.PlotLab
                 __VCL_TMP_Storage__ = null;
             }
             
-            __m_VCL_Pen.VCL_DestroyIntStorge();
+            ((Vcl.IVclContainer)__m_VCL_Pen).VCL_DestroyIntStorge();
             __m_VCL_Brush.VCL_DestroyIntStorge();
             __m_VCL_ChannelLabel.VCL_DestroyIntStorge();
             base.VCL_DestroyIntStorge();

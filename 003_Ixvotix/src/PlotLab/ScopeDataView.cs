@@ -12,18 +12,91 @@ namespace Ixvotix.PlotLab
 	{
 		DisplayGridLineSettings __m_VCL_Border;
 
+		class __T_VCL_TMP_STORAGE__
+		{
+			public Vcl.VclTmpStorage<System.Drawing.Color> GridColor;
+			public Vcl.VclTmpStorage<System.Drawing.Color> ZeroGridColor;
+		};
+		private ScopeDataView.__T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
+		public override bool Get_Has_Storage()
+		{
+			return ( __VCL_TMP_Storage__ != null );
+		}
+		public override void VCL_PopulateStorage( bool InvalidateHandle )
+		{
+			if( __VCL_TMP_Storage__ == null )
+			{
+				ScopeDataView.__T_VCL_TMP_STORAGE__ _TempTMPStData_0000 = new ScopeDataView.__T_VCL_TMP_STORAGE__();
+				if( Get_Own_Handle() != 0 )
+				{
+					_TempTMPStData_0000.GridColor.Set( GridColor );
+					_TempTMPStData_0000.ZeroGridColor.Set( ZeroGridColor );
+				}
+				__VCL_TMP_Storage__ = _TempTMPStData_0000;
+			}
+			base.VCL_PopulateStorage( InvalidateHandle );
+		}
+		public override void VCL_PopulateFromStorage()
+		{
+			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
+			{
+				ScopeDataView.__T_VCL_TMP_STORAGE__ _TempTMPStData_0000 = __VCL_TMP_Storage__;
+				__VCL_TMP_Storage__ = null;
+				if( _TempTMPStData_0000.GridColor.IsAssigned() )
+					GridColor = _TempTMPStData_0000.GridColor.Get();
+
+				if( _TempTMPStData_0000.ZeroGridColor.IsAssigned() )
+					ZeroGridColor = _TempTMPStData_0000.ZeroGridColor.Get();
+			}
+			base.VCL_PopulateFromStorage();
+		}
+
 		[System.ComponentModel.Description( "Specifies the color of the grid." )]
 		public System.Drawing.Color GridColor
 		{
-			get { return Vcl.Native.Access.GetFromColorVCL( GetValue( "GridColor", 0x008000 ) ); }
-			set { SetValue( "GridColor", Vcl.Native.Access.GetVCLColor( value ) ); }
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.GridColor.Get();
+				else if( Get_Own_Handle() != 0 )
+					return Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "GridColor" ) );
+				else
+					return System.Drawing.Color.Green;
+			}
+			set
+			{
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
+					__VCL_TMP_Storage__ = new ScopeDataView.__T_VCL_TMP_STORAGE__();
+
+				if( __VCL_TMP_Storage__ != null )
+					__VCL_TMP_Storage__.GridColor.Set( value );
+				else
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "GridColor", Vcl.Native.Access.GetVCLColor( value ) );
+			}
 		}
 
 		[System.ComponentModel.Description( "Specifies the color of the zero grid line." )]
 		public System.Drawing.Color ZeroGridColor
 		{
-			get { return Vcl.Native.Access.GetFromColorVCL( GetValue( "ZeroGridColor", 0xFFFFFF ) ); }
-			set { SetValue( "ZeroGridColor", Vcl.Native.Access.GetVCLColor( value ) ); }
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.ZeroGridColor.Get();
+				else if( Get_Own_Handle() != 0 )
+					return Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ZeroGridColor" ) );
+				else
+					return System.Drawing.Color.White;
+			}
+			set
+			{
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
+					__VCL_TMP_Storage__ = new ScopeDataView.__T_VCL_TMP_STORAGE__();
+
+				if( __VCL_TMP_Storage__ != null )
+					__VCL_TMP_Storage__.ZeroGridColor.Set( value );
+				else
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "ZeroGridColor", Vcl.Native.Access.GetVCLColor( value ) );
+			}
 		}
 
 		[System.ComponentModel.Browsable( true )]
@@ -73,6 +146,7 @@ namespace Ixvotix.PlotLab
 			// The border's storage is destroyed before the base call so the child is released
 			// while this view still exists.
 			__m_VCL_Border.VCL_DestroyIntStorge();
+			__VCL_TMP_Storage__ = null;
 			base.VCL_DestroyIntStorge();
 		}
 		#region Constructors
@@ -102,6 +176,8 @@ namespace Ixvotix.PlotLab
 				// that already has its child settings.
 				__m_VCL_Border = new PlotLab.DisplayGridLineSettings( this, "Border", other.Border); 
 				 InternalData = other.InternalData;
+				GridColor = other.GridColor;
+				ZeroGridColor = other.ZeroGridColor;
 			}
 			catch
 			{
@@ -133,6 +209,8 @@ namespace Ixvotix.PlotLab
 
 				__m_VCL_Border = new PlotLab.DisplayGridLineSettings( this, "Border", other.Border); 
 				 InternalData = other.InternalData;
+				GridColor = other.GridColor;
+				ZeroGridColor = other.ZeroGridColor;
 			}
 			catch
 			{

@@ -1,5 +1,6 @@
 // Stand-in for the native PlotLab library's scope painter: the one mapping between axis values and
-// pixels (Logarithmic, Reversed, Vertical), used both to paint and by GetAxisValueAt.
+// pixels (Logarithmic, Reversed, Vertical), used both to paint and by GetAxisValueAt, and where the
+// views of the scope were laid out.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -39,6 +40,12 @@ namespace Vcl.Native.Classes
                 return Math.Pow(10, Math.Log10(Min) + fraction * (Math.Log10(Max) - Math.Log10(Min)));
             return Min + fraction * (Max - Min);
         }
+    }
+
+    /// <summary>Where the last paint on screen laid out a view of the scope (title, legend, data view, an axis), in the control's pixels.</summary>
+    public class ViewBounds
+    {
+        public Rectangle Bounds;
     }
 
     /// <summary>Maps (X, Y) axis values to pixels of the plot area and back. Vertical swaps the axes on screen.</summary>

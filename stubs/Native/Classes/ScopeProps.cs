@@ -45,18 +45,15 @@ namespace Vcl.Native.Classes
         /// <summary>
         /// The name of an enum value that a wrapper wrote as an int; def when never written. The name is
         /// read from the library's enum type (Ixvotix.PlotLab or Ixvotix.SignalLab), so the painter does
-        /// not depend on the order of its members; without that type, from the fallback names.
+        /// not depend on the order of its members.
         /// </summary>
-        public static string EnumName(NativeObject o, string name, string enumType, string[] fallback, string def)
+        public static string EnumName(NativeObject o, string name, string enumType, string def)
         {
             object v;
             if (!o.Props.TryGetValue(name, out v) || v == null)
                 return def;
             int i = unchecked((int)Convert.ToInt64(v));
-            Type t = FindEnum(enumType);
-            if (t != null)
-                return Enum.GetName(t, i) ?? "";
-            return i >= 0 && i < fallback.Length ? fallback[i] : "";
+            return Enum.GetName(FindEnum(enumType), i) ?? "";
         }
 
         static readonly Dictionary<string, Type> s_Enums = new Dictionary<string, Type>();

@@ -20,7 +20,7 @@ namespace Vcl.Native.Classes
             var majorTicks = axis.Child("MajorTicks");
             double step = majorTicks.Get<double>("Step");
             double start = majorTicks.Child("StartFrom").Get<double>("StartFrom");
-            string mode = ScopeProps.EnumName(majorTicks, "Mode", "MajorTicksMode", new[] { "Automatic", "Regular", "Event" }, "Automatic");
+            string mode = ScopeProps.EnumName(majorTicks, "Mode", "MajorTicksMode", "Regular");
             if (mode.Contains("Event") && step > 0)
                 return EventTicks(scale.Min, scale.Max, start, step, (double value, ref double s, ref bool draw) =>
                 {

@@ -162,9 +162,14 @@ namespace Vcl.Native.Classes
         }
     }
 
-    /// <summary>Delays data of any type by Delay samples (25 by default), sending zeros first.</summary>
+    /// <summary>
+    /// Delays data of any type by Delay samples (25 by default), sending zeros first. A new Delay
+    /// holds from the next buffer: a shorter one drops the oldest samples waiting, a longer one
+    /// sends zeros before them.
+    /// </summary>
     public class TSLDelayLine : TSLStream
     {
+        /// <summary>The last samples, that wait to be sent.</summary>
         Array m_Line;
 
         public TSLDelayLine() { Props["Delay"] = 25; }
@@ -174,11 +179,12 @@ namespace Vcl.Native.Classes
         protected override void Process(Array[] inputs)
         {
             var x = inputs[0];
-            if (m_Line == null || m_Line.GetType() != x.GetType())
-                m_Line = Array.CreateInstance(x.GetType().GetElementType(), Math.Max(Get<int>("Delay"), 0));
-            var all = SignalMath.Concat(m_Line, x);
-            Send("OutputPin", SignalMath.Slice(all, 0, x.Length));
-            m_Line = SignalMath.Slice(all, x.Length, all.Length - x.Length);
+            var type = x.GetType().GetElementType();
+            int delay = Math.Max(Get<int>("Delay"), 0);
+            var line = m_Line != null && m_Line.GetType() == x.GetType() ? m_Line : Array.CreateInstance(type, 0);
+            var all = SignalMath.Concat(SignalMath.Concat(Array.CreateInstance(type, Math.Max(delay - line.Length, 0)), line), x);
+            Send("OutputPin", SignalMath.Slice(all, all.Length - x.Length - delay, x.Length));
+            m_Line = SignalMath.Slice(all, all.Length - delay, delay);
         }
     }
 

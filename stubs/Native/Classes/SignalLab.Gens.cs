@@ -167,9 +167,9 @@ namespace Vcl.Native.Classes
 
     /// <summary>
     /// Plays the file FileName that a Logger wrote (see LogFile), at its sample rate, raising
-    /// OnProgress (handle, samples in the file, samples played). At the end of the file Mode Stop
-    /// sends what is left and stops, Repeat starts over, Zero sends zeros. A string that reaches the
-    /// FileNamePin sets FileName.
+    /// OnProgress (handle, samples in the file, samples played), also sent on the ProgressPin (see
+    /// LogFile.Progress). At the end of the file Mode Stop sends what is left and stops, Repeat
+    /// starts over, Zero sends zeros. A string that reaches the FileNamePin sets FileName.
     /// </summary>
     public class TSLPlayer : TSLGenerator
     {
@@ -199,7 +199,7 @@ namespace Vcl.Native.Classes
                     break;
                 y[n] = m_Samples[m_Position++];
             }
-            Raise("OnProgress", Handle, m_Samples.Length, m_Position);
+            LogFile.Progress(this, m_Samples.Length, m_Position);
             if (n == size || Get<int>("Mode") == 2)
                 return y;
             Finished = true;

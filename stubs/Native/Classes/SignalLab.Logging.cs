@@ -18,6 +18,16 @@ namespace Vcl.Native.Classes
                     w.Write(samples[i]);
         }
 
+        /// <summary>
+        /// Raises OnProgress (handle, count, current) of a Logger or Player and sends the same, as
+        /// integer data { count, current }, on its ProgressPin.
+        /// </summary>
+        public static void Progress(NativeObject o, int count, int current)
+        {
+            o.Raise("OnProgress", o.Handle, count, current);
+            Wires.Send(o, "ProgressPin", SignalData.Data(new[] { count, current }, 0));
+        }
+
         public static double[] Read(string path, out double rate)
         {
             var bytes = File.ReadAllBytes(path);
@@ -31,13 +41,17 @@ namespace Vcl.Native.Classes
     /// <summary>
     /// While Enabled (the default), a Start makes the file FileName anew and sets Logged to 0; each
     /// buffer after it is added to the file, up to Ceiling samples in all (no limit when 0), and
-    /// raises OnProgress (handle, Ceiling or else Logged, Logged). The Stop, or reaching the Ceiling,
-    /// closes the file: OnFileClose (handle). A value that reaches the EnablePin sets Enabled, a
-    /// string that reaches the FileNamePin sets FileName.
+    /// raises OnProgress (handle, Ceiling or else Logged, Logged), which goes to the ProgressPin too
+    /// (see LogFile.Progress). The Stop, or reaching the Ceiling, closes the file: OnFileClose
+    /// (handle). Between the Start and the Stop, a new FileName closes the file and starts the new
+    /// one as the Start does, and so does Enabled when no file is open. A value that reaches the
+    /// EnablePin sets Enabled, a string that reaches the FileNamePin sets FileName.
     /// </summary>
     public class TSLLogger : TSLStream
     {
-        bool m_Open;
+        /// <summary>The file being written; null when none is open.</summary>
+        string m_File;
+        bool m_Running;
 
         public TSLLogger() { Props["Enabled"] = 1; }
 
@@ -47,34 +61,52 @@ namespace Vcl.Native.Classes
 
         protected override void Reset()
         {
+            m_Running = true;
+            Open();
+        }
+
+        protected override void Finish()
+        {
             Close();
-            if (Get<int>("Enabled") == 0 || FileName == "")
+            m_Running = false;
+        }
+
+        public override void OnPropertyChanged(string name)
+        {
+            if (name == "FileName" && FileName != m_File || name == "Enabled" && m_File == null)
+                Open();
+            base.OnPropertyChanged(name);
+        }
+
+        /// <summary>Closes the open file and, while running and Enabled, makes the file FileName anew.</summary>
+        void Open()
+        {
+            Close();
+            if (!m_Running || Get<int>("Enabled") == 0 || FileName == "")
                 return;
             LogFile.Create(FileName, SampleRate);
             Props["Logged"] = 0L;
-            m_Open = true;
+            m_File = FileName;
         }
-
-        protected override void Finish() { Close(); }
 
         void Close()
         {
-            if (!m_Open)
+            if (m_File == null)
                 return;
-            m_Open = false;
+            m_File = null;
             Raise("OnFileClose", Handle);
         }
 
         protected override void Process(Array[] inputs)
         {
             var x = SignalMath.Reals(inputs[0]);
-            if (!m_Open || x == null || Get<int>("Enabled") == 0)
+            if (m_File == null || x == null || Get<int>("Enabled") == 0)
                 return;
             long logged = Get<long>("Logged"), ceiling = Get<long>("Ceiling");
             int count = ceiling > 0 ? (int)Math.Min(x.Length, ceiling - logged) : x.Length;
-            LogFile.Append(FileName, x, count);
+            LogFile.Append(m_File, x, count);
             Props["Logged"] = logged += count;
-            Raise("OnProgress", Handle, (int)(ceiling > 0 ? ceiling : logged), (int)logged);
+            LogFile.Progress(this, (int)(ceiling > 0 ? ceiling : logged), (int)logged);
             if (ceiling > 0 && logged >= ceiling)
                 Close();
         }

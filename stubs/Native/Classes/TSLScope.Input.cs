@@ -117,8 +117,8 @@ namespace Vcl.Native.Classes
                 ToolBarClick(up);
             else if (m_DownItem >= 0 && m_DownItem == LegendItemAt(x, y))
             {
-                var group = Child("Legend").Child("Channels");
-                group.Raise("OnItemClick", group.Handle, m_DownItem);
+                var line = m_LegendLines[m_DownItem].Value;
+                line.Group.Raise("OnItemClick", line.Group.Handle, line.Index);
             }
             m_DownCursor = null;
             m_DownButton = null;
@@ -172,7 +172,7 @@ namespace Vcl.Native.Classes
             return (bool)all[all.Length - 1];
         }
 
-        ChannelDataStore ChannelData(int channel) { return Child("Channels").Items[channel].Child("Data").Ext<ChannelDataStore>(); }
+        ChannelDataStore ChannelData(int channel) { return DataOf(Child("Channels").Items[channel]); }
 
         /// <summary>Where the last paint drew a sample (its X is its index unless the data has X values).</summary>
         PointF ScreenAt(ChannelDataStore data, int i) { return m_Mapping.ToScreen(data.HasX ? data.X[i] : i, data.Y[i]); }
@@ -232,7 +232,7 @@ namespace Vcl.Native.Classes
 
         static bool CursorOnY(NativeObject cursor)
         {
-            return ScopeProps.EnumName(cursor, "Kind", "DisplayCursorKind", new[] { "Vertical", "Horizontal" }, "Vertical").Contains("Horizontal");
+            return ScopeProps.EnumName(cursor, "Kind", "DisplayCursorKind", "Vertical") == "Horizontal";
         }
 
         /// <summary>The visible cursor whose line lies within HitDistance of the pixel: a Horizontal one at its Y, else at its X.</summary>
@@ -248,14 +248,8 @@ namespace Vcl.Native.Classes
             return null;
         }
 
-        /// <summary>The channel (its index) whose legend line, as the last paint drew it, lies at the pixel; -1 when none.</summary>
-        int LegendItemAt(int x, int y)
-        {
-            foreach (var line in m_LegendLines)
-                if (line.Key.Contains(x, y))
-                    return line.Value;
-            return -1;
-        }
+        /// <summary>The legend item (its line among the legend's items) that the last paint drew at the pixel; -1 when none.</summary>
+        int LegendItemAt(int x, int y) { return m_LegendLines.FindIndex(line => line.Key.Contains(x, y)); }
 
         /// <summary>The distance from a pixel to the stretch a..b.</summary>
         static double Distance(int x, int y, PointF a, PointF b)

@@ -1,8 +1,10 @@
 // Stand-in for the native PlotLab library's scope painter: a plain painter (a renderer is not
-// rebuilt). It draws the background, the title, the X and Y axes with their ticks and labels, each
-// visible channel's data as a line with its markers, the cursors with the marks where they cross
-// their linked channels, the cursor links (selection and measurement line) and the legend of the
-// channels, from the native objects that the PlotLab wrappers fill. Everything else is stored, not drawn.
+// rebuilt). It draws the background in the scope's Color, the title, the toolbar's buttons above the
+// plot, the X and Y axes with their ticks, labels and titles, the zones and ellipses, each visible
+// channel's data as a line with its markers and their labels, the cursors with the marks where they
+// cross their linked channels, the cursor links (selection and measurement line) and the legend's
+// groups (TSLScope.Parts.cs), from the native objects that the PlotLab wrappers fill. Everything else
+// is stored, not drawn.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -17,16 +19,13 @@ namespace Vcl.Native.Classes
         /// <summary>The mapping of the last paint, for GetAxisValueAt; null before the first paint.</summary>
         ScopeMapping m_Mapping;
 
-        /// <summary>How many times Print was called: a printer is a device, so the stand-in only counts.</summary>
-        public int Printed;
-
         public override void Paint(Graphics g, Rectangle bounds)
         {
             g.Clear(Access.GetFromColorVCL(Get<int>("Color")));
             var channels = Child("Channels").Items.Where(c => ScopeProps.Flag(c, "Visible", true)).ToList();
             var map = new ScopeMapping { Vertical = ScopeProps.Flag(this, "Vertical", false) };
-            map.X = Scale(Child("XAxis"), channels, true);
-            map.Y = Scale(Child("YAxis"), channels, false);
+            map.X = Scale(Child("XAxis"), channels, true, !m_Offscreen);
+            map.Y = Scale(Child("YAxis"), channels, false, !m_Offscreen);
             var zoom = PlotLab.ZoomOf(this);
             if (zoom != null)
             {
@@ -40,8 +39,9 @@ namespace Vcl.Native.Classes
             AxisScale hScale = map.Vertical ? map.Y : map.X, vScale = map.Vertical ? map.X : map.Y;
 
             var area = Rectangle.Inflate(bounds, -4, -4);
-            area = PaintTitle(g, area);
+            area = BelowToolBar(PaintTitle(g, area));
             area.Width -= LegendWidth(g, channels) + 16;
+            area = PaintAxisTitles(g, area, hAxis, vAxis);
             bool hShown = ScopeProps.Flag(hAxis, "Visible", true), vShown = ScopeProps.Flag(vAxis, "Visible", true);
             using (Font hFont = ScopeProps.FontOf(hAxis.Child("Font")), vFont = ScopeProps.FontOf(vAxis.Child("Font")))
             {
@@ -58,11 +58,21 @@ namespace Vcl.Native.Classes
                 if (hShown)
                     PaintAxis(g, map, hAxis, hScale, true, hTicks, hFont);
             }
-            m_Mapping = map;
+            if (!m_Offscreen)
+            {
+                m_Mapping = map;
+                m_Bounds = bounds;
+            }
+            Lay(Child("DataView"), map.Plot);
+            Lay(vAxis, Rectangle.FromLTRB(area.Left, map.Plot.Top, map.Plot.Left, map.Plot.Bottom));
+            Lay(hAxis, Rectangle.FromLTRB(map.Plot.Left, map.Plot.Bottom, map.Plot.Right, area.Bottom));
+            Lay(Child("Legend"), new Rectangle(map.Plot.Right + 16, map.Plot.Top, LegendWidth(g, channels), map.Plot.Height));
 
             var clip = g.Clip;
-            g.SetClip(map.Plot);
+            // The plot's last row and column are in it: the axes' ends map there.
+            g.SetClip(new Rectangle(map.Plot.X, map.Plot.Y, map.Plot.Width + 1, map.Plot.Height + 1));
             PaintCursorLinks(g, map, true);
+            PaintZones(g, map);
             for (int i = 0; i < channels.Count; ++i)
                 PaintChannel(g, map, channels[i], ChannelColor(channels[i]));
             PaintCursors(g, map);
@@ -93,7 +103,32 @@ namespace Vcl.Native.Classes
             return m_Mapping != null && m_Mapping.ToValues(x, y, out axisX, out axisY);
         }
 
-        public virtual void Print() { ++Printed; }
+        /// <summary>The control's area as it last painted on screen; before that, the size a new Scope has.</summary>
+        Rectangle m_Bounds = new Rectangle(0, 0, 450, 280);
+
+        /// <summary>Set while GetAsBitmap paints: the control's mapping, painted ranges and layout stay as they were.</summary>
+        bool m_Offscreen;
+
+        /// <summary>The picture at the control's size, painted aside.</summary>
+        public Bitmap GetAsBitmap()
+        {
+            var bitmap = new Bitmap(Math.Max(1, m_Bounds.Width), Math.Max(1, m_Bounds.Height));
+            m_Offscreen = true;
+            using (var g = Graphics.FromImage(bitmap))
+                Paint(g, new Rectangle(Point.Empty, bitmap.Size));
+            m_Offscreen = false;
+            return bitmap;
+        }
+
+        /// <summary>Records where a view (title, legend, data view, an axis) was laid out, for its Left, Top, Width and Height; empty when it takes no room.</summary>
+        void Lay(NativeObject view, Rectangle r)
+        {
+            if (!m_Offscreen)
+                view.Ext<ViewBounds>().Bounds = r.Width > 0 && r.Height > 0 ? r : Rectangle.Empty;
+        }
+
+        /// <summary>A printer is a device: the stand-in has none to print on.</summary>
+        public virtual void Print() { }
 
         /// <summary>How many samples a channel keeps: SizeLimit, else the X axis's MaxSample (the samples shown); 0: all.</summary>
         public uint SampleLimit()
@@ -102,17 +137,69 @@ namespace Vcl.Native.Classes
             return limit != 0 ? limit : Child("XAxis").Child("MaxSample").Get<uint>("Value");
         }
 
-        /// <summary>Channels, marker groups and cursors start visible, as the wrappers' Visible default says.</summary>
+        /// <summary>
+        /// The scope's parts start with what the wrappers declare in DefaultValue, so that they read back
+        /// what the painter draws: title, axes and toolbar visible, the axes white, both ends of each axis
+        /// autoscaled, the Y axis's AutoScaling on with 20 % space, the toolbar's colours and buttons, the
+        /// mouse hit point on. The fonts, whose colour the wrappers leave open, start in the painter's white.
+        /// </summary>
+        public TSLScope()
+        {
+            foreach (var name in new[] { "Title", "XAxis", "YAxis", "ToolBar" })
+                Child(name).Props["Visible"] = 1;
+            Child("Title").Child("Font").Props["Color"] = Color.White;
+            foreach (var axis in new[] { Child("XAxis"), Child("YAxis") })
+            {
+                axis.Props["Color"] = Access.GetVCLColor(Color.White);
+                axis.Child("Font").Props["Color"] = Color.White;
+                axis.Child("AxisLabel").Props["Visible"] = 1;
+                axis.Child("Min").Props["AutoScale"] = axis.Child("Max").Props["AutoScale"] = 1;
+            }
+            var autoScaling = Child("YAxis").Child("AutoScaling");
+            autoScaling.Props["Enabled"] = 1;
+            autoScaling.Child("SpaceAbove").Props["Space"] = autoScaling.Child("SpaceBelow").Props["Space"] = 20u;
+            var toolBar = Child("ToolBar");
+            toolBar.Props["ButtonColor"] = Access.GetVCLColor(Color.Black);
+            toolBar.Props["BorderColor"] = Access.GetVCLColor(Color.Green);
+            foreach (var name in ToolBarButtonNames)
+                toolBar.Child("Buttons").Child(name).Props["Visible"] = 1;
+            var hitPoint = Child("Highlighting").Child("MouseHitPoint");
+            hitPoint.Props["Enabled"] = hitPoint.Props["UseChannelColor"] = 1;
+        }
+
+        /// <summary>The items start as the wrappers' DefaultValue says (see the item classes below).</summary>
         protected override string ItemClassOf(string collectionName)
         {
-            return collectionName == "Channels" || collectionName == "MarkerGroups" || collectionName == "Cursors" ? "TSLDisplayCursor"
-                : collectionName == "CursorLinks" ? "TSLVisibleParts" : null;
+            switch (collectionName)
+            {
+                case "Channels": return "TSLScopeChannel";
+                case "Cursors": return "TSLScopeCursor";
+                case "MarkerGroups": return "TSLScopeMarkerGroup";
+                case "Zones": case "Ellipses": return "TSLDisplayCursor";
+                case "CursorLinks": return "TSLVisibleParts";
+            }
+            return null;
         }
 
         /// <summary>The legend's parts start visible too.</summary>
         protected override string ChildClass(string name) { return name == "Legend" ? "TSLVisibleParts" : null; }
 
-        static ChannelDataStore DataOf(NativeObject channel) { return channel.Child("Data").Ext<ChannelDataStore>(); }
+        /// <summary>While Hold is on: each channel's data as it was when Hold went on, which the picture keeps.</summary>
+        Dictionary<NativeObject, ChannelDataStore> m_Held;
+
+        public override void OnPropertyChanged(string name)
+        {
+            if (name == "Hold" && Get<bool>("Hold") != (m_Held != null))
+                m_Held = m_Held == null ? Child("Channels").Items.ToDictionary(c => c, c => c.Child("Data").Ext<ChannelDataStore>().Copy()) : null;
+            base.OnPropertyChanged(name);
+        }
+
+        /// <summary>The data that the painter draws and the mouse hits for a channel: as held while Hold is on.</summary>
+        public ChannelDataStore DataOf(NativeObject channel)
+        {
+            ChannelDataStore held;
+            return m_Held != null && m_Held.TryGetValue(channel, out held) ? held : channel.Child("Data").Ext<ChannelDataStore>();
+        }
 
         static double XAt(ChannelDataStore data, int i) { return data.HasX ? data.X[i] : i; }
 
@@ -122,17 +209,23 @@ namespace Vcl.Native.Classes
             return ScopeProps.ColorOf(channel, "Color", palette[Child("Channels").Items.IndexOf(channel) % palette.Length]);
         }
 
-        /// <summary>
-        /// The painted range of an axis, kept in the axis's Ext&lt;AxisScale&gt;(). An end is autoscaled to the
-        /// data when the axis's AutoScaling "Enabled" says so (Y axis; with its SpaceAbove/SpaceBelow), else
-        /// when the end's "AutoScale" does (both default true, as in the wrappers); else it is the end's "Value".
-        /// </summary>
-        static AxisScale Scale(NativeObject axis, List<NativeObject> channels, bool isX)
+        /// <summary>The range that an axis shows now, unzoomed, as the next paint scales it.</summary>
+        public AxisScale Range(bool isX)
         {
-            var scale = axis.Ext<AxisScale>();
+            return Scale(Child(isX ? "XAxis" : "YAxis"), Child("Channels").Items.Where(c => ScopeProps.Flag(c, "Visible", true)).ToList(), isX, false);
+        }
+
+        /// <summary>
+        /// The range of an axis (keep: the painted one, kept in the axis's Ext&lt;AxisScale&gt;()). Each end
+        /// is autoscaled to the data when its "AutoScale" is on, and on the Y axis while its AutoScaling is
+        /// "Enabled", with the AutoScaling's space above and below the data; else the end is its "Value".
+        /// </summary>
+        AxisScale Scale(NativeObject axis, List<NativeObject> channels, bool isX, bool keep)
+        {
+            var scale = keep ? axis.Ext<AxisScale>() : new AxisScale();
             scale.Reversed = ScopeProps.Flag(axis, "Reversed", false);
             scale.Logarithmic = ScopeProps.Flag(axis, "Logarithmic", false)
-                || ScopeProps.EnumName(axis, "ScaleMode", "ScaleMode", new[] { "Linear", "Logarithmic" }, "Linear").Contains("Log");
+                || ScopeProps.EnumName(axis, "ScaleMode", "ScaleMode", "Linear") == "Logarithmic";
             double min = double.PositiveInfinity, max = double.NegativeInfinity, minPositive = double.PositiveInfinity;
             foreach (var channel in channels)
             {
@@ -148,19 +241,17 @@ namespace Vcl.Native.Classes
                         minPositive = Math.Min(minPositive, v);
                 }
             }
-            NativeObject autoScaling;
-            bool hasData = min <= max;
-            bool autoAll = axis.Children.TryGetValue("AutoScaling", out autoScaling) && ScopeProps.Flag(autoScaling, "Enabled", true);
-            bool fixedAll = autoScaling != null && !autoAll;
-            scale.Min = hasData && !fixedAll && (autoAll || ScopeProps.Flag(axis.Child("Min"), "AutoScale", true)) ? min : axis.Child("Min").Get<double>("Value");
-            scale.Max = hasData && !fixedAll && (autoAll || ScopeProps.Flag(axis.Child("Max"), "AutoScale", true)) ? max : axis.Child("Max").Get<double>("Value");
-            if (hasData && autoAll && !scale.Logarithmic)
+            var autoScaling = isX ? null : axis.Child("AutoScaling");
+            bool auto = min <= max && (isX || ScopeProps.Flag(autoScaling, "Enabled", true));
+            double below = 0, above = 0;
+            if (!isX && !scale.Logarithmic)
             {
-                // The AutoScaling space above and below the data, in percent of its range.
-                double range = scale.Max - scale.Min;
-                scale.Max += range * autoScaling.Child("SpaceAbove").Get<double>("Space") / 100;
-                scale.Min -= range * autoScaling.Child("SpaceBelow").Get<double>("Space") / 100;
+                // The space is in percent of the data's range.
+                below = (max - min) / 100 * autoScaling.Child("SpaceBelow").Get<double>("Space");
+                above = (max - min) / 100 * autoScaling.Child("SpaceAbove").Get<double>("Space");
             }
+            scale.Min = auto && ScopeProps.Flag(axis.Child("Min"), "AutoScale", true) ? min - below : axis.Child("Min").Get<double>("Value");
+            scale.Max = auto && ScopeProps.Flag(axis.Child("Max"), "AutoScale", true) ? max + above : axis.Child("Max").Get<double>("Value");
             if (scale.Logarithmic)
             {
                 if (!(scale.Min > 0))
@@ -187,6 +278,7 @@ namespace Vcl.Native.Classes
         {
             var title = Child("Title");
             string text = title.Get<string>("Text", "");
+            Lay(title, Rectangle.Empty);
             if (!ScopeProps.Flag(title, "Visible", true) || text.Length == 0)
                 return area;
             using (var font = ScopeProps.FontOf(title.Child("Font")))
@@ -195,6 +287,7 @@ namespace Vcl.Native.Classes
                 var size = g.MeasureString(text, font);
                 g.DrawString(text, font, brush, area.Left + (area.Width - size.Width) / 2, area.Top);
                 int h = (int)Math.Ceiling(size.Height) + 4;
+                Lay(title, new Rectangle(area.Left, area.Top, area.Width, h));
                 return new Rectangle(area.Left, area.Top + h, area.Width, area.Height - h);
             }
         }
@@ -256,7 +349,7 @@ namespace Vcl.Native.Classes
             PaintMarkers(g, map, channel, data);
         }
 
-        /// <summary>Each marker of the channel in its (visible) group's shape, size, pen and brush, at the marker's sample.</summary>
+        /// <summary>Each marker of the channel in its (visible) group's shape, size, pen and brush, at the marker's sample, with its label.</summary>
         void PaintMarkers(Graphics g, ScopeMapping map, NativeObject channel, ChannelDataStore data)
         {
             var groups = Child("MarkerGroups").Items;
@@ -267,35 +360,26 @@ namespace Vcl.Native.Classes
                 if (index < 0 || index >= groups.Count || position < 0 || position >= data.Size || !ScopeProps.Flag(groups[index], "Visible", true))
                     continue;
                 var group = groups[index];
-                string shape = ScopeProps.EnumName(group, "Shape", "DisplayMarkerShape",
-                    new[] { "Point", "Cross", "Square", "Diamond", "Circle", "Triangle" }, "Circle");
                 var p = map.ToScreen(XAt(data, position), data.Y[position]);
-                using (var pen = new Pen(ScopeProps.ColorOf(group.Child("Pen"), "Color", Color.White), Math.Max(1, group.Child("Pen").Get<int>("Width", 1))))
-                using (var brush = new SolidBrush(ScopeProps.ColorOf(group.Child("Brush"), "Color", Color.White)))
-                    PaintShape(g, shape, p, Math.Max(1, group.Get<int>("Size", 3)), pen, brush);
+                int size = Math.Max(1, group.Get<int>("Size", 3));
+                PaintGroupShape(g, group, p, size);
+                PaintMarkerLabel(g, map, group, p, size, XAt(data, position), data.Y[position]);
             }
         }
 
         static void PaintShape(Graphics g, string shape, PointF p, int size, Pen pen, Brush brush)
         {
             var box = new RectangleF(p.X - size, p.Y - size, 2 * size, 2 * size);
-            if (shape.Contains("Square"))
+            if (shape == "Square")
             {
                 g.FillRectangle(brush, box);
                 g.DrawRectangle(pen, box.X, box.Y, box.Width, box.Height);
             }
-            else if (shape.Contains("Diamond") || shape.Contains("Triangle"))
+            else if (shape == "Diamond")
             {
-                var corners = shape.Contains("Diamond")
-                    ? new[] { new PointF(p.X, p.Y - size), new PointF(p.X + size, p.Y), new PointF(p.X, p.Y + size), new PointF(p.X - size, p.Y) }
-                    : new[] { new PointF(p.X, p.Y - size), new PointF(p.X + size, p.Y + size), new PointF(p.X - size, p.Y + size) };
+                var corners = new[] { new PointF(p.X, p.Y - size), new PointF(p.X + size, p.Y), new PointF(p.X, p.Y + size), new PointF(p.X - size, p.Y) };
                 g.FillPolygon(brush, corners);
                 g.DrawPolygon(pen, corners);
-            }
-            else if (shape.Contains("Cross"))
-            {
-                g.DrawLine(pen, p.X - size, p.Y, p.X + size, p.Y);
-                g.DrawLine(pen, p.X, p.Y - size, p.X, p.Y + size);
             }
             else
             {
@@ -307,7 +391,7 @@ namespace Vcl.Native.Classes
         /// <summary>Where a cursor lies: onY for Kind Horizontal (at its Position Y, else X); across when its line runs top to bottom.</summary>
         static float CursorPos(ScopeMapping map, NativeObject cursor, out bool onY, out bool across)
         {
-            onY = ScopeProps.EnumName(cursor, "Kind", "DisplayCursorKind", new[] { "Vertical", "Horizontal" }, "Vertical").Contains("Horizontal");
+            onY = CursorOnY(cursor);
             across = onY ? map.Vertical : !map.Vertical;
             return map.Pos(onY ? map.Y : map.X, cursor.Child("Position").Get<double>(onY ? "Y" : "X"), across);
         }
@@ -341,17 +425,16 @@ namespace Vcl.Native.Classes
                         continue;
                     var color = ChannelColor(channels[index]);
                     bool channelColor = ScopeProps.Flag(link, "UseChannelColor", true);
-                    string shape = ScopeProps.EnumName(link, "Shape", "DisplayMarkerShape", new[] { "Circle", "Square", "Diamond" }, "Circle");
                     using (var pen = new Pen(channelColor ? color : ScopeProps.ColorOf(link.Child("Pen"), "Color", color)))
                     using (var brush = new SolidBrush(channelColor ? color : ScopeProps.ColorOf(link.Child("Brush"), "Color", color)))
                         foreach (var point in Crossings(DataOf(channels[index]), at, !onY))
-                            PaintShape(g, shape, map.ToScreen(point[0], point[1]), Math.Max(1, link.Get<int>("Size", 3)), pen, brush);
+                            PaintShape(g, MarkerShape(link), map.ToScreen(point[0], point[1]), Math.Max(1, link.Get<int>("Size", 3)), pen, brush);
                 }
             }
         }
 
         /// <summary>The (x, y) points where the channel's line crosses x = value (atX) or y = value.</summary>
-        static List<double[]> Crossings(ChannelDataStore data, double value, bool atX)
+        internal static List<double[]> Crossings(ChannelDataStore data, double value, bool atX)
         {
             var points = new List<double[]>();
             for (int i = 0; i + 1 < data.Size; ++i)
@@ -415,62 +498,61 @@ namespace Vcl.Native.Classes
                 }
             }
         }
-
-        bool LegendShown(List<NativeObject> channels)
-        {
-            var legend = Child("Legend");
-            return channels.Count > 0 && ScopeProps.Flag(legend, "Visible", true) && ScopeProps.Flag(legend.Child("Channels"), "Visible", true);
-        }
-
-        static string ChannelName(NativeObject channel) { return channel.Get<string>("Name", ""); }
-
-        int LegendWidth(Graphics g, List<NativeObject> channels)
-        {
-            if (!LegendShown(channels))
-                return 0;
-            using (var font = ScopeProps.FontOf(Child("Legend").Child("Font")))
-                return (int)channels.Max(c => g.MeasureString(ChannelName(c), font).Width) + 20;
-        }
-
-        /// <summary>The visible channels, one a line: a short line and the name, in the channel's colour.</summary>
-        /// <summary>Where the last paint drew each legend line, with its channel's index, for a click to find.</summary>
-        readonly List<KeyValuePair<RectangleF, int>> m_LegendLines = new List<KeyValuePair<RectangleF, int>>();
-
-        void PaintLegend(Graphics g, Rectangle area, List<NativeObject> channels)
-        {
-            m_LegendLines.Clear();
-            if (!LegendShown(channels))
-                return;
-            using (var font = ScopeProps.FontOf(Child("Legend").Child("Font")))
-            {
-                float y = area.Top, h = font.GetHeight(g);
-                foreach (var channel in channels)
-                {
-                    var color = ChannelColor(channel);
-                    using (var pen = new Pen(color, 2))
-                    using (var brush = new SolidBrush(color))
-                    {
-                        g.DrawLine(pen, area.Left, y + h / 2, area.Left + 12, y + h / 2);
-                        g.DrawString(ChannelName(channel), font, brush, area.Left + 16, y);
-                    }
-                    m_LegendLines.Add(new KeyValuePair<RectangleF, int>(new RectangleF(area.Left, y, area.Width, h + 2), Child("Channels").Items.IndexOf(channel)));
-                    y += h + 2;
-                }
-            }
-        }
     }
 
     public class TSLScopeLayer : TSLScope { }
 
-    /// <summary>An item of a scope (cursor, channel, marker group): it starts visible, as the wrappers' Visible default says.</summary>
+    /// <summary>An item of a scope (cursor, channel, marker group, zone): it starts visible, as the wrappers' Visible default says.</summary>
     public class TSLDisplayCursor : NativeObject
     {
         public TSLDisplayCursor() { Props["Visible"] = 1; }
     }
 
-    /// <summary>An object that starts visible, as do its parts (the legend's groups, a cursor link's measurement line), but a Selection.</summary>
+    /// <summary>A channel: its line starts 1 pixel wide.</summary>
+    public class TSLScopeChannel : TSLDisplayCursor
+    {
+        public TSLScopeChannel() { Props["Width"] = 1; }
+    }
+
+    /// <summary>A cursor: it can be dragged, and is yellow as the painter draws it (the wrapper leaves its colour open).</summary>
+    public class TSLScopeCursor : TSLDisplayCursor
+    {
+        public TSLScopeCursor()
+        {
+            Props["CanDrag"] = 1;
+            Props["Color"] = Access.GetVCLColor(Color.Yellow);
+        }
+
+        protected override string ItemClassOf(string collectionName) { return collectionName == "Channels" ? "TSLCursorChannelLink" : null; }
+    }
+
+    /// <summary>A cursor's link to a channel: it marks the crossings in the channel's colour, size 3.</summary>
+    public class TSLCursorChannelLink : NativeObject
+    {
+        public TSLCursorChannelLink()
+        {
+            Props["UseChannelColor"] = 1;
+            Props["Size"] = 3u;
+        }
+    }
+
+    /// <summary>A marker group: its markers start size 3.</summary>
+    public class TSLScopeMarkerGroup : TSLDisplayCursor
+    {
+        public TSLScopeMarkerGroup() { Props["Size"] = 3u; }
+    }
+
+    /// <summary>An object that starts visible, as do its parts (the legend's groups, a cursor link's yellow measurement line), but a Selection.</summary>
     public class TSLVisibleParts : TSLDisplayCursor
     {
-        protected override string ChildClass(string name) { return name == "Selection" ? null : "TSLDisplayCursor"; }
+        protected override string ChildClass(string name)
+        {
+            return name == "Selection" ? null : name == "MeasurementLine" ? "TSLMeasurementLine" : "TSLDisplayCursor";
+        }
+    }
+
+    public class TSLMeasurementLine : TSLDisplayCursor
+    {
+        public TSLMeasurementLine() { Props["Color"] = Access.GetVCLColor(Color.Yellow); }
     }
 }

@@ -171,12 +171,120 @@ namespace Ixvotix.SignalLab
 	[Description( "Brush property class." )]
 	public class DisplayBrush : Vcl.VclProperty
 	{
-		public DisplayBrush() { }
-		public DisplayBrush( Vcl.IVclContainer container, string property_name, Vcl.VclProperty other ) : base( container, property_name, other ) { }
-		public DisplayBrush( Vcl.IVclContainer container, string property_name ) : base( container, property_name ) { }
+		private class __T_VCL_TMP_STORAGE__
+		{
+			public Vcl.VclTmpStorage<System.Drawing.Color> Color;
+			public Vcl.VclTmpStorage<Vcl.BrushStyle> Style;
+		}
 
-		public System.Drawing.Color Color { get { return GetValue( "Color", System.Drawing.Color.White ); } set { SetValue( "Color", value ); } }
-		public Vcl.BrushStyle Style { get { return GetValue( "Style", Vcl.BrushStyle.bsSolid ); } set { SetValue( "Style", value ); } }
+		private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
+
+		public override bool Get_Has_Storage()
+		{
+			return __VCL_TMP_Storage__ != null;
+		}
+
+		public override void VCL_PopulateStorage( bool InvalidateHandle )
+		{
+			if( __VCL_TMP_Storage__ == null )
+			{
+				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				if( Get_Own_Handle() != 0 )
+				{
+					VCL_TMP_Storage.Color.Set( Color );
+					VCL_TMP_Storage.Style.Set( Style );
+				}
+
+				__VCL_TMP_Storage__ = VCL_TMP_Storage;
+			}
+
+			base.VCL_PopulateStorage( InvalidateHandle );
+		}
+
+		public override void VCL_PopulateFromStorage()
+		{
+			if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
+			{
+				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = __VCL_TMP_Storage__;
+				__VCL_TMP_Storage__ = null;
+				if( VCL_TMP_Storage.Color.IsAssigned() )
+					Color = VCL_TMP_Storage.Color.Get();
+
+				if( VCL_TMP_Storage.Style.IsAssigned() )
+					Style = VCL_TMP_Storage.Style.Get();
+			}
+
+			base.VCL_PopulateFromStorage();
+		}
+
+		public override void VCL_DestroyIntStorge()
+		{
+			__VCL_TMP_Storage__ = null;
+			base.VCL_DestroyIntStorge();
+		}
+
+		[Description( "The brush color." )]
+		public System.Drawing.Color Color
+		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Color.Get();
+
+				if( Get_Own_Handle() == 0 )
+					return System.Drawing.Color.White;
+
+				return Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" ) );
+			}
+			set
+			{
+				if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
+					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
+
+				if( __VCL_TMP_Storage__ != null )
+					__VCL_TMP_Storage__.Color.Set( value );
+				else
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", Vcl.Native.Access.GetVCLColor( value ) );
+			}
+		}
+
+		[Description( "The brush style." )]
+		public Vcl.BrushStyle Style
+		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Style.Get();
+
+				return (Vcl.BrushStyle) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Style" );
+			}
+			set
+			{
+				if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
+					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
+
+				if( __VCL_TMP_Storage__ != null )
+					__VCL_TMP_Storage__.Style.Set( value );
+				else
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Style", (int) value );
+			}
+		}
+
+		void CopyFrom( Vcl.IVclContainer container, DisplayBrush other )
+		{
+			if( container != null && container.Get_Has_Storage() )
+				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
+
+			if( other == null || ( !other.Get_Has_Storage() && other.Get_Own_Handle() == 0 ) )
+				return;
+
+			Color = other.Color;
+			Style = other.Style;
+		}
+
+		public DisplayBrush() { }
+		public DisplayBrush( Vcl.IVclContainer container, string property_name, DisplayBrush other ) : base( container, property_name ) { CopyFrom( container, other ); }
+		public DisplayBrush( Vcl.IVclContainer container, string property_name ) : base( container, property_name ) { CopyFrom( container, null ); }
 
 		/// <summary>
 		/// The designer assigns a plain VclBrush; it becomes a standalone DisplayBrush with its values.
