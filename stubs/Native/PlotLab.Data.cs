@@ -17,6 +17,9 @@ namespace Vcl.Native
 
         public int Size { get { return Y.Count; } }
 
+        /// <summary>The samples of a channel, kept with its Data object.</summary>
+        public static ChannelDataStore Of(NativeObject channel) { return channel.Child("Data").Ext<ChannelDataStore>(); }
+
         /// <summary>The sample at X = x: the one nearest by X in XY data, else sample x.</summary>
         public int IndexAt(double x)
         {

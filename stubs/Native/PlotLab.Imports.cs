@@ -118,8 +118,8 @@ namespace Vcl.Native
         {
             var scope = display as TSLScope;
             var r = Shown(display);
-            return scope != null && scope.Child("Channels").Items.Where(c => ScopeProps.Flag(c, "Visible", true)).Select(scope.DataOf)
-                .Any(d => Enumerable.Range(0, d.Size).Select(i => d.HasX ? d.X[i] : i).Count(x => x >= r[0] && x <= r[1]) >= 2);
+            return scope != null && scope.VisibleChannels().Select(scope.DataOf)
+                .Any(d => Enumerable.Range(0, d.Size).Select(i => TSLScope.XAt(d, i)).Count(x => x >= r[0] && x <= r[1]) >= 2);
         }
 
         /// <summary>Narrows (factor above 1) or widens the range r[i]..r[i + 1] around its middle.</summary>
@@ -202,7 +202,7 @@ namespace Vcl.Native
         }
 
         /// <summary>The data of the channel that owns a markers list.</summary>
-        static ChannelDataStore MarkersData(int h) { var c = O(h).Parent; return c == null ? new ChannelDataStore() : c.Child("Data").Ext<ChannelDataStore>(); }
+        static ChannelDataStore MarkersData(int h) { var c = O(h).Parent; return c == null ? new ChannelDataStore() : ChannelDataStore.Of(c); }
 
         static int AddMarker(int h, int group, int position) { var m = O(h).AddItem(); m.Props["GroupIndex"] = group; m.Set("Position", position); return m.Handle; }
 
@@ -293,7 +293,7 @@ namespace Vcl.Native
         public static int TSLDisplayAxis_GetVC_AssociatedChannels(int h) { return Access.VCL_GetChild(h, "AssociatedChannels"); }
         public static void TSLDisplayAxis_SetTickText(int h, string AValue) { O(h).Ext<AxisTickText>().Text = AValue; }
         public static void TSLLevelAxis_SetNewTickText(int h, string value) { O(h).Ext<AxisTickText>().Text = value; }
-        public static int TSLBasicDisplayXAxis_GetVC_Samples(int h) { var s = ScopeOf(O(h)); int n = 0; if (s != null) foreach (var c in s.Child("Channels").Items) n = Math.Max(n, c.Child("Data").Ext<ChannelDataStore>().Size); return n; }
+        public static int TSLBasicDisplayXAxis_GetVC_Samples(int h) { var s = ScopeOf(O(h)); int n = 0; if (s != null) foreach (var c in s.Child("Channels").Items) n = Math.Max(n, ChannelDataStore.Of(c).Size); return n; }
         public static bool TSLWaterfallXAxis_GetReversed(int h) { return O(h).Get<bool>("Reversed"); }
         public static void TSLWaterfallXAxis_SetReversedProp(int h, bool value) { O(h).Set("Reversed", value); }
         public static string TSLWaterfallYAxis_GetAxisLabelText(int h) { return O(h).Ext<AxisTickText>().Text ?? ""; }
@@ -305,8 +305,8 @@ namespace Vcl.Native
         public static void TSLDisplayCursor_SetXAxisIndex(int h, int value) { O(h).Set("XAxisIndex", value); }
         public static int TSLDisplayCursor_GetYAxisIndex(int h) { return O(h).Get<int>("YAxisIndex"); }
         public static void TSLDisplayCursor_SetYAxisIndex(int h, int value) { O(h).Set("YAxisIndex", value); }
-        public static double[] TSLDisplayChannel_GetXPointsAtValue(int h, double YValue) { return PointsAt(O(h).Child("Data").Ext<ChannelDataStore>(), YValue, false); }
-        public static double[] TSLDisplayChannel_GetYPointsAtValue(int h, double XValue) { return PointsAt(O(h).Child("Data").Ext<ChannelDataStore>(), XValue, true); }
+        public static double[] TSLDisplayChannel_GetXPointsAtValue(int h, double YValue) { return PointsAt(ChannelDataStore.Of(O(h)), YValue, false); }
+        public static double[] TSLDisplayChannel_GetYPointsAtValue(int h, double XValue) { return PointsAt(ChannelDataStore.Of(O(h)), XValue, true); }
         public static int TSLDisplayCursor_GetVC_CursorLinks(int h) { return Access.VCL_GetChild(h, "CursorLinks"); }
         public static bool TSLDisplayCursor_GetVC_IsDynamic(int h) { return O(h).Get<bool>("IsDynamic"); }
         public static bool TSLDisplayCursorLink_GetVC_IsDynamic(int h) { return O(h).Get<bool>("IsDynamic"); }

@@ -97,7 +97,7 @@ namespace Vcl.Native.Classes
                 if (Math.Pow(x - b.X, 2) + Math.Pow(y - b.Y, 2) < Math.Pow(x - a.X, 2) + Math.Pow(y - a.Y, 2))
                     sample = end;
                 if (ScopeProps.Flag(Child("Highlighting").Child("MouseHitPoint"), "Enabled", true))
-                    Raise("OnCustomMouseHitLabel", Handle, channel, sample, RealPoint(data.HasX ? data.X[sample] : sample, data.Y[sample]));
+                    Raise("OnCustomMouseHitLabel", Handle, channel, sample, RealPoint(XAt(data, sample), data.Y[sample]));
             }
             else
                 MouseLeave();
@@ -175,7 +175,7 @@ namespace Vcl.Native.Classes
         ChannelDataStore ChannelData(int channel) { return DataOf(Child("Channels").Items[channel]); }
 
         /// <summary>Where the last paint drew a sample (its X is its index unless the data has X values).</summary>
-        PointF ScreenAt(ChannelDataStore data, int i) { return m_Mapping.ToScreen(data.HasX ? data.X[i] : i, data.Y[i]); }
+        PointF ScreenAt(ChannelDataStore data, int i) { return m_Mapping.ToScreen(XAt(data, i), data.Y[i]); }
 
         /// <summary>The visible channel whose drawn line passes nearest the pixel, within HitDistance, and the first sample of that stretch; -1 when none.</summary>
         int ChannelAt(int x, int y, out int sample)

@@ -34,7 +34,7 @@ namespace Vcl.Native.Classes
             int index = pin.Parent == null ? -1 : pin.Parent.Items.IndexOf(pin);
             if (d == null || pin.Name != "InputPins" || index < 0 || index >= channels.Count)
                 return;
-            var store = channels[index].Child("Data").Ext<ChannelDataStore>();
+            var store = ChannelDataStore.Of(channels[index]);
             if (d.Kind == SignalKind.Start)
                 store.Clear();
             else if (d.Kind == SignalKind.Data && d.Reals != null)

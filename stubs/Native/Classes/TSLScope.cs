@@ -22,7 +22,7 @@ namespace Vcl.Native.Classes
         public override void Paint(Graphics g, Rectangle bounds)
         {
             g.Clear(Access.GetFromColorVCL(Get<int>("Color")));
-            var channels = Child("Channels").Items.Where(c => ScopeProps.Flag(c, "Visible", true)).ToList();
+            var channels = VisibleChannels();
             var map = new ScopeMapping { Vertical = ScopeProps.Flag(this, "Vertical", false) };
             map.X = Scale(Child("XAxis"), channels, true, !m_Offscreen);
             map.Y = Scale(Child("YAxis"), channels, false, !m_Offscreen);
@@ -190,7 +190,7 @@ namespace Vcl.Native.Classes
         public override void OnPropertyChanged(string name)
         {
             if (name == "Hold" && Get<bool>("Hold") != (m_Held != null))
-                m_Held = m_Held == null ? Child("Channels").Items.ToDictionary(c => c, c => c.Child("Data").Ext<ChannelDataStore>().Copy()) : null;
+                m_Held = m_Held == null ? Child("Channels").Items.ToDictionary(c => c, c => ChannelDataStore.Of(c).Copy()) : null;
             base.OnPropertyChanged(name);
         }
 
@@ -198,10 +198,12 @@ namespace Vcl.Native.Classes
         public ChannelDataStore DataOf(NativeObject channel)
         {
             ChannelDataStore held;
-            return m_Held != null && m_Held.TryGetValue(channel, out held) ? held : channel.Child("Data").Ext<ChannelDataStore>();
+            return m_Held != null && m_Held.TryGetValue(channel, out held) ? held : ChannelDataStore.Of(channel);
         }
 
-        static double XAt(ChannelDataStore data, int i) { return data.HasX ? data.X[i] : i; }
+        public List<NativeObject> VisibleChannels() { return Child("Channels").Items.Where(c => ScopeProps.Flag(c, "Visible", true)).ToList(); }
+
+        internal static double XAt(ChannelDataStore data, int i) { return data.HasX ? data.X[i] : i; }
 
         Color ChannelColor(NativeObject channel)
         {
@@ -212,7 +214,7 @@ namespace Vcl.Native.Classes
         /// <summary>The range that an axis shows now, unzoomed, as the next paint scales it.</summary>
         public AxisScale Range(bool isX)
         {
-            return Scale(Child(isX ? "XAxis" : "YAxis"), Child("Channels").Items.Where(c => ScopeProps.Flag(c, "Visible", true)).ToList(), isX, false);
+            return Scale(Child(isX ? "XAxis" : "YAxis"), VisibleChannels(), isX, false);
         }
 
         /// <summary>
