@@ -22,13 +22,14 @@ public override bool Get_Has_Storage()
 }
 public override void VCL_PopulateStorage( bool InvalidateHandle )
 {
-	// Creates storage only once. Nothing is copied from the native object here, so storage created
-	// after the handle exists starts with SampleRate unassigned.
+	// Creates storage only once. Storage created after the handle exists takes the native
+	// SampleRate, so it survives handle recreation.
 	if( __VCL_TMP_Storage__ == null )
 	{
 		__T_VCL_TMP_STORAGE__ TempStorage = new __T_VCL_TMP_STORAGE__();
 		if( Get_Own_Handle() != 0 )
 		{
+			TempStorage.SampleRate.Set( Native.TSLBasicWaterfallData.GetSampleRateProp( Get_Own_Handle() ) );
 		}
 
 		__VCL_TMP_Storage__ = TempStorage;
@@ -39,12 +40,14 @@ public override void VCL_PopulateStorage( bool InvalidateHandle )
 }
 public override void VCL_PopulateFromStorage()
 {
-	// The stored sample rate is discarded, not written to the native object. A rate set before the
-	// handle existed is not applied by this method.
+	// The stored sample rate, if assigned, is written to the native object before storage is
+	// released.
 	if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 	{
 		__T_VCL_TMP_STORAGE__ TempVar = __VCL_TMP_Storage__;
 		__VCL_TMP_Storage__ = null;
+		if( TempVar.SampleRate.IsAssigned() )
+			Native.TSLBasicWaterfallData.SetSampleRateProp( Get_Own_Handle(), TempVar.SampleRate.Get() );
 		
 		if( TempVar as IDisposable != null )
 			( TempVar as IDisposable ).Dispose();
