@@ -324,12 +324,15 @@ namespace Ixvotix
 			[System.ComponentModel.Editor( typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof( System.Drawing.Design.UITypeEditor ) )]
 			public DisplayCursorKind Kind
 			{
-				get
-				{
+				get 
+				{ 
 					if( __VCL_TMP_Storage__ != null )
-						return __VCL_TMP_Storage__.Kind.Get();
-
-					return (DisplayCursorKind) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Kind" );
+						return __VCL_TMP_Storage__.Kind.Get(); 
+				
+					else if( Get_Own_Handle() != 0 )
+						return (DisplayCursorKind) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Kind" );
+				
+					else return (DisplayCursorKind) 0;
 				}
 				set 
 				{ 
@@ -438,9 +441,12 @@ namespace Ixvotix
 					__VCL_TMP_Storage__ = null;
 				}
 				
-				m_VCL_Position.VCL_DestroyIntStorge();
-				m_VCL_Channels.VCL_DestroyIntStorge();
-				m_VCL_CursorLinks.VCL_DestroyIntStorge();
+				if( m_VCL_Position != null )
+					m_VCL_Position.VCL_DestroyIntStorge();
+				if( m_VCL_Channels != null )
+					m_VCL_Channels.VCL_DestroyIntStorge();
+				if( m_VCL_CursorLinks != null )
+					m_VCL_CursorLinks.VCL_DestroyIntStorge();
 				
 				base.VCL_DestroyIntStorge();
 			}
