@@ -652,6 +652,8 @@ namespace PlotLab
         try
         {if( other == null )
             {
+                this.__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush" );
+                this.__m_VCL_Pen = new Vcl.VclPen( this, "Pen" );
                 SuppressError = true;
                 
             }
@@ -693,6 +695,8 @@ namespace PlotLab
         try
         {if( other == null )
             {
+                this.__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush" );
+                this.__m_VCL_Pen = new Vcl.VclPen( this, "Pen" );
                 SuppressError = true;
                 
             }
@@ -762,8 +766,8 @@ namespace PlotLab
             if( m_IsDisposed )
                 return;
                 
-            // The null checks cover a construction path that left brush or pen unset, such as a
-            // copy from a null source.
+            // The null checks cover a construction path that failed before brush or pen were
+            // set.
             if( this.__m_VCL_Brush != null )
             {
                 ((System.IDisposable)(this.__m_VCL_Brush)).Dispose();
