@@ -29,9 +29,10 @@ public class CustomColorDisplayView : DisplayView
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
-		// Assumes the background was created; the copy constructors leave it null when other is
-		// null, which makes this throw.
-		__m_VCL_Background.VCL_DestroyIntStorge();
+		// The copy constructors leave the background null when other is null, so it may be
+		// missing here.
+		if( __m_VCL_Background != null )
+			__m_VCL_Background.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
