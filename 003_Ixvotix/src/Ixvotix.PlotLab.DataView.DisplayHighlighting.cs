@@ -148,19 +148,19 @@ namespace PlotLab
 		}
 
 		/// <summary>
-		/// Each child's internal storage is destroyed before the base storage. Every child field is
-		/// dereferenced here without a null check.
+		/// Each child's internal storage is destroyed before the base storage. Child fields left
+		/// null by a copy constructor with a null source are skipped.
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
-			__m_VCL_Channels.VCL_DestroyIntStorge();
-			__m_VCL_ChannelLinks.VCL_DestroyIntStorge();
-			__m_VCL_Markers.VCL_DestroyIntStorge();
-			__m_VCL_Zones.VCL_DestroyIntStorge();
-			__m_VCL_Ellipses.VCL_DestroyIntStorge();
-			__m_VCL_Cursors.VCL_DestroyIntStorge();
-			__m_VCL_CursorLinks.VCL_DestroyIntStorge();
-			__m_VCL_MouseHitPoint.VCL_DestroyIntStorge();
+			__m_VCL_Channels?.VCL_DestroyIntStorge();
+			__m_VCL_ChannelLinks?.VCL_DestroyIntStorge();
+			__m_VCL_Markers?.VCL_DestroyIntStorge();
+			__m_VCL_Zones?.VCL_DestroyIntStorge();
+			__m_VCL_Ellipses?.VCL_DestroyIntStorge();
+			__m_VCL_Cursors?.VCL_DestroyIntStorge();
+			__m_VCL_CursorLinks?.VCL_DestroyIntStorge();
+			__m_VCL_MouseHitPoint?.VCL_DestroyIntStorge();
 
 			base.VCL_DestroyIntStorge();
 		}
