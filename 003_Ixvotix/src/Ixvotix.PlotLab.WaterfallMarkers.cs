@@ -726,9 +726,10 @@ namespace Ixvotix
 			 bool	TempValue1 = false;
 			 try
 			 {
-			 // With no source marker, the method returns before any position is created here.
+			 // With no source marker, an empty position is created and the method returns.
 			 if( other == null )
 			 {
+			    __m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
 			    TempValue1 = true;
 			    return;
 			 } // if
@@ -797,9 +798,10 @@ namespace Ixvotix
 			 try
 			 {
 			
-			 // With no source marker, the method returns before any position is created here.
+			 // With no source marker, an empty position is created and the method returns.
 			 if( other == null )
 			 {
+			    __m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
 			    TempValue3 = true;
 			    return;
 			 } // if
