@@ -65,9 +65,12 @@ public class AxisDisplayLevelView : BasicLevelDisplayLevelView
 	{
 		try
 		{
-		// A null other leaves Axis unset; it is not defaulted.
+		// A null other gives a default Axis.
 		if( other == null )
+		{
+			__m_VCL_Axis = new LevelAxis( this, "Axis" );
 			return;
+		}
 		__m_VCL_Axis = new LevelAxis( this, "Axis", other.Axis );
 		}
 		catch( System.Exception )
