@@ -86,15 +86,15 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	}
 
 	/// <summary>
-	/// Child storage is destroyed before the base storage. All four fields must be non-null here,
-	/// since the calls are not null-guarded.
+	/// Child storage is destroyed before the base storage. The fields may be null when a copy
+	/// constructor received a null source, so the calls are null-conditional.
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
-		__m_VCL_ZoomIn.VCL_DestroyIntStorge();
-		__m_VCL_ZoomOut.VCL_DestroyIntStorge();
-		__m_VCL_ZoomOff.VCL_DestroyIntStorge();
-		__m_VCL_ZoomOneDir.VCL_DestroyIntStorge();
+		__m_VCL_ZoomIn?.VCL_DestroyIntStorge();
+		__m_VCL_ZoomOut?.VCL_DestroyIntStorge();
+		__m_VCL_ZoomOff?.VCL_DestroyIntStorge();
+		__m_VCL_ZoomOneDir?.VCL_DestroyIntStorge();
 
 		base.VCL_DestroyIntStorge();
 	}
