@@ -189,7 +189,10 @@ namespace Ixvotix.PlotLab
 				// even when there is no source.
 				__m_VCL_OnItemClickDispatch = new Ixvotix.PlotLab.Native.SLScope._ChartItemClickEvent_( this );
 				if( other == null )
+				{
+					__m_VCL_Caption = new PlotLab.DisplayLabel( this, "Caption"); 
 					return;
+				}
 
 				// The caption is copied from the source before its visibility.
 				__m_VCL_Caption = new PlotLab.DisplayLabel( this, "Caption", other.Caption); 
@@ -242,7 +245,10 @@ namespace Ixvotix.PlotLab
 
 				__m_VCL_OnItemClickDispatch = new Ixvotix.PlotLab.Native.SLScope._ChartItemClickEvent_( this );
 				if( other == null )
+				{
+					__m_VCL_Caption = new PlotLab.DisplayLabel( this, "Caption"); 
 					return;
+				}
 
 				__m_VCL_Caption = new PlotLab.DisplayLabel( this, "Caption", other.Caption); 
 				if( other.__VCL_TMP_Storage__ != null )
