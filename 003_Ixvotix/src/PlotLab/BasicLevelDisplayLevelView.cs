@@ -189,7 +189,8 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 			__VCL_TMP_Storage__ = null;
 		}
 
-		__m_VCL_Colors.VCL_DestroyIntStorge();
+		if( __m_VCL_Colors != null )
+			__m_VCL_Colors.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
