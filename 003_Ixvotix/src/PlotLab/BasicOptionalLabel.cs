@@ -160,9 +160,12 @@ namespace Ixvotix.PlotLab
             if( container.Get_Has_Storage() )
                 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-			// With no source to copy from, the label keeps the state set above.
+			// With no source to copy from, the label gets a default font and keeps the state set above.
 			if( other == null )
+			{
+				__m_VCL_Font = new Vcl.VclFont( this, "Font" );
 				return;
+			}
 				
 			__m_VCL_Font = new Vcl.VclFont( this, "Font", other.Font );
 
@@ -202,7 +205,10 @@ namespace Ixvotix.PlotLab
                 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( other == null )
+			{
+				__m_VCL_Font = new Vcl.VclFont( this, "Font" );
 				return;
+			}
 				
 			__m_VCL_Font = new Vcl.VclFont( this, "Font", other.Font );
 
