@@ -135,6 +135,18 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
+        public void ASampleRateSetBeforeTheChannelJoinsTheScopeIsKept()
+        {
+            using (var scope = new Scope())
+            {
+                var channel = new ScopeChannel();
+                channel.Data.SampleRate = 500;
+                scope.Channels.AddRange(new[] { channel });
+                Assert.Equal(500, scope.Channels[0].Data.SampleRate);
+            }
+        }
+
+        [Fact]
         public void HoldKeepsThePictureAndItsRangesUntilReleased()
         {
             using (var form = NewForm())

@@ -34,13 +34,14 @@ public class ChannelData : Vcl.VclProperty
 
     public override void VCL_PopulateStorage( [MarshalAsAttribute(UnmanagedType.U1)] bool InvalidateHandle )
     {
-        // No value is snapshotted from the handle here, so the new storage starts with SampleRate
-        // unassigned.
+        // The sample rate is snapshotted from the handle here, when one exists, so it survives
+        // handle recreation.
         if( __VCL_TMP_Storage__ == null )
         {
             VCL_PropertyStorage Storage = new VCL_PropertyStorage();
             if( Get_Own_Handle() != 0 )
             {
+                Storage.SampleRate.Set( Ixvotix.PlotLab.Native.TSLChannelData.GetSampleRate( Get_Own_Handle() ) );
             }
             __VCL_TMP_Storage__ = Storage;
         }
@@ -49,12 +50,14 @@ public class ChannelData : Vcl.VclProperty
 
     public override void VCL_PopulateFromStorage()
     {
-        // The buffer is discarded without applying any slot, so a sample rate set before the
-        // handle existed is not passed to the native object here.
+        // An assigned buffered sample rate is passed to the native object before the buffer is
+        // discarded.
         if( ( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null ) )
         {
             VCL_PropertyStorage Storage = __VCL_TMP_Storage__;
             __VCL_TMP_Storage__ = null;
+            if( Storage.SampleRate.IsAssigned() )
+                Ixvotix.PlotLab.Native.TSLChannelData.SetSampleRate( Get_Own_Handle(), Storage.SampleRate.Get() );
             if( Storage is IDisposable ) ((IDisposable)Storage).Dispose();
         }
         base.VCL_PopulateFromStorage();
