@@ -81,7 +81,13 @@ public class DisplayLevelView : AxisDisplayLevelView
 		try
 		{
 		if( other == null )
+		{
+			if( Get_Own_Handle() != 0 )
+				__m_VCL_LevelLabel = new LevelDisplayLabel( this, TSLDisplayLevelView.GetLevelLabel( Get_Own_Handle() ) );
+			else
+				__m_VCL_LevelLabel = new LevelDisplayLabel( this, 0 );
 			return;
+		}
 		// If the base constructor already gave this view a handle, the copy binds to the native
 		// label directly.
 		if( Get_Own_Handle() != 0 )
@@ -119,7 +125,13 @@ public class DisplayLevelView : AxisDisplayLevelView
 		try
 		{
 		if( other == null )
+		{
+			if( Get_Own_Handle() != 0 )
+				__m_VCL_LevelLabel = new LevelDisplayLabel( this, TSLDisplayLevelView.GetLevelLabel( Get_Own_Handle() ) );
+			else
+				__m_VCL_LevelLabel = new LevelDisplayLabel( this, 0 );
 			return;
+		}
 		if( Get_Own_Handle() != 0 )
 		{
 			__m_VCL_LevelLabel = new LevelDisplayLabel( this, TSLDisplayLevelView.GetLevelLabel( Get_Own_Handle() ), other.LevelLabel );
