@@ -163,7 +163,10 @@ namespace Ixvotix.PlotLab
 				} // if
 
 				if(other == null)
+				{
+					__m_VCL_Font = new Vcl.VclFont( this, "Font" );
 					return;
+				}
 				__m_VCL_Font = new Vcl.VclFont( this, "Font", other.Font );
 				// A source that is still buffering supplies its buffered text. If that entry is
 				// unassigned, nothing is copied.
@@ -219,7 +222,10 @@ namespace Ixvotix.PlotLab
 				} // if
 
 				if(other == null)
+				{
+					__m_VCL_Font = new Vcl.VclFont( this, "Font" );
 					return;
+				}
 				__m_VCL_Font = new Vcl.VclFont( this, "Font", other.Font );
 				if( other.__VCL_TMP_Storage__ != null )
 				{
@@ -300,8 +306,8 @@ namespace Ixvotix.PlotLab
 					if(m_IsDisposed)
 						return;
 					(__VCL_TMP_Storage__ as IDisposable)?.Dispose();
-					// Font is disposed after the buffer. The null-conditional covers a copy
-					// constructor that returned before creating the font.
+					// Font is disposed after the buffer. The null-conditional covers a font
+					// that was never created.
 					__m_VCL_Font?.Dispose();
 				}
 				finally
