@@ -200,19 +200,31 @@ namespace Ixvotix.PlotLab
 		
 		public override void VCL_DestroyIntStorge()
 		{				
-			// This calls every button field directly, with no null check, unlike Dispose.
-			__m_VCL_Setup.VCL_DestroyIntStorge();
-			__m_VCL_Hold.VCL_DestroyIntStorge();
-			__m_VCL_ZoomOff.VCL_DestroyIntStorge();
-			__m_VCL_ZoomPrevious.VCL_DestroyIntStorge();
-			__m_VCL_ZoomNext.VCL_DestroyIntStorge();
-			__m_VCL_ZoomIn.VCL_DestroyIntStorge();
-			__m_VCL_ZoomOut.VCL_DestroyIntStorge();
-			__m_VCL_ZoomMode.VCL_DestroyIntStorge();
-			__m_VCL_XYZoomOn.VCL_DestroyIntStorge();
-			__m_VCL_Copy.VCL_DestroyIntStorge();
-			__m_VCL_Print.VCL_DestroyIntStorge();
-			__m_VCL_Save.VCL_DestroyIntStorge();
+			// This tests each button field for null, as Dispose does.
+			if (__m_VCL_Setup != null)
+				__m_VCL_Setup.VCL_DestroyIntStorge();
+			if (__m_VCL_Hold != null)
+				__m_VCL_Hold.VCL_DestroyIntStorge();
+			if (__m_VCL_ZoomOff != null)
+				__m_VCL_ZoomOff.VCL_DestroyIntStorge();
+			if (__m_VCL_ZoomPrevious != null)
+				__m_VCL_ZoomPrevious.VCL_DestroyIntStorge();
+			if (__m_VCL_ZoomNext != null)
+				__m_VCL_ZoomNext.VCL_DestroyIntStorge();
+			if (__m_VCL_ZoomIn != null)
+				__m_VCL_ZoomIn.VCL_DestroyIntStorge();
+			if (__m_VCL_ZoomOut != null)
+				__m_VCL_ZoomOut.VCL_DestroyIntStorge();
+			if (__m_VCL_ZoomMode != null)
+				__m_VCL_ZoomMode.VCL_DestroyIntStorge();
+			if (__m_VCL_XYZoomOn != null)
+				__m_VCL_XYZoomOn.VCL_DestroyIntStorge();
+			if (__m_VCL_Copy != null)
+				__m_VCL_Copy.VCL_DestroyIntStorge();
+			if (__m_VCL_Print != null)
+				__m_VCL_Print.VCL_DestroyIntStorge();
+			if (__m_VCL_Save != null)
+				__m_VCL_Save.VCL_DestroyIntStorge();
 			// The buttons release their storage before the base releases its own, so each child is
 			// handled while its parent is still present.
 			base.VCL_DestroyIntStorge();
@@ -254,7 +266,7 @@ namespace Ixvotix.PlotLab
 			try
 			{
 				// As in the property-name overload, a null other leaves every button field null,
-				// and only Dispose allows for that.
+				// and Dispose and VCL_DestroyIntStorge allow for that.
 				if( other == null )
 					return;
 
