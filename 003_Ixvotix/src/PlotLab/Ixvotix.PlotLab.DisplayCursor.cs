@@ -596,11 +596,24 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
+				Ixvotix.PlotLab.ScopeChannelMode VCLResult;
 				if( __VCL_TMP_Storage__ != null )
-					return __VCL_TMP_Storage__.ChannelMode.Get();
+				{
+					VCLResult = __VCL_TMP_Storage__.ChannelMode.Get();
+				}
+				else
+				if( Get_Own_Handle() != 0 )
+				{
+					VCLResult = (Ixvotix.PlotLab.ScopeChannelMode) ( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ChannelMode" ) );
+				}
+				else
+				{
+					VCLResult = Ixvotix.PlotLab.ScopeChannelMode.Line;
+				}
 
-				return (Ixvotix.PlotLab.ScopeChannelMode) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ChannelMode" );
+				return VCLResult;
 			}
+
 			set
 			{
 				if(( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
@@ -679,6 +692,7 @@ namespace Ixvotix.PlotLab
 				__VCL_TMP_Storage__ = null;
 			}
 
+			if( __m_VCL_Points != null )
 			__m_VCL_Points.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
