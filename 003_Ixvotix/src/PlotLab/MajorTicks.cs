@@ -143,9 +143,10 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 			}
 			__VCL_TMP_Storage__ = null;
 		}
-		// StartFrom must be non-null here; the parameterised copy constructors leave it null when
+		// StartFrom may be null here; the parameterised copy constructors leave it null when
 		// other is null.
-		__m_VCL_StartFrom.VCL_DestroyIntStorge();
+		if ( __m_VCL_StartFrom != null )
+			__m_VCL_StartFrom.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
