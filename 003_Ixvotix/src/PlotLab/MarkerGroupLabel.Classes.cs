@@ -33,7 +33,10 @@ public Ixvotix.PlotLab.DisplayMarkerPosition Position
 public override void VCL_DestroyIntStorge()
 {
 // The child's storage is torn down before the label's own storage.
+if(__m_VCL_Position != null)
+{
 __m_VCL_Position.VCL_DestroyIntStorge();
+}
 base.VCL_DestroyIntStorge();
 }
 
