@@ -79,15 +79,15 @@ public class CustomSizeDisplayView : CustomColorDisplayView
     [ DesignerSerializationVisibility(DesignerSerializationVisibility.Visible) ]
     public ViewAlign Align
     {
-    	// With no handle, the value is always kept in storage. Storage is created on demand, so
-    	// values set before the native object exists are not lost.
     	get
     	{
-            if( __VCL_TMP_Storage__ != null )
+            if( ( __VCL_TMP_Storage__ != null ) && ( __VCL_TMP_Storage__.Align.IsAssigned() || ( Get_Own_Handle() == 0 ) ) )
                 return __VCL_TMP_Storage__.Align.Get();
 
             return (ViewAlign) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Align" );
     	}
+    	// With no handle, the value is always kept in storage. Storage is created on demand, so
+    	// values set before the native object exists are not lost.
     	set
     	{
     		if(( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
