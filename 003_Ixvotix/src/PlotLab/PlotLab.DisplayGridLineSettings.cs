@@ -45,9 +45,9 @@ public class DisplayGridLineSettings : VisibleDisplayProperty
     // Methods
     public override void VCL_DestroyIntStorge()
     {
-        // Throws when Pen is null, which happens after a copy constructor is called with a null
+        // Pen is null after a copy constructor is called with a null
         // other.
-        __m_VCL_Pen.VCL_DestroyIntStorge();
+        if( __m_VCL_Pen != null ) __m_VCL_Pen.VCL_DestroyIntStorge();
         base.VCL_DestroyIntStorge();
     }
     // -----------------------------
