@@ -65,9 +65,12 @@ namespace Ixvotix.PlotLab
         {
             try
             {
-                // Without a source axis, no collection is created, so AdditionalAxes stays null.
+                // Without a source axis, an empty collection is created.
                 if(other == null)
+                {
+                    __m_VCL_AdditionalAxes = new ScopeYAxesCollection(this, "AdditionalAxes");
                     return;
+                }
                 // Copies the items of the source's collection into one owned by this axis.
                 __m_VCL_AdditionalAxes = new ScopeYAxesCollection(this, "AdditionalAxes", other.AdditionalAxes);
             }
@@ -96,7 +99,10 @@ namespace Ixvotix.PlotLab
             try
             {
                 if(other == null)
+                {
+                    __m_VCL_AdditionalAxes = new ScopeYAxesCollection(this, "AdditionalAxes");
                     return;
+                }
                 __m_VCL_AdditionalAxes = new ScopeYAxesCollection(this, "AdditionalAxes", other.AdditionalAxes);
             }
             catch
