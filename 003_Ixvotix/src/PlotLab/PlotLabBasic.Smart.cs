@@ -45,7 +45,8 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
-			__m_VCL_Axis.VCL_DestroyIntStorge();
+			if(__m_VCL_Axis != null)
+				__m_VCL_Axis.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
 
