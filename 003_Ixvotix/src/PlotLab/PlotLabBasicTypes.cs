@@ -737,8 +737,8 @@ namespace Ixvotix.PlotLab
           bool _ctor_ok = false;
           try
           {
-            // A null source returns before High and Low are created, so both stay null.
-            if ( other == null ) { _ctor_ok = true; return; }
+            // A null source creates High and Low with their defaults.
+            if ( other == null ) { __m_VCL_High = new DisplayOptionalValue( this, "High" ); __m_VCL_Low = new DisplayOptionalValue( this, "Low" ); _ctor_ok = true; return; }
             __m_VCL_High = new DisplayOptionalValue( this, "High", other.High );
             __m_VCL_Low = new DisplayOptionalValue( this, "Low", other.Low );
             _ctor_ok = true;
@@ -771,7 +771,7 @@ namespace Ixvotix.PlotLab
           bool _ctor_ok = false;
           try
           {
-            if ( other == null ) { _ctor_ok = true; return; }
+            if ( other == null ) { __m_VCL_High = new DisplayOptionalValue( this, "High" ); __m_VCL_Low = new DisplayOptionalValue( this, "Low" ); _ctor_ok = true; return; }
             __m_VCL_High = new DisplayOptionalValue( this, "High", other.High );
             __m_VCL_Low = new DisplayOptionalValue( this, "Low", other.Low );
             _ctor_ok = true;
