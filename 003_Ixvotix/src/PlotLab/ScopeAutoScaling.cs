@@ -226,10 +226,12 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 			__VCL_TMP_Storage__ = null;
 		}
 
-		// The space fields are dereferenced without a null check; a copy constructor given a null
-		// other returns before assigning them.
-		__m_VCL_SpaceAbove.VCL_DestroyIntStorge();
-		__m_VCL_SpaceBelow.VCL_DestroyIntStorge();
+		// The space fields may be null; a copy constructor given a null other returns before
+		// assigning them.
+		if( __m_VCL_SpaceAbove != null )
+			__m_VCL_SpaceAbove.VCL_DestroyIntStorge();
+		if( __m_VCL_SpaceBelow != null )
+			__m_VCL_SpaceBelow.VCL_DestroyIntStorge();
 
 		base.VCL_DestroyIntStorge();
 	}
