@@ -115,19 +115,19 @@ namespace Ixvotix.PlotLab
 		}
 
 		/// <summary>
-		/// Children drop their temporary storage before the base does. No null checks here, so
-		/// every group field must have been set.
+		/// Children drop their temporary storage before the base does. Unset group fields are
+		/// skipped, as a copy constructor given a null source leaves them unset.
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
-			__m_VCL_Channels.VCL_DestroyIntStorge();
-			__m_VCL_ChannelLinks.VCL_DestroyIntStorge();
-			__m_VCL_MarkerGroups.VCL_DestroyIntStorge();
-			__m_VCL_Zones.VCL_DestroyIntStorge();
-			__m_VCL_Ellipses.VCL_DestroyIntStorge();
-			__m_VCL_Cursors.VCL_DestroyIntStorge();
-			__m_VCL_CursorLinks.VCL_DestroyIntStorge();
-			__m_VCL_CustomGroups.VCL_DestroyIntStorge();
+			__m_VCL_Channels?.VCL_DestroyIntStorge();
+			__m_VCL_ChannelLinks?.VCL_DestroyIntStorge();
+			__m_VCL_MarkerGroups?.VCL_DestroyIntStorge();
+			__m_VCL_Zones?.VCL_DestroyIntStorge();
+			__m_VCL_Ellipses?.VCL_DestroyIntStorge();
+			__m_VCL_Cursors?.VCL_DestroyIntStorge();
+			__m_VCL_CursorLinks?.VCL_DestroyIntStorge();
+			__m_VCL_CustomGroups?.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
 		public ScopeLegendView(int handle) : base(handle)
