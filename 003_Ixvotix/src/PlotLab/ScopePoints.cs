@@ -167,15 +167,14 @@ public class ScopePoints : Vcl.VclProperty
     [Description( @"Specifies the shape of the points - Circle, Cross, Plus, Rectangle, Star etc." )]
     public ScopePointsShape Shape
     {
-        // The enum is sent to the native side as its underlying int value, so enum members must
-        // keep their numeric values in step with the native shape codes.
         get
         {
-            if( __VCL_TMP_Storage__ != null )
-                return __VCL_TMP_Storage__.Shape.Get();
-
-            return (ScopePointsShape) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Shape" );
+            if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.Shape.Get();
+            if( Get_Own_Handle() != 0 ) return (ScopePointsShape) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Shape" );
+            return ScopePointsShape.Circle;
         }
+        // The enum is sent to the native side as its underlying int value, so enum members must
+        // keep their numeric values in step with the native shape codes.
         set
         {
             if( ( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null ) )
