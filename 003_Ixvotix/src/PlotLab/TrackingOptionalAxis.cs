@@ -239,10 +239,12 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 			}
 			__VCL_TMP_Storage__ = null;
 		}
-		// Both tick children must be non-null here; the parameterised copy constructors leave them
+		// Either tick child may be null here; the parameterised copy constructors leave them
 		// null when other is null.
-		__m_VCL_MinorTicks.VCL_DestroyIntStorge();
-		__m_VCL_MajorTicks.VCL_DestroyIntStorge();
+		if ( __m_VCL_MinorTicks != null )
+			__m_VCL_MinorTicks.VCL_DestroyIntStorge();
+		if ( __m_VCL_MajorTicks != null )
+			__m_VCL_MajorTicks.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
