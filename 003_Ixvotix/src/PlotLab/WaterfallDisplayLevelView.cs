@@ -30,7 +30,8 @@ public class WaterfallDisplayLevelView : DisplayLevelView
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
-		__m_VCL_Button.VCL_DestroyIntStorge();
+		if( __m_VCL_Button != null )
+			__m_VCL_Button.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
