@@ -49,8 +49,10 @@ public class WaterfallHighlighting : Vcl.VclProperty
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
-		__m_VCL_Markers.VCL_DestroyIntStorge();
-		__m_VCL_MouseHitPoint.VCL_DestroyIntStorge();
+		if( __m_VCL_Markers != null ) 
+			__m_VCL_Markers.VCL_DestroyIntStorge();
+		if( __m_VCL_MouseHitPoint != null ) 
+			__m_VCL_MouseHitPoint.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
