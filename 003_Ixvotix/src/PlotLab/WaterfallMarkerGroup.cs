@@ -150,8 +150,8 @@ namespace Ixvotix.PlotLab
             __VCL_TMP_Storage__ = null;
          }
 
-         __m_VCL_Markers.VCL_DestroyIntStorge();
-         __m_VCL_Line.VCL_DestroyIntStorge();
+         __m_VCL_Markers?.VCL_DestroyIntStorge();
+         __m_VCL_Line?.VCL_DestroyIntStorge();
 
          base.VCL_DestroyIntStorge();
       }
