@@ -85,15 +85,19 @@ namespace Ixvotix.PlotLab
 		}
 
 		/// <summary>
-		/// A null source leaves LegendGroup and Items null, so code that reads them must not assume
-		/// this constructor filled them.
+		/// A null source gives LegendGroup and Items their default settings, as the other
+		/// constructors do.
 		/// </summary>
 		public LegendGroupCollectionItem( Vcl.IVclContainer AContainer, int AHandle, LegendGroupCollectionItem AOther ) : base( AContainer, AHandle, AOther )
 		{
 			try
 			{
 				if( AOther == null )
+				{
+					__m_VCL_LegendGroup = new Ixvotix.PlotLab.CustomLegendGroup( this, "LegendGroup" );
+					__m_VCL_Items = new Ixvotix.PlotLab.CustomLegendItems( this, "Items" );
 					return;
+				}
 
 				__m_VCL_LegendGroup = new Ixvotix.PlotLab.CustomLegendGroup( this, "LegendGroup", AOther.LegendGroup );
 				__m_VCL_Items = new Ixvotix.PlotLab.CustomLegendItems( this, "Items", AOther.Items );
