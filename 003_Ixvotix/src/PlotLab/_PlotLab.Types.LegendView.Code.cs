@@ -87,10 +87,13 @@ namespace Ixvotix.PlotLab
 		{
 			try
 			{
-				// A null source leaves Font and Buttons null, so VCL_DestroyIntStorge would fail
-				// on such a view.
+				// A null source gives Font and Buttons their default settings.
 				if( AOther == null )
+				{
+					__m_VCL_Font = new Vcl.VclFont( this, "Font" );
+					__m_VCL_Buttons = new Ixvotix.PlotLab.LegendViewButtonSettings( this, "Buttons" );
 					return;
+				}
 
 				__m_VCL_Font = new Vcl.VclFont( this, "Font", AOther.Font );
 				__m_VCL_Buttons = new Ixvotix.PlotLab.LegendViewButtonSettings( this, "Buttons", AOther.Buttons );
@@ -124,7 +127,11 @@ namespace Ixvotix.PlotLab
 			try
 			{
 				if( AOther == null )
+				{
+					__m_VCL_Font = new Vcl.VclFont( this, "Font" );
+					__m_VCL_Buttons = new Ixvotix.PlotLab.LegendViewButtonSettings( this, "Buttons" );
 					return;
+				}
 
 				__m_VCL_Font = new Vcl.VclFont( this, "Font", AOther.Font );
 				__m_VCL_Buttons = new Ixvotix.PlotLab.LegendViewButtonSettings( this, "Buttons", AOther.Buttons );
