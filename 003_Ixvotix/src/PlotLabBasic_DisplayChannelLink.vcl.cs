@@ -127,6 +127,7 @@ public partial class DisplayChannelLink
 			// With no source item, nothing is copied.
 			if( other == null )
 			{
+				__m_VCL_Brush = new SignalLab.DisplayBrush( this, "Brush" );
 				OK = true;
 				return;
 			}
@@ -201,6 +202,7 @@ public partial class DisplayChannelLink
 
 			if( other == null )
 			{
+				__m_VCL_Brush = new SignalLab.DisplayBrush( this, "Brush" );
 				OK = true;
 				return;
 			}
