@@ -92,7 +92,7 @@ public class ScopeXAxis : BasicScopeXAxis
 	{
 		// The additional axes release their storage before the base does, so children are torn
 		// down ahead of their owner.
-		__m_VCL_AdditionalAxes.VCL_DestroyIntStorge();
+		if( __m_VCL_AdditionalAxes != null) __m_VCL_AdditionalAxes.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
