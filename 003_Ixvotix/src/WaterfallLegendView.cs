@@ -46,9 +46,10 @@ public LegendGroup MarkerGroups
 }
 public override void VCL_DestroyIntStorge()
 {
-	// This assumes MarkerGroups exists. The copy constructors skip creating it when the source is
+	// MarkerGroups may not exist. The copy constructors skip creating it when the source is
 	// null.
-	__m_VCL_MarkerGroups.VCL_DestroyIntStorge();
+	if( __m_VCL_MarkerGroups != null )
+		__m_VCL_MarkerGroups.VCL_DestroyIntStorge();
 	base.VCL_DestroyIntStorge();
 }
 public WaterfallLegendView( int handle ) : base( handle)
@@ -68,8 +69,8 @@ public WaterfallLegendView( Vcl.IVclContainer container, int handle, WaterfallLe
 {
 	try
 	{
-		// With a null source, MarkerGroups stays null. Dispose checks for that, but
-		// VCL_DestroyIntStorge does not.
+		// With a null source, MarkerGroups stays null. Dispose and VCL_DestroyIntStorge
+		// check for that.
 		if( other == null )
 			return; // ==>
 	
