@@ -179,10 +179,12 @@ public override void VCL_DestroyIntStorge()
 			( TempVar as IDisposable ).Dispose();
 	}
 
-	// Child values are assumed non-null here. The copy constructors that return early on a null
+	// Child values may be null here. The copy constructors that return early on a null
 	// source leave both tick fields unset.
-	__m_VCL_MinTick.VCL_DestroyIntStorge();
-	__m_VCL_MaxTick.VCL_DestroyIntStorge();
+	if( __m_VCL_MinTick != null )
+		__m_VCL_MinTick.VCL_DestroyIntStorge();
+	if( __m_VCL_MaxTick != null )
+		__m_VCL_MaxTick.VCL_DestroyIntStorge();
 	base.VCL_DestroyIntStorge();
 }
 public WaterfallXAxis( int handle ) : base( handle)
