@@ -231,6 +231,9 @@ namespace Ixvotix.Tests
             var logger = new Logger { Ceiling = 10 };
             var told = new List<int[]>();
             logger.Progress += (s, e) => told.Add(new[] { e.CountSamples, e.CurrentSample });
+            ProgressEvent removed = (s, e) => told.Add(null);
+            logger.Progress += removed;
+            logger.Progress -= removed;
             var got = Record<int>(logger.ProgressPin);
             string file = Log(logger, D(1, 2, 3), D(4, 5));
             Assert.Equal(new[] { new[] { 10, 3 }, new[] { 10, 5 } }, told);

@@ -35,6 +35,8 @@ namespace Ixvotix.SignalLab.Native
 			{
 				if( aDelegate == null )
 					ClearReff( aHandle, aEventName);
+				else
+					mCallBack = aDelegate;
 			}
 
 			/// <summary>
@@ -81,6 +83,8 @@ namespace Ixvotix.SignalLab.Native
 			{
 				if( aDelegate == null )
 					ClearReff( aHandle, aEventName);
+				else
+					mCallBack = aDelegate;
 			}
 
 			/// <summary>
