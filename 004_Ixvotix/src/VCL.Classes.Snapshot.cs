@@ -71,11 +71,12 @@ namespace SLSnapshot
 
         /// <summary>
         /// Detaches the native callback only when the remaining delegate is null, meaning the last
-        /// handler was removed. Otherwise the native link stays and the stored delegate is left as
-        /// it was.
+        /// handler was removed. Otherwise the native link stays and the stored delegate is replaced
+        /// by the remaining list.
         /// </summary>
         public void RemoveReff( Int32 aHandle, String aEventName, SnapshotEvent  aDelegate )
         {
+            mCallBack = aDelegate;
             if(aDelegate == null) ClearReff(aHandle, aEventName);
         }
 
