@@ -65,6 +65,7 @@ namespace Ixvotix.SignalLab.Native.SLSnapshot
 					_CALLBACK_SnapshotEvent_* lNativePointer = _m_Dispatcher;
 					NativeModule._CALLBACK_SnapshotEvent__Destruct( lNativePointer );
 					NativeModule.delete( (void*)lNativePointer );
+					_m_Dispatcher = null;
 				}
 
 			}
