@@ -26,6 +26,8 @@ namespace Ixvotix
 				// the last subscriber is gone.
 				if( aDelegate == null )
 					ClearReff( aHandle, aEventName );
+				else
+					mCallBack = aDelegate;
 			}
 
 			public void CheckReff( int aHandle, string aEventName, MouseEventHandler aDelegate )

@@ -67,6 +67,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		/// <summary>
@@ -121,6 +123,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		/// <summary>
@@ -183,6 +187,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		/// <summary>
@@ -237,6 +243,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff(int aHandle, string aEventName, Ixvotix.PlotLab.ChannelClickEvent aDelegate)
@@ -287,6 +295,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff(int aHandle, string aEventName, Ixvotix.PlotLab.DataToolTipEvent aDelegate)
@@ -335,6 +345,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff(int aHandle, string aEventName, System.Windows.Forms.KeyEventHandler aDelegate)
@@ -378,6 +390,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff(int aHandle, string aEventName, System.Windows.Forms.KeyPressEventHandler aDelegate)
@@ -425,6 +439,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff(int aHandle, string aEventName, System.Windows.Forms.MouseEventHandler aDelegate)
@@ -474,6 +490,8 @@ namespace SLScope
 		{
 			if( aDelegate == null )
 				base.ClearReff(aHandle, aEventName);
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff(int aHandle, string aEventName, Ixvotix.PlotLab.OverChannelEvent aDelegate)

@@ -31,10 +31,12 @@ namespace Ixvotix.SignalLab.Native
             public void RemoveReff(int aHandle, string aEventName, Ixvotix.SignalLab.WindowCalculatedNotifyEvent aDelegate)
             {
                 // The hook is cleared only when the delegate passed in is null; otherwise the
-                // registration and mCallBack stay as they were.
+                // registration stays and mCallBack takes the remaining handlers.
                 if(aDelegate == null)
 
                     ClearReff(aHandle, aEventName);
+                else
+                    mCallBack = aDelegate;
             }
 
             public void CheckReff(int aHandle, string aEventName, Ixvotix.SignalLab.WindowCalculatedNotifyEvent aDelegate)

@@ -23,6 +23,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, Ixvotix.PlotLab.ZoomChangedEvent aDelegate )
@@ -58,6 +60,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, Ixvotix.PlotLab.ToolBarButtonClickEvent aDelegate )
@@ -93,6 +97,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, Ixvotix.PlotLab.PositionChangeEvent aDelegate )
@@ -128,6 +134,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, Ixvotix.PlotLab.CustomMouseLabelEvent aDelegate )
@@ -163,6 +171,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, Ixvotix.PlotLab.ChartItemClickEvent aDelegate )
@@ -198,6 +208,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, Ixvotix.PlotLab.CustomAxisLabelEvent aDelegate )
@@ -238,6 +250,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, Ixvotix.PlotLab.CustomStepEvent aDelegate )
@@ -273,6 +287,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, Ixvotix.PlotLab.ChannelDrawEvent aDelegate )

@@ -25,6 +25,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 			// The native registration is cleared only once the handler has been fully removed.
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 
 		}			
 

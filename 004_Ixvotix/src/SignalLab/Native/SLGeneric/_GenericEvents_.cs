@@ -23,6 +23,8 @@ namespace Ixvotix.SignalLab.Native
 		{
 			if( aDelegate == null )
 				ClearReff( aHandle, aEventName );
+			else
+				mCallBack = aDelegate;
 		}
 
 		public void CheckReff( int aHandle, string aEventName, T aDelegate )

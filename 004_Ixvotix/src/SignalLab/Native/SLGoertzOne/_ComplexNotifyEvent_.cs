@@ -27,10 +27,15 @@ public class _ComplexNotifyEvent_ : _ComplexNotifyEventBase_
 	}
 	public void RemoveReff(int aHandle, string aEventName, Ixvotix.SignalLab.ComplexNotifyEvent aDelegate)
 	{
-		// Only a null delegate clears the native link; a non-null one leaves it registered.
+		// Only a null delegate clears the native link; a non-null one stays registered with the
+		// remaining handlers.
 		if ( aDelegate == null)
 		{
 			base.ClearReff(aHandle, aEventName);
+		}
+		else
+		{
+			mCallBack = aDelegate;
 		}
 	}
 	public void CheckReff(int aHandle, string aEventName, Ixvotix.SignalLab.ComplexNotifyEvent aDelegate)

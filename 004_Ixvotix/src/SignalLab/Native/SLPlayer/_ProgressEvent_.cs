@@ -35,6 +35,8 @@ namespace Ixvotix.SignalLab.Native
 			{
 				if( aDelegate == null )
 					ClearReff( aHandle, aEventName);
+				else
+					mCallBack = aDelegate;
 			}
 
 			/// <summary>
