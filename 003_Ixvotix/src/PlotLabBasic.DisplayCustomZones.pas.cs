@@ -76,13 +76,12 @@ public class DisplayEllipticZone : BasicDisplayZone
 	}
 	
 	/// <summary>
-	/// Both points must already exist. If they are null, as after a copy constructor given a null
-	/// source, this call throws.
+	/// A point that is null, as after a copy constructor given a null source, is skipped.
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
-		__m_VCL_Point1.VCL_DestroyIntStorge();
-		__m_VCL_Point2.VCL_DestroyIntStorge();
+		__m_VCL_Point1?.VCL_DestroyIntStorge();
+		__m_VCL_Point2?.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 	

@@ -335,14 +335,13 @@ public class DisplayAxis : TrackingOptionalAxis
 			__VCL_TMP_Storage__ = null;
 		}
 
-		// This assumes every child object was created, which the constructors that take no other
-		// instance guarantee.
-		__m_VCL_Format.VCL_DestroyIntStorge();
-		__m_VCL_Font.VCL_DestroyIntStorge();
-		__m_VCL_ToolBar.VCL_DestroyIntStorge();
-		__m_VCL_Button.VCL_DestroyIntStorge();
-		__m_VCL_AxisLabel.VCL_DestroyIntStorge();
-		__m_VCL_AssociatedChannels.VCL_DestroyIntStorge();
+		// A child is null when a copy constructor was given a null source, and is skipped.
+		__m_VCL_Format?.VCL_DestroyIntStorge();
+		__m_VCL_Font?.VCL_DestroyIntStorge();
+		__m_VCL_ToolBar?.VCL_DestroyIntStorge();
+		__m_VCL_Button?.VCL_DestroyIntStorge();
+		__m_VCL_AxisLabel?.VCL_DestroyIntStorge();
+		__m_VCL_AssociatedChannels?.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 

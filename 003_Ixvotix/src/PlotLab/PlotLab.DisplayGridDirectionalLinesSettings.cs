@@ -66,10 +66,10 @@ public class DisplayGridDirectionalLinesSettings : DisplayProperty
     // Methods
     public override void VCL_DestroyIntStorge()
     {
-        // Both children drop their buffers before the base class. Either call throws if the copy
-        // constructor left the children null.
-        __m_VCL_Lines.VCL_DestroyIntStorge();
-        __m_VCL_ZeroLine.VCL_DestroyIntStorge();
+        // Both children drop their buffers before the base class; children that the copy
+        // constructor left null are skipped.
+        __m_VCL_Lines?.VCL_DestroyIntStorge();
+        __m_VCL_ZeroLine?.VCL_DestroyIntStorge();
         base.VCL_DestroyIntStorge();
     }
     // -----------------------------

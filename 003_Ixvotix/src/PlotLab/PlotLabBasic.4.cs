@@ -282,13 +282,13 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 			__VCL_TMP_Storage = null;
 		}
 
-		__m_VCL_CursorSettings.VCL_DestroyIntStorge();
-		__m_VCL_UnitScale.VCL_DestroyIntStorge();
-		__m_VCL_Min.VCL_DestroyIntStorge();
-		__m_VCL_Max.VCL_DestroyIntStorge();
-		__m_VCL_MaxSample.VCL_DestroyIntStorge();
-		__m_VCL_Zooming.VCL_DestroyIntStorge();
-		__m_VCL_DataView.VCL_DestroyIntStorge();
+		__m_VCL_CursorSettings?.VCL_DestroyIntStorge();
+		__m_VCL_UnitScale?.VCL_DestroyIntStorge();
+		__m_VCL_Min?.VCL_DestroyIntStorge();
+		__m_VCL_Max?.VCL_DestroyIntStorge();
+		__m_VCL_MaxSample?.VCL_DestroyIntStorge();
+		__m_VCL_Zooming?.VCL_DestroyIntStorge();
+		__m_VCL_DataView?.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
@@ -586,7 +586,7 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 
 	public override void VCL_DestroyIntStorge()
 	{
-		__m_VCL_Axis.VCL_DestroyIntStorge();
+		__m_VCL_Axis?.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 

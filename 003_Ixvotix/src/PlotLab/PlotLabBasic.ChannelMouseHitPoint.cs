@@ -199,7 +199,7 @@ namespace Ixvotix.PlotLab
 			}
 			// PointLabel keeps its own temporary storage, which must be cleared along with this
 			// object's.
-			__m_VCL_PointLabel.VCL_DestroyIntStorge();
+			__m_VCL_PointLabel?.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
 		public ChannelMouseHitPoint( int handle ) : base( handle )

@@ -61,8 +61,8 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
-			__m_VCL_Position.VCL_DestroyIntStorge();
-			__m_VCL_Buttons.VCL_DestroyIntStorge();
+			__m_VCL_Position?.VCL_DestroyIntStorge();
+			__m_VCL_Buttons?.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
 
@@ -86,8 +86,7 @@ namespace Ixvotix.PlotLab
 		{
 			try
 			{
-				// A null source leaves Position and Buttons null; VCL_DestroyIntStorge uses them
-				// without a null check.
+				// A null source leaves Position and Buttons null; VCL_DestroyIntStorge skips them.
 				if( other == null )
 					return;
                   
@@ -476,8 +475,8 @@ namespace Ixvotix.PlotLab
 		}
 
 		/// <summary>
-		/// The local buffer is dropped first, then each child's, then the base's; all six child
-		/// fields must be non-null here.
+		/// The local buffer is dropped first, then each child's, then the base's; a child left
+		/// null by a copy constructor given a null source is skipped.
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
@@ -487,12 +486,12 @@ namespace Ixvotix.PlotLab
 				__VCL_TMP_Storage__ = null;
 			}
 
-			__m_VCL_Min.VCL_DestroyIntStorge();
-			__m_VCL_Max.VCL_DestroyIntStorge();
-			__m_VCL_AutoScaling.VCL_DestroyIntStorge();
-			__m_VCL_CursorSettings.VCL_DestroyIntStorge();
-			__m_VCL_Zooming.VCL_DestroyIntStorge();
-			__m_VCL_DataView.VCL_DestroyIntStorge();
+			__m_VCL_Min?.VCL_DestroyIntStorge();
+			__m_VCL_Max?.VCL_DestroyIntStorge();
+			__m_VCL_AutoScaling?.VCL_DestroyIntStorge();
+			__m_VCL_CursorSettings?.VCL_DestroyIntStorge();
+			__m_VCL_Zooming?.VCL_DestroyIntStorge();
+			__m_VCL_DataView?.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
 
@@ -523,8 +522,7 @@ namespace Ixvotix.PlotLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
                   
-				// A null source leaves every child field null; later calls that use them without a
-				// null check, such as VCL_DestroyIntStorge, rely on them being set.
+				// A null source leaves every child field null; VCL_DestroyIntStorge skips them.
 				if( other == null )
 					return;
                   

@@ -145,7 +145,7 @@ namespace Ixvotix.PlotLab
 		{
 			// The border's storage is destroyed before the base call so the child is released
 			// while this view still exists.
-			__m_VCL_Border.VCL_DestroyIntStorge();
+			__m_VCL_Border?.VCL_DestroyIntStorge();
 			__VCL_TMP_Storage__ = null;
 			base.VCL_DestroyIntStorge();
 		}

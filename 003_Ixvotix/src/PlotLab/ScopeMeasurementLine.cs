@@ -321,7 +321,7 @@ namespace Ixvotix.PlotLab
 				__VCL_TMP_Storage__ = null;
 			}
 
-			__m_VCL_MeasurementLabel.VCL_DestroyIntStorge();
+			__m_VCL_MeasurementLabel?.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
 

@@ -273,8 +273,8 @@ public class ScopePoints : Vcl.VclProperty
             if( __VCL_TMP_Storage__ is IDisposable ) ((IDisposable)__VCL_TMP_Storage__).Dispose();
             __VCL_TMP_Storage__ = null;
         }
-        __m_VCL_Brush.VCL_DestroyIntStorge();
-        __m_VCL_Pen.VCL_DestroyIntStorge();
+        __m_VCL_Brush?.VCL_DestroyIntStorge();
+        __m_VCL_Pen?.VCL_DestroyIntStorge();
         base.VCL_DestroyIntStorge();
     }
 

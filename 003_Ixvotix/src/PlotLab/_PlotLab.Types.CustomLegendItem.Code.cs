@@ -64,8 +64,8 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
-			__m_VCL_Brush.VCL_DestroyIntStorge ();
-			__m_VCL_Pen.VCL_DestroyIntStorge ();
+			__m_VCL_Brush?.VCL_DestroyIntStorge ();
+			__m_VCL_Pen?.VCL_DestroyIntStorge ();
 
 			base.VCL_DestroyIntStorge();
 		}
@@ -87,8 +87,8 @@ namespace Ixvotix.PlotLab
 		}
 
 		/// <summary>
-		/// With a null source the constructor returns early and Brush and Pen stay null, so later
-		/// calls that touch them, such as VCL_DestroyIntStorge, would fail on such an item.
+		/// With a null source the constructor returns early and Brush and Pen stay null;
+		/// VCL_DestroyIntStorge skips them.
 		/// </summary>
 		public CustomLegendItem( Vcl.IVclContainer AContainer, int AHandle, CustomLegendItem AOther ) : base( AContainer, AHandle, AOther )
 		{
