@@ -157,8 +157,8 @@ public class AxisDisplayLevelView : BasicLevelDisplayLevelView
 			return;
 
 		{
-		System.IDisposable t2 = __m_VCL_Axis;
-		if( t2 != null ) t2.Dispose();
+		System.IDisposable axis = __m_VCL_Axis;
+		if( axis != null ) axis.Dispose();
 		}
 	}
 

@@ -17,10 +17,10 @@ namespace Ixvotix.PlotLab
       // The field is not cleared here, unlike in VCL_DestroyIntStorge.
       if (this.__VCL_TMP_Storage__ != null)
       {
-        var tmp_1 = this.__VCL_TMP_Storage__ as System.IDisposable;
-        if (tmp_1 != null)
+        var disposable = this.__VCL_TMP_Storage__ as System.IDisposable;
+        if (disposable != null)
         {
-          tmp_1.Dispose();
+          disposable.Dispose();
         }
       }
     }

@@ -18,8 +18,7 @@ namespace Ixvotix.PlotLab
     {
       // Reports only whether pending values are held. Constructors read this on the container to
       // decide whether a new toolbar starts in storage mode.
-      var tmp_1 = this.__VCL_TMP_Storage__ != null;
-      return tmp_1;
+      return this.__VCL_TMP_Storage__ != null;
     }
     public override void VCL_PopulateStorage([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool InvalidateHandle)
     {
@@ -27,34 +26,34 @@ namespace Ixvotix.PlotLab
       // already pending.
       if (this.__VCL_TMP_Storage__ == null)
       {
-        var tmp_1 = new __T_VCL_TMP_STORAGE__();
+        var storage = new __T_VCL_TMP_STORAGE__();
         // With a live handle, the current native values are copied in, so nothing is lost when the
         // handle is dropped. Without a handle the holder starts empty and every field stays
         // unassigned.
         if (this.Get_Own_Handle() != 0)
         {
-          tmp_1.Visible.Set(this.Visible);
-          tmp_1.AutoHide.Set(this.AutoHide);
-          var tmp_2 = this.GlyphColor;
-          tmp_1.GlyphColor.Set(tmp_2);
-          var tmp_3 = this.BorderColor;
-          tmp_1.BorderColor.Set(tmp_3);
-          var tmp_4 = this.ButtonColor;
-          tmp_1.ButtonColor.Set(tmp_4);
-          var tmp_5 = this.MouseOverBorderColor;
-          tmp_1.MouseOverBorderColor.Set(tmp_5);
-          var tmp_6 = this.MouseOverButtonColor;
-          tmp_1.MouseOverButtonColor.Set(tmp_6);
-          var tmp_7 = this.MouseDownBorderColor;
-          tmp_1.MouseDownBorderColor.Set(tmp_7);
-          var tmp_8 = this.MouseDownButtonColor;
-          tmp_1.MouseDownButtonColor.Set(tmp_8);
-          var tmp_9 = this.DisabledColor;
-          tmp_1.DisabledColor.Set(tmp_9);
+          storage.Visible.Set(this.Visible);
+          storage.AutoHide.Set(this.AutoHide);
+          var glyphColor = this.GlyphColor;
+          storage.GlyphColor.Set(glyphColor);
+          var borderColor = this.BorderColor;
+          storage.BorderColor.Set(borderColor);
+          var buttonColor = this.ButtonColor;
+          storage.ButtonColor.Set(buttonColor);
+          var mouseOverBorderColor = this.MouseOverBorderColor;
+          storage.MouseOverBorderColor.Set(mouseOverBorderColor);
+          var mouseOverButtonColor = this.MouseOverButtonColor;
+          storage.MouseOverButtonColor.Set(mouseOverButtonColor);
+          var mouseDownBorderColor = this.MouseDownBorderColor;
+          storage.MouseDownBorderColor.Set(mouseDownBorderColor);
+          var mouseDownButtonColor = this.MouseDownButtonColor;
+          storage.MouseDownButtonColor.Set(mouseDownButtonColor);
+          var disabledColor = this.DisabledColor;
+          storage.DisabledColor.Set(disabledColor);
         }
         // The holder is attached only after it is filled. The property getters above it read the
         // native control, because the field is still null at that point.
-        this.__VCL_TMP_Storage__ = tmp_1;
+        this.__VCL_TMP_Storage__ = storage;
       }
       // The base class runs after this class's fields are saved. InvalidateHandle is passed
       // through unchanged.
@@ -66,66 +65,66 @@ namespace Ixvotix.PlotLab
       // call.
       if ((this.Get_Own_Handle() != 0) && (this.__VCL_TMP_Storage__ != null))
       {
-        var tmp_1 = this.__VCL_TMP_Storage__;
+        var storage = this.__VCL_TMP_Storage__;
         // The field is cleared before the setters run. Otherwise each setter would see the holder
         // and write back into it instead of the native control.
         this.__VCL_TMP_Storage__ = null;
         // Only fields that were explicitly set are applied. Unassigned ones leave the native
         // control's own value in place.
-        if (tmp_1.Visible.IsAssigned())
+        if (storage.Visible.IsAssigned())
         {
-          this.Visible = tmp_1.Visible.Get();
+          this.Visible = storage.Visible.Get();
         }
-        if (tmp_1.AutoHide.IsAssigned())
+        if (storage.AutoHide.IsAssigned())
         {
-          this.AutoHide = tmp_1.AutoHide.Get();
+          this.AutoHide = storage.AutoHide.Get();
         }
-        if (tmp_1.GlyphColor.IsAssigned())
+        if (storage.GlyphColor.IsAssigned())
         {
-          var tmp_2 = tmp_1.GlyphColor.Get();
-          this.GlyphColor = tmp_2;
+          var glyphColor = storage.GlyphColor.Get();
+          this.GlyphColor = glyphColor;
         }
-        if (tmp_1.BorderColor.IsAssigned())
+        if (storage.BorderColor.IsAssigned())
         {
-          var tmp_3 = tmp_1.BorderColor.Get();
-          this.BorderColor = tmp_3;
+          var borderColor = storage.BorderColor.Get();
+          this.BorderColor = borderColor;
         }
-        if (tmp_1.ButtonColor.IsAssigned())
+        if (storage.ButtonColor.IsAssigned())
         {
-          var tmp_4 = tmp_1.ButtonColor.Get();
-          this.ButtonColor = tmp_4;
+          var buttonColor = storage.ButtonColor.Get();
+          this.ButtonColor = buttonColor;
         }
-        if (tmp_1.MouseOverBorderColor.IsAssigned())
+        if (storage.MouseOverBorderColor.IsAssigned())
         {
-          var tmp_5 = tmp_1.MouseOverBorderColor.Get();
-          this.MouseOverBorderColor = tmp_5;
+          var mouseOverBorderColor = storage.MouseOverBorderColor.Get();
+          this.MouseOverBorderColor = mouseOverBorderColor;
         }
-        if (tmp_1.MouseOverButtonColor.IsAssigned())
+        if (storage.MouseOverButtonColor.IsAssigned())
         {
-          var tmp_6 = tmp_1.MouseOverButtonColor.Get();
-          this.MouseOverButtonColor = tmp_6;
+          var mouseOverButtonColor = storage.MouseOverButtonColor.Get();
+          this.MouseOverButtonColor = mouseOverButtonColor;
         }
-        if (tmp_1.MouseDownBorderColor.IsAssigned())
+        if (storage.MouseDownBorderColor.IsAssigned())
         {
-          var tmp_7 = tmp_1.MouseDownBorderColor.Get();
-          this.MouseDownBorderColor = tmp_7;
+          var mouseDownBorderColor = storage.MouseDownBorderColor.Get();
+          this.MouseDownBorderColor = mouseDownBorderColor;
         }
-        if (tmp_1.MouseDownButtonColor.IsAssigned())
+        if (storage.MouseDownButtonColor.IsAssigned())
         {
-          var tmp_8 = tmp_1.MouseDownButtonColor.Get();
-          this.MouseDownButtonColor = tmp_8;
+          var mouseDownButtonColor = storage.MouseDownButtonColor.Get();
+          this.MouseDownButtonColor = mouseDownButtonColor;
         }
-        if (tmp_1.DisabledColor.IsAssigned())
+        if (storage.DisabledColor.IsAssigned())
         {
-          var tmp_9 = tmp_1.DisabledColor.Get();
-          this.DisabledColor = tmp_9;
+          var disabledColor = storage.DisabledColor.Get();
+          this.DisabledColor = disabledColor;
         }
         // The holder type implements no interface here, so this cast gives null unless that
         // changes.
-        var tmp_10 = tmp_1 as System.IDisposable;
-        if (tmp_10 != null)
+        var disposable = storage as System.IDisposable;
+        if (disposable != null)
         {
-          tmp_10.Dispose();
+          disposable.Dispose();
         }
       }
       base.VCL_PopulateFromStorage();
@@ -144,15 +143,12 @@ namespace Ixvotix.PlotLab
         // whatever the holder's Get yields for it.
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.Visible.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.Visible.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
           // The native side stores booleans as integers, and any non-zero value counts as true.
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "Visible");
-          var tmp_2 = tmp_1 != 0;
-          return tmp_2;
+          return Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "Visible") != 0;
         }
         // With neither a holder nor a handle, this returns true to match the DefaultValue
         // attribute. Keep the two in step.
@@ -191,14 +187,11 @@ namespace Ixvotix.PlotLab
         // Same storage-first rule as Visible.
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.AutoHide.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.AutoHide.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "AutoHide");
-          var tmp_2 = tmp_1 != 0;
-          return tmp_2;
+          return Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "AutoHide") != 0;
         }
         // This default must stay equal to the DefaultValue attribute, true.
         return true;
@@ -234,15 +227,12 @@ namespace Ixvotix.PlotLab
         // and are converted only when written to the control.
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.GlyphColor.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.GlyphColor.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
           // Native colours are held as integers, and GetFromColorVCL turns them back into a Color.
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "GlyphColor");
-          var tmp_2 = Access.GetFromColorVCL(tmp_1);
-          return tmp_2;
+          return Access.GetFromColorVCL(Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "GlyphColor"));
         }
         // Keep this in step with the DefaultValue attribute, Yellow. Designers compare against it
         // to decide what to serialise.
@@ -261,8 +251,8 @@ namespace Ixvotix.PlotLab
         else
         {
           // Converted with GetVCLColor, the inverse of the conversion used in the getter.
-          var tmp_1 = global::Vcl.Native.Access.GetVCLColor(value);
-          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "GlyphColor", tmp_1);
+          var vclColor = global::Vcl.Native.Access.GetVCLColor(value);
+          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "GlyphColor", vclColor);
         }
       }
     }
@@ -277,14 +267,11 @@ namespace Ixvotix.PlotLab
       {
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.BorderColor.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.BorderColor.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "BorderColor");
-          var tmp_2 = Access.GetFromColorVCL(tmp_1);
-          return tmp_2;
+          return Access.GetFromColorVCL(Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "BorderColor"));
         }
         // Keep this in step with the DefaultValue attribute, Green.
         return System.Drawing.Color.Green;
@@ -301,8 +288,8 @@ namespace Ixvotix.PlotLab
         }
         else
         {
-          var tmp_1 = global::Vcl.Native.Access.GetVCLColor(value);
-          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "BorderColor", tmp_1);
+          var vclColor = global::Vcl.Native.Access.GetVCLColor(value);
+          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "BorderColor", vclColor);
         }
       }
     }
@@ -317,14 +304,11 @@ namespace Ixvotix.PlotLab
       {
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.ButtonColor.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.ButtonColor.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "ButtonColor");
-          var tmp_2 = Access.GetFromColorVCL(tmp_1);
-          return tmp_2;
+          return Access.GetFromColorVCL(Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "ButtonColor"));
         }
         // Keep this in step with the DefaultValue attribute, Black.
         return System.Drawing.Color.Black;
@@ -341,8 +325,8 @@ namespace Ixvotix.PlotLab
         }
         else
         {
-          var tmp_1 = global::Vcl.Native.Access.GetVCLColor(value);
-          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "ButtonColor", tmp_1);
+          var vclColor = global::Vcl.Native.Access.GetVCLColor(value);
+          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "ButtonColor", vclColor);
         }
       }
     }
@@ -357,14 +341,11 @@ namespace Ixvotix.PlotLab
       {
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.MouseOverBorderColor.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.MouseOverBorderColor.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "MouseOverBorderColor");
-          var tmp_2 = Access.GetFromColorVCL(tmp_1);
-          return tmp_2;
+          return Access.GetFromColorVCL(Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "MouseOverBorderColor"));
         }
         // Keep this in step with the DefaultValue attribute, Lime.
         return System.Drawing.Color.Lime;
@@ -381,8 +362,8 @@ namespace Ixvotix.PlotLab
         }
         else
         {
-          var tmp_1 = global::Vcl.Native.Access.GetVCLColor(value);
-          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "MouseOverBorderColor", tmp_1);
+          var vclColor = global::Vcl.Native.Access.GetVCLColor(value);
+          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "MouseOverBorderColor", vclColor);
         }
       }
     }
@@ -397,14 +378,11 @@ namespace Ixvotix.PlotLab
       {
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.MouseOverButtonColor.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.MouseOverButtonColor.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "MouseOverButtonColor");
-          var tmp_2 = Access.GetFromColorVCL(tmp_1);
-          return tmp_2;
+          return Access.GetFromColorVCL(Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "MouseOverButtonColor"));
         }
         // Keep this in step with the DefaultValue attribute, Green.
         return System.Drawing.Color.Green;
@@ -421,8 +399,8 @@ namespace Ixvotix.PlotLab
         }
         else
         {
-          var tmp_1 = global::Vcl.Native.Access.GetVCLColor(value);
-          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "MouseOverButtonColor", tmp_1);
+          var vclColor = global::Vcl.Native.Access.GetVCLColor(value);
+          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "MouseOverButtonColor", vclColor);
         }
       }
     }
@@ -437,14 +415,11 @@ namespace Ixvotix.PlotLab
       {
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.MouseDownBorderColor.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.MouseDownBorderColor.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "MouseDownBorderColor");
-          var tmp_2 = Access.GetFromColorVCL(tmp_1);
-          return tmp_2;
+          return Access.GetFromColorVCL(Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "MouseDownBorderColor"));
         }
         // Keep this in step with the DefaultValue attribute, Yellow.
         return System.Drawing.Color.Yellow;
@@ -461,8 +436,8 @@ namespace Ixvotix.PlotLab
         }
         else
         {
-          var tmp_1 = global::Vcl.Native.Access.GetVCLColor(value);
-          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "MouseDownBorderColor", tmp_1);
+          var vclColor = global::Vcl.Native.Access.GetVCLColor(value);
+          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "MouseDownBorderColor", vclColor);
         }
       }
     }
@@ -477,14 +452,11 @@ namespace Ixvotix.PlotLab
       {
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.MouseDownButtonColor.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.MouseDownButtonColor.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "MouseDownButtonColor");
-          var tmp_2 = Access.GetFromColorVCL(tmp_1);
-          return tmp_2;
+          return Access.GetFromColorVCL(Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "MouseDownButtonColor"));
         }
         // Keep this in step with the DefaultValue attribute, Olive.
         return System.Drawing.Color.Olive;
@@ -501,8 +473,8 @@ namespace Ixvotix.PlotLab
         }
         else
         {
-          var tmp_1 = global::Vcl.Native.Access.GetVCLColor(value);
-          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "MouseDownButtonColor", tmp_1);
+          var vclColor = global::Vcl.Native.Access.GetVCLColor(value);
+          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "MouseDownButtonColor", vclColor);
         }
       }
     }
@@ -517,14 +489,11 @@ namespace Ixvotix.PlotLab
       {
         if (this.__VCL_TMP_Storage__ != null)
         {
-          var tmp_1 = this.__VCL_TMP_Storage__.DisabledColor.Get();
-          return tmp_1;
+          return this.__VCL_TMP_Storage__.DisabledColor.Get();
         }
         if (this.Get_Own_Handle() != 0)
         {
-          var tmp_1 = Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "DisabledColor");
-          var tmp_2 = Access.GetFromColorVCL(tmp_1);
-          return tmp_2;
+          return Access.GetFromColorVCL(Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "DisabledColor"));
         }
         // Keep this in step with the DefaultValue attribute, Green.
         return System.Drawing.Color.Green;
@@ -541,8 +510,8 @@ namespace Ixvotix.PlotLab
         }
         else
         {
-          var tmp_1 = global::Vcl.Native.Access.GetVCLColor(value);
-          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "DisabledColor", tmp_1);
+          var vclColor = global::Vcl.Native.Access.GetVCLColor(value);
+          Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "DisabledColor", vclColor);
         }
       }
     }
@@ -553,10 +522,10 @@ namespace Ixvotix.PlotLab
     {
       if (this.__VCL_TMP_Storage__ != null)
       {
-        var tmp_1 = this.__VCL_TMP_Storage__ as System.IDisposable;
-        if (tmp_1 != null)
+        var disposable = this.__VCL_TMP_Storage__ as System.IDisposable;
+        if (disposable != null)
         {
-          tmp_1.Dispose();
+          disposable.Dispose();
         }
         this.__VCL_TMP_Storage__ = null;
       }
@@ -572,12 +541,12 @@ namespace Ixvotix.PlotLab
     }
     /// <summary>
     /// Copy constructor. If any step throws, the finally block disposes the partly built object.
-    /// tmp_done marks every normal exit, including the early returns.
+    /// constructed marks every normal exit, including the early returns.
     /// </summary>
     public BasicDisplayToolBar(global::Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.BasicDisplayToolBar other)
       : base(container, handle, other)
     {
-      var tmp_done = false;
+      var constructed = false;
       try
       {
         // A container in storage mode makes this toolbar start in storage mode too, whether or not
@@ -588,7 +557,7 @@ namespace Ixvotix.PlotLab
         }
         if (other == null)
         {
-          tmp_done = true;
+          constructed = true;
           return;
         }
         // If the source still has pending values, only its assigned fields are copied. Its native
@@ -605,45 +574,45 @@ namespace Ixvotix.PlotLab
           }
           if (other.__VCL_TMP_Storage__.GlyphColor.IsAssigned())
           {
-            var tmp_1 = other.__VCL_TMP_Storage__.GlyphColor.Get();
-            this.GlyphColor = tmp_1;
+            var storedGlyphColor = other.__VCL_TMP_Storage__.GlyphColor.Get();
+            this.GlyphColor = storedGlyphColor;
           }
           if (other.__VCL_TMP_Storage__.BorderColor.IsAssigned())
           {
-            var tmp_2 = other.__VCL_TMP_Storage__.BorderColor.Get();
-            this.BorderColor = tmp_2;
+            var storedBorderColor = other.__VCL_TMP_Storage__.BorderColor.Get();
+            this.BorderColor = storedBorderColor;
           }
           if (other.__VCL_TMP_Storage__.ButtonColor.IsAssigned())
           {
-            var tmp_3 = other.__VCL_TMP_Storage__.ButtonColor.Get();
-            this.ButtonColor = tmp_3;
+            var storedButtonColor = other.__VCL_TMP_Storage__.ButtonColor.Get();
+            this.ButtonColor = storedButtonColor;
           }
           if (other.__VCL_TMP_Storage__.MouseOverBorderColor.IsAssigned())
           {
-            var tmp_4 = other.__VCL_TMP_Storage__.MouseOverBorderColor.Get();
-            this.MouseOverBorderColor = tmp_4;
+            var storedMouseOverBorderColor = other.__VCL_TMP_Storage__.MouseOverBorderColor.Get();
+            this.MouseOverBorderColor = storedMouseOverBorderColor;
           }
           if (other.__VCL_TMP_Storage__.MouseOverButtonColor.IsAssigned())
           {
-            var tmp_5 = other.__VCL_TMP_Storage__.MouseOverButtonColor.Get();
-            this.MouseOverButtonColor = tmp_5;
+            var storedMouseOverButtonColor = other.__VCL_TMP_Storage__.MouseOverButtonColor.Get();
+            this.MouseOverButtonColor = storedMouseOverButtonColor;
           }
           if (other.__VCL_TMP_Storage__.MouseDownBorderColor.IsAssigned())
           {
-            var tmp_6 = other.__VCL_TMP_Storage__.MouseDownBorderColor.Get();
-            this.MouseDownBorderColor = tmp_6;
+            var storedMouseDownBorderColor = other.__VCL_TMP_Storage__.MouseDownBorderColor.Get();
+            this.MouseDownBorderColor = storedMouseDownBorderColor;
           }
           if (other.__VCL_TMP_Storage__.MouseDownButtonColor.IsAssigned())
           {
-            var tmp_7 = other.__VCL_TMP_Storage__.MouseDownButtonColor.Get();
-            this.MouseDownButtonColor = tmp_7;
+            var storedMouseDownButtonColor = other.__VCL_TMP_Storage__.MouseDownButtonColor.Get();
+            this.MouseDownButtonColor = storedMouseDownButtonColor;
           }
           if (other.__VCL_TMP_Storage__.DisabledColor.IsAssigned())
           {
-            var tmp_8 = other.__VCL_TMP_Storage__.DisabledColor.Get();
-            this.DisabledColor = tmp_8;
+            var storedDisabledColor = other.__VCL_TMP_Storage__.DisabledColor.Get();
+            this.DisabledColor = storedDisabledColor;
           }
-          tmp_done = true;
+          constructed = true;
           return;
         }
         // A source with neither pending values nor a handle has nothing to copy, so this toolbar
@@ -652,7 +621,7 @@ namespace Ixvotix.PlotLab
         {
           if (other.Get_Own_Handle() == 0)
           {
-            tmp_done = true;
+            constructed = true;
             return;
           }
         }
@@ -661,29 +630,29 @@ namespace Ixvotix.PlotLab
         // this toolbar's own state.
         this.Visible = other.Visible;
         this.AutoHide = other.AutoHide;
-        var tmp_9 = other.GlyphColor;
-        this.GlyphColor = tmp_9;
-        var tmp_10 = other.BorderColor;
-        this.BorderColor = tmp_10;
-        var tmp_11 = other.ButtonColor;
-        this.ButtonColor = tmp_11;
-        var tmp_12 = other.MouseOverBorderColor;
-        this.MouseOverBorderColor = tmp_12;
-        var tmp_13 = other.MouseOverButtonColor;
-        this.MouseOverButtonColor = tmp_13;
-        var tmp_14 = other.MouseDownBorderColor;
-        this.MouseDownBorderColor = tmp_14;
-        var tmp_15 = other.MouseDownButtonColor;
-        this.MouseDownButtonColor = tmp_15;
-        var tmp_16 = other.DisabledColor;
-        this.DisabledColor = tmp_16;
-        tmp_done = true;
+        var glyphColor = other.GlyphColor;
+        this.GlyphColor = glyphColor;
+        var borderColor = other.BorderColor;
+        this.BorderColor = borderColor;
+        var buttonColor = other.ButtonColor;
+        this.ButtonColor = buttonColor;
+        var mouseOverBorderColor = other.MouseOverBorderColor;
+        this.MouseOverBorderColor = mouseOverBorderColor;
+        var mouseOverButtonColor = other.MouseOverButtonColor;
+        this.MouseOverButtonColor = mouseOverButtonColor;
+        var mouseDownBorderColor = other.MouseDownBorderColor;
+        this.MouseDownBorderColor = mouseDownBorderColor;
+        var mouseDownButtonColor = other.MouseDownButtonColor;
+        this.MouseDownButtonColor = mouseDownButtonColor;
+        var disabledColor = other.DisabledColor;
+        this.DisabledColor = disabledColor;
+        constructed = true;
       }
       finally
       {
         // Reached only when an exception escaped. The base class is disposed so that a half-built
         // component is not left holding native resources.
-        if (!tmp_done)
+        if (!constructed)
         {
           base.Dispose(true);
         }
@@ -692,22 +661,22 @@ namespace Ixvotix.PlotLab
     public BasicDisplayToolBar(global::Vcl.IVclContainer container, int handle)
       : base(container, handle)
     {
-      var tmp_done = false;
+      var constructed = false;
       try
       {
         // Storage is made only when the container holds storage. Otherwise properties act directly
         // on the handle.
         if (!container.Get_Has_Storage())
         {
-          tmp_done = true;
+          constructed = true;
           return;
         }
         this.__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-        tmp_done = true;
+        constructed = true;
       }
       finally
       {
-        if (!tmp_done)
+        if (!constructed)
         {
           base.Dispose(true);
         }
@@ -720,7 +689,7 @@ namespace Ixvotix.PlotLab
     public BasicDisplayToolBar(global::Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.BasicDisplayToolBar other)
       : base(container, property_name, other)
     {
-      var tmp_done = false;
+      var constructed = false;
       try
       {
         // Follows the container's storage mode, as in the handle-based overload.
@@ -730,7 +699,7 @@ namespace Ixvotix.PlotLab
         }
         if (other == null)
         {
-          tmp_done = true;
+          constructed = true;
           return;
         }
         // Copies only the fields the source explicitly set, then stops.
@@ -746,45 +715,45 @@ namespace Ixvotix.PlotLab
           }
           if (other.__VCL_TMP_Storage__.GlyphColor.IsAssigned())
           {
-            var tmp_1 = other.__VCL_TMP_Storage__.GlyphColor.Get();
-            this.GlyphColor = tmp_1;
+            var storedGlyphColor = other.__VCL_TMP_Storage__.GlyphColor.Get();
+            this.GlyphColor = storedGlyphColor;
           }
           if (other.__VCL_TMP_Storage__.BorderColor.IsAssigned())
           {
-            var tmp_2 = other.__VCL_TMP_Storage__.BorderColor.Get();
-            this.BorderColor = tmp_2;
+            var storedBorderColor = other.__VCL_TMP_Storage__.BorderColor.Get();
+            this.BorderColor = storedBorderColor;
           }
           if (other.__VCL_TMP_Storage__.ButtonColor.IsAssigned())
           {
-            var tmp_3 = other.__VCL_TMP_Storage__.ButtonColor.Get();
-            this.ButtonColor = tmp_3;
+            var storedButtonColor = other.__VCL_TMP_Storage__.ButtonColor.Get();
+            this.ButtonColor = storedButtonColor;
           }
           if (other.__VCL_TMP_Storage__.MouseOverBorderColor.IsAssigned())
           {
-            var tmp_4 = other.__VCL_TMP_Storage__.MouseOverBorderColor.Get();
-            this.MouseOverBorderColor = tmp_4;
+            var storedMouseOverBorderColor = other.__VCL_TMP_Storage__.MouseOverBorderColor.Get();
+            this.MouseOverBorderColor = storedMouseOverBorderColor;
           }
           if (other.__VCL_TMP_Storage__.MouseOverButtonColor.IsAssigned())
           {
-            var tmp_5 = other.__VCL_TMP_Storage__.MouseOverButtonColor.Get();
-            this.MouseOverButtonColor = tmp_5;
+            var storedMouseOverButtonColor = other.__VCL_TMP_Storage__.MouseOverButtonColor.Get();
+            this.MouseOverButtonColor = storedMouseOverButtonColor;
           }
           if (other.__VCL_TMP_Storage__.MouseDownBorderColor.IsAssigned())
           {
-            var tmp_6 = other.__VCL_TMP_Storage__.MouseDownBorderColor.Get();
-            this.MouseDownBorderColor = tmp_6;
+            var storedMouseDownBorderColor = other.__VCL_TMP_Storage__.MouseDownBorderColor.Get();
+            this.MouseDownBorderColor = storedMouseDownBorderColor;
           }
           if (other.__VCL_TMP_Storage__.MouseDownButtonColor.IsAssigned())
           {
-            var tmp_7 = other.__VCL_TMP_Storage__.MouseDownButtonColor.Get();
-            this.MouseDownButtonColor = tmp_7;
+            var storedMouseDownButtonColor = other.__VCL_TMP_Storage__.MouseDownButtonColor.Get();
+            this.MouseDownButtonColor = storedMouseDownButtonColor;
           }
           if (other.__VCL_TMP_Storage__.DisabledColor.IsAssigned())
           {
-            var tmp_8 = other.__VCL_TMP_Storage__.DisabledColor.Get();
-            this.DisabledColor = tmp_8;
+            var storedDisabledColor = other.__VCL_TMP_Storage__.DisabledColor.Get();
+            this.DisabledColor = storedDisabledColor;
           }
-          tmp_done = true;
+          constructed = true;
           return;
         }
         // A source with no pending values and no handle leaves this toolbar at its defaults.
@@ -792,33 +761,33 @@ namespace Ixvotix.PlotLab
         {
           if (other.Get_Own_Handle() == 0)
           {
-            tmp_done = true;
+            constructed = true;
             return;
           }
         }
         this.Visible = other.Visible;
         this.AutoHide = other.AutoHide;
-        var tmp_9 = other.GlyphColor;
-        this.GlyphColor = tmp_9;
-        var tmp_10 = other.BorderColor;
-        this.BorderColor = tmp_10;
-        var tmp_11 = other.ButtonColor;
-        this.ButtonColor = tmp_11;
-        var tmp_12 = other.MouseOverBorderColor;
-        this.MouseOverBorderColor = tmp_12;
-        var tmp_13 = other.MouseOverButtonColor;
-        this.MouseOverButtonColor = tmp_13;
-        var tmp_14 = other.MouseDownBorderColor;
-        this.MouseDownBorderColor = tmp_14;
-        var tmp_15 = other.MouseDownButtonColor;
-        this.MouseDownButtonColor = tmp_15;
-        var tmp_16 = other.DisabledColor;
-        this.DisabledColor = tmp_16;
-        tmp_done = true;
+        var glyphColor = other.GlyphColor;
+        this.GlyphColor = glyphColor;
+        var borderColor = other.BorderColor;
+        this.BorderColor = borderColor;
+        var buttonColor = other.ButtonColor;
+        this.ButtonColor = buttonColor;
+        var mouseOverBorderColor = other.MouseOverBorderColor;
+        this.MouseOverBorderColor = mouseOverBorderColor;
+        var mouseOverButtonColor = other.MouseOverButtonColor;
+        this.MouseOverButtonColor = mouseOverButtonColor;
+        var mouseDownBorderColor = other.MouseDownBorderColor;
+        this.MouseDownBorderColor = mouseDownBorderColor;
+        var mouseDownButtonColor = other.MouseDownButtonColor;
+        this.MouseDownButtonColor = mouseDownButtonColor;
+        var disabledColor = other.DisabledColor;
+        this.DisabledColor = disabledColor;
+        constructed = true;
       }
       finally
       {
-        if (!tmp_done)
+        if (!constructed)
         {
           base.Dispose(true);
         }
@@ -827,21 +796,21 @@ namespace Ixvotix.PlotLab
     public BasicDisplayToolBar(global::Vcl.IVclContainer container, string property_name)
       : base(container, property_name)
     {
-      var tmp_done = false;
+      var constructed = false;
       try
       {
         // Storage follows the container's mode.
         if (!container.Get_Has_Storage())
         {
-          tmp_done = true;
+          constructed = true;
           return;
         }
         this.__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-        tmp_done = true;
+        constructed = true;
       }
       finally
       {
-        if (!tmp_done)
+        if (!constructed)
         {
           base.Dispose(true);
         }
@@ -850,21 +819,21 @@ namespace Ixvotix.PlotLab
     public BasicDisplayToolBar(global::Vcl.IVclContainer container)
       : base(container)
     {
-      var tmp_done = false;
+      var constructed = false;
       try
       {
         // Storage follows the container's mode.
         if (!container.Get_Has_Storage())
         {
-          tmp_done = true;
+          constructed = true;
           return;
         }
         this.__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-        tmp_done = true;
+        constructed = true;
       }
       finally
       {
-        if (!tmp_done)
+        if (!constructed)
         {
           base.Dispose(true);
         }
@@ -876,15 +845,15 @@ namespace Ixvotix.PlotLab
     /// </summary>
     public BasicDisplayToolBar()
     {
-      var tmp_done = false;
+      var constructed = false;
       try
       {
         this.__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-        tmp_done = true;
+        constructed = true;
       }
       finally
       {
-        if (!tmp_done)
+        if (!constructed)
         {
           base.Dispose(true);
         }

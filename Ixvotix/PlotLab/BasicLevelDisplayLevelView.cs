@@ -26,8 +26,7 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	public override bool Get_Has_Storage()
 	{
-		bool tmp = __VCL_TMP_Storage__ != null;
-		return tmp;
+		return __VCL_TMP_Storage__ != null;
 	}
 
 	/// <summary>
@@ -38,13 +37,13 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ t = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 			if( Get_Own_Handle() != 0 )
 			{
-				t.BarWidth.Set( this.BarWidth );
-				t.GrayScale.Set( this.GrayScale );
+				storage.BarWidth.Set( this.BarWidth );
+				storage.GrayScale.Set( this.GrayScale );
 			}
-			__VCL_TMP_Storage__ = t;
+			__VCL_TMP_Storage__ = storage;
 		}
 
 		base.VCL_PopulateStorage( InvalidateHandle );
@@ -58,16 +57,16 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ t = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				// Storage is cleared before the setters run, so BarWidth and GrayScale see null
 				// storage and write straight to the native control instead of back into storage.
 				__VCL_TMP_Storage__ = null;
-				if( t.BarWidth.IsAssigned() )
-					this.BarWidth = t.BarWidth.Get();
-				if( t.GrayScale.IsAssigned() )
-					this.GrayScale = t.GrayScale.Get();
-				System.IDisposable t2 = t as System.IDisposable;
-				if( t2 != null ) t2.Dispose();
+				if( storage.BarWidth.IsAssigned() )
+					this.BarWidth = storage.BarWidth.Get();
+				if( storage.GrayScale.IsAssigned() )
+					this.GrayScale = storage.GrayScale.Get();
+				System.IDisposable disposable = storage as System.IDisposable;
+				if( disposable != null ) disposable.Dispose();
 			}
 		}
 
@@ -108,8 +107,7 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 
 			if( Get_Own_Handle() != 0 )
 			{
-				Int32 local_value = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "BarWidth" );
-				return local_value;
+				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "BarWidth" );
 			}
 
 			// Matches DefaultValue(14); returned when there is neither storage nor handle.
@@ -184,8 +182,8 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 	{
 		if( __VCL_TMP_Storage__ != null )
 		{
-			System.IDisposable t = __VCL_TMP_Storage__ as System.IDisposable;
-			if( t != null ) t.Dispose();
+			System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+			if( disposable != null ) disposable.Dispose();
 			__VCL_TMP_Storage__ = null;
 		}
 
@@ -345,12 +343,12 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 
 		if( __VCL_TMP_Storage__ != null )
 		{
-			System.IDisposable t0 = __VCL_TMP_Storage__ as System.IDisposable;
-			if( t0 != null ) t0.Dispose();
+			System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+			if( disposable != null ) disposable.Dispose();
 		}
 		{
-		System.IDisposable t1 = __m_VCL_Colors;
-		if( t1 != null ) t1.Dispose();
+		System.IDisposable colors = __m_VCL_Colors;
+		if( colors != null ) colors.Dispose();
 		}
 	}
 

@@ -358,34 +358,34 @@ public class BasicWaterfall : DataDisplay
 /// </summary>
 public BasicWaterfall( System.ComponentModel.IComponent root, bool FormInitSection, bool __unnamed002 ) : base( root, FormInitSection, false )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	m_InUpdate = m_InUpdate + 1;
 	_VCL_InitializeDefaults( ( root != null ), true );
 	m_InUpdate = m_InUpdate - 1;
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public BasicWaterfall( System.ComponentModel.IComponent root, bool FormInitSection ) : base( root, FormInitSection, false )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	m_InUpdate = m_InUpdate + 1;
 	_VCL_InitializeDefaults( ( root != null ), false );
 	m_InUpdate = m_InUpdate - 1;
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
@@ -395,49 +395,49 @@ finally
 /// </summary>
 public BasicWaterfall( bool FormInitSection ) : base( FormInitSection )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	_VCL_InitializeDefaults( FormInitSection, false );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public BasicWaterfall( System.ComponentModel.IContainer container ) : base( container )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	m_InUpdate = m_InUpdate + 1;
 	_VCL_InitializeDefaults( ( container != null ), false );
 	m_InUpdate = m_InUpdate - 1;
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public BasicWaterfall( System.ComponentModel.IComponent root ) : base( root )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	m_InUpdate = m_InUpdate + 1;
 	_VCL_InitializeDefaults( ( root != null ), false );
 	m_InUpdate = m_InUpdate - 1;
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
@@ -447,15 +447,15 @@ finally
 /// </summary>
 public BasicWaterfall( int dummy ) : base( 100 )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	_VCL_InitializeDefaults( false, true );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
@@ -465,15 +465,15 @@ finally
 /// </summary>
 public BasicWaterfall() : base( 100 )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	_VCL_InitializeDefaults( false, false );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }

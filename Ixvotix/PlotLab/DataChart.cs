@@ -152,8 +152,7 @@ public class DataChart : DataDisplay
 	/// </summary>
 	protected override int GetIntColorType()
 	{
-		int Result =  1;
-		return Result;
+		return 1;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -416,7 +415,7 @@ public class DataChart : DataDisplay
 
 	public DataChart(System.ComponentModel.IComponent root, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool __unnamed002) : base( root, FormInitSection, false )
 	{ //2
-		bool _again = false;
+		bool constructed = false;
 		try //finally
 		{
 			// m_InUpdate is raised around initialization for designer and container construction.
@@ -427,77 +426,77 @@ public class DataChart : DataDisplay
 			--m_InUpdate;
 			// This flag is set only on success. Any exception leaves it false, so the finally
 			// block disposes the partly built instance while the exception still propagates.
-			_again = true;
+			constructed = true;
 		} //try-finally
 		finally
 		{
-			if( !_again )
+			if( !constructed )
     			base.Dispose(true);
 			} // finally
 		} // _Init
 
 	public DataChart(System.ComponentModel.IComponent root, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base( root, FormInitSection, false )
 	{ //2
-		bool _again = false;
+		bool constructed = false;
 		try //finally
 		{
 			++ m_InUpdate;
 			_VCL_InitializeDefaults( root != null, false );
 			--m_InUpdate;
-			_again = true;
+			constructed = true;
 		} //try-finally
 		finally
 		{
-			if( !_again )
+			if( !constructed )
     			base.Dispose(true);
 			} // finally
 		} // _Init
 
 	public DataChart([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base( FormInitSection )
 	{ //2
-		bool _again = false;
+		bool constructed = false;
 		try //finally
 		{
 			_VCL_InitializeDefaults( FormInitSection, false );
-			_again = true;
+			constructed = true;
 		} //try-finally
 		finally
 		{
-			if( !_again )
+			if( !constructed )
     			base.Dispose(true);
 			} // finally
 		} // _Init
 
 	public DataChart(System.ComponentModel.IContainer container) : base(container)
 	{ //2
-		bool _again = false;
+		bool constructed = false;
 		try //finally
 		{
 			++ m_InUpdate;
 			_VCL_InitializeDefaults( container != null, false );
 			--m_InUpdate;
-			_again = true;
+			constructed = true;
 		} //try-finally
 		finally
 		{
-			if( !_again )
+			if( !constructed )
     			base.Dispose(true);
 			} // finally
 		} // _Init
 	
 	public DataChart(System.ComponentModel.IComponent root) : base(root)
 	{ //2
-		bool _again = false;
+		bool constructed = false;
 		try //finally
 		{
 			++ m_InUpdate;
 			_VCL_InitializeDefaults( root != null, false );
 			--m_InUpdate;
-			_again = true;
+			constructed = true;
 		} //try-finally
 		finally
 		{
-			if( !_again )
+			if( !constructed )
     			base.Dispose(true);
 			} // finally
 		} // _Init
@@ -508,30 +507,30 @@ public class DataChart : DataDisplay
 	/// </summary>
 	public DataChart(int _) : base(100)
 	{ //2
-		bool _again = false;
+		bool constructed = false;
 		try //finally
 		{
 			_VCL_InitializeDefaults( false, true );
-			_again = true;
+			constructed = true;
 		} //try-finally
 		finally
 		{
-			if( !_again )
+			if( !constructed )
     			base.Dispose(true);
 			} // finally
 		} // _Init
 	
 	public DataChart() : base(100)
 	{ //2
-		bool _again = false;
+		bool constructed = false;
 		try //finally
 		{
 			_VCL_InitializeDefaults( false, false );
-			_again = true;
+			constructed = true;
 		} //try-finally
 		finally
 		{
-			if( !_again )
+			if( !constructed )
     			base.Dispose(true);
 			} // finally
 		} // _Init

@@ -18,8 +18,7 @@ public class DisplayAxis : TrackingOptionalAxis
 
 		override public bool Get_Has_Storage()
 	{
-		bool Result = (__VCL_TMP_Storage__ != null);
-		return Result;
+		return (__VCL_TMP_Storage__ != null);
 	}
 
 	override public void VCL_PopulateStorage( bool InvalidateHandle)
@@ -28,15 +27,15 @@ public class DisplayAxis : TrackingOptionalAxis
 		// buffered.
 		if( __VCL_TMP_Storage__ == null )
 		{
-		__T_VCL_TMP_STORAGE__ Temp = new __T_VCL_TMP_STORAGE__();
+		__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 			// With a live control, the current native colour is copied into the buffer so it is
 			// kept while the handle is gone.
 			if( Get_Own_Handle() != 0 )
 			{
-				Temp.Color.Set( Color );
+				storage.Color.Set( Color );
 			}
 
-		__VCL_TMP_Storage__ = Temp;
+		__VCL_TMP_Storage__ = storage;
 		}
 
 		// The base class fills its own storage after this class has filled its own.
@@ -59,17 +58,17 @@ public class DisplayAxis : TrackingOptionalAxis
 			{
 			// Take the buffered settings and clear the field before replaying them, so the Color
 			// setter below sees no storage and writes straight to the native control.
-			__T_VCL_TMP_STORAGE__ Temp = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
 
 				// Only a colour that was actually set is replayed; an unset one leaves the native
 				// default in place.
-				if( Temp.Color.IsAssigned() )
+				if( storage.Color.IsAssigned() )
 				{
-					Color = Temp.Color.Get();
+					Color = storage.Color.Get();
 				}
 
-		if( Temp is System.IDisposable ) (( System.IDisposable )Temp).Dispose();
+		if( storage is System.IDisposable ) (( System.IDisposable )storage).Dispose();
 			}
 
 
@@ -135,8 +134,7 @@ public class DisplayAxis : TrackingOptionalAxis
 	{
 		get
 		{
-			AxisFormat Result = __m_VCL_Format;
-			return Result;
+			return __m_VCL_Format;
 		}
 
 		set
@@ -156,8 +154,7 @@ public class DisplayAxis : TrackingOptionalAxis
 	{
 		get
 		{
-			Vcl.VclFont Result = __m_VCL_Font;
-			return Result;
+			return __m_VCL_Font;
 		}
 
 		set
@@ -175,8 +172,7 @@ public class DisplayAxis : TrackingOptionalAxis
 	{
 		get
 		{
-			AxisToolBar Result = __m_VCL_ToolBar;
-			return Result;
+			return __m_VCL_ToolBar;
 		}
 
 		set
@@ -194,8 +190,7 @@ public class DisplayAxis : TrackingOptionalAxis
 	{
 		get
 		{
-			ViewButtonSettings Result = __m_VCL_Button;
-			return Result;
+			return __m_VCL_Button;
 		}
 
 		set
@@ -213,8 +208,7 @@ public class DisplayAxis : TrackingOptionalAxis
 	{
 		get
 		{
-			DisplayTitleLabel Result = __m_VCL_AxisLabel;
-			return Result;
+			return __m_VCL_AxisLabel;
 		}
 
 		set
@@ -231,8 +225,7 @@ public class DisplayAxis : TrackingOptionalAxis
 	{
 		get
 		{
-			AssociatedChannelLinkList Result = __m_VCL_AssociatedChannels;
-			return Result;
+			return __m_VCL_AssociatedChannels;
 		}
 	}
 
@@ -285,8 +278,8 @@ public class DisplayAxis : TrackingOptionalAxis
 			{
 				// A live control takes the value directly, converted to the native integer colour
 				// form.
-				int Temp = Vcl.Native.Access.GetVCLColor(value);
-				Vcl.Native.Access.VCL_SetIntegerProperty( this.Get_VCL_Handle(), "Color", Temp );
+				int vclColor = Vcl.Native.Access.GetVCLColor(value);
+				Vcl.Native.Access.VCL_SetIntegerProperty( this.Get_VCL_Handle(), "Color", vclColor );
 			}
 		}
 	}

@@ -332,7 +332,7 @@ namespace Ixvotix
 					else if( Get_Own_Handle() != 0 )
 						return (DisplayCursorKind) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Kind" );
 				
-					else return (DisplayCursorKind) 0;
+					else return DisplayCursorKind.Vertical;
 				}
 				set 
 				{ 

@@ -199,8 +199,8 @@ public class DisplayLevelView : AxisDisplayLevelView
 			return;
 
 		{
-		System.IDisposable t3 = __m_VCL_LevelLabel;
-		if( t3 != null ) t3.Dispose();
+		System.IDisposable levelLabel = __m_VCL_LevelLabel;
+		if( levelLabel != null ) levelLabel.Dispose();
 		}
 	}
 

@@ -14,18 +14,16 @@ private DisplayMarkerPosition.__T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 public override bool Get_Has_Storage()
 {
-int temp10;
-if(__VCL_TMP_Storage__ == (object) null) temp10 = 0;
-else temp10 = 1;
+int hasStorage;
+if(__VCL_TMP_Storage__ == null) hasStorage = 0;
+else hasStorage = 1;
 
-bool temp11;
-temp11 = temp10 != 0;
-return temp11;
+return hasStorage != 0;
 }
 
 public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool InvalidateHandle)
 {
-if(__VCL_TMP_Storage__ == (object) null)
+if(__VCL_TMP_Storage__ == null)
 {
 DisplayMarkerPosition.__T_VCL_TMP_STORAGE__ storage = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
 if(Get_Own_Handle() != 0)
@@ -43,22 +41,22 @@ base.VCL_PopulateStorage(InvalidateHandle);
 public override void VCL_PopulateFromStorage()
 {
 // The buffer is only drained once a handle exists; until then buffered values are kept.
-if(Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != (object) null)
+if(Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null)
 {
-DisplayMarkerPosition.__T_VCL_TMP_STORAGE__ temp12;
-temp12 = __VCL_TMP_Storage__;
+DisplayMarkerPosition.__T_VCL_TMP_STORAGE__ storage;
+storage = __VCL_TMP_Storage__;
 // The field is cleared first so the CoordinateMode setter targets the native control rather than
 // the buffer.
 __VCL_TMP_Storage__ = null;
-if(temp12.CoordinateMode.IsAssigned())
+if(storage.CoordinateMode.IsAssigned())
 {
-CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) temp12.CoordinateMode.Get();
+CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) storage.CoordinateMode.Get();
 }
 
-System.IDisposable temp13 = temp12 as System.IDisposable;
-if(temp13 != (object) null)
+System.IDisposable disposable = storage as System.IDisposable;
+if(disposable != null)
 {
-temp13.Dispose();
+disposable.Dispose();
 }
 
 }
@@ -82,12 +80,12 @@ public Ixvotix.SignalLab.CoordinateMode CoordinateMode
 	set
 	{
 		// With no handle, a buffer is created lazily so that early assignments are retained.
-		if(Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == (object) null)
+		if(Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null)
 		{
 			__VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
 		}
 
-		if(__VCL_TMP_Storage__ != (object) null)
+		if(__VCL_TMP_Storage__ != null)
 		{
 			__VCL_TMP_Storage__.CoordinateMode.Set(value);
 		}
@@ -109,8 +107,7 @@ public new int CX
 {
 	get
 	{
-		int temp14 = base.CX;
-		return temp14;
+		return base.CX;
 	}
 	set
 	{
@@ -121,12 +118,12 @@ public new int CX
 
 public override void VCL_DestroyIntStorge()
 {
-if(__VCL_TMP_Storage__ != (object) null)
+if(__VCL_TMP_Storage__ != null)
 {
-System.IDisposable temp15 = __VCL_TMP_Storage__ as System.IDisposable;
-if(temp15 != (object) null)
+System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+if(disposable != null)
 {
-temp15.Dispose();
+disposable.Dispose();
 }
 
 __VCL_TMP_Storage__ = null;
@@ -146,7 +143,7 @@ public DisplayMarkerPosition(int handle) : base(handle)
 /// </summary>
 public DisplayMarkerPosition(Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.DisplayMarkerPosition other) : base(container, handle, other)
 {
-bool temp16 = false;
+bool constructed = false;
 try
 {
 // The item buffers only if its container buffers.
@@ -155,38 +152,38 @@ if(container.Get_Has_Storage())
 __VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
 }
 
-if(other == (object) null)
+if(other == null)
 {
-temp16 = true;
+constructed = true;
 return;
 }
 
-if(other.__VCL_TMP_Storage__ != (object) null)
+if(other.__VCL_TMP_Storage__ != null)
 {
 if(other.__VCL_TMP_Storage__.CoordinateMode.IsAssigned())
 {
 CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) other.__VCL_TMP_Storage__.CoordinateMode.Get();
 }
 
-temp16 = true;
+constructed = true;
 return;
 }
 
 // A source with no storage and no handle has no readable mode, so the copy is skipped.
 if(other.Get_Has_Storage() == false && other.Get_Own_Handle() == 0)
 {
-temp16 = true;
+constructed = true;
 return;
 }
 
 
 CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) other.CoordinateMode;
-temp16 = true;
+constructed = true;
 }
 finally
 {
 // An exception raised during construction disposes the base, so no orphan native object is left.
-if(temp16 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -197,21 +194,21 @@ base.Dispose(true);
 
 public DisplayMarkerPosition(Vcl.IVclContainer container, int handle) : base(container, handle)
 {
-bool temp17 = false;
+bool constructed = false;
 try
 {
 if(container.Get_Has_Storage() == false)
 {
-temp17 = true;
+constructed = true;
 return;
 }
 
 __VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
-temp17 = true;
+constructed = true;
 }
 finally
 {
-if(temp17 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -222,7 +219,7 @@ base.Dispose(true);
 
 public DisplayMarkerPosition(Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.DisplayMarkerPosition other) : base(container, property_name, other)
 {
-bool temp18 = false;
+bool constructed = false;
 try
 {
 if(container.Get_Has_Storage())
@@ -230,36 +227,36 @@ if(container.Get_Has_Storage())
 __VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
 }
 
-if(other == (object) null)
+if(other == null)
 {
-temp18 = true;
+constructed = true;
 return;
 }
 
-if(other.__VCL_TMP_Storage__ != (object) null)
+if(other.__VCL_TMP_Storage__ != null)
 {
 if(other.__VCL_TMP_Storage__.CoordinateMode.IsAssigned())
 {
 CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) other.__VCL_TMP_Storage__.CoordinateMode.Get();
 }
 
-temp18 = true;
+constructed = true;
 return;
 }
 
 if(other.Get_Has_Storage() == false && other.Get_Own_Handle() == 0)
 {
-temp18 = true;
+constructed = true;
 return;
 }
 
 
 CoordinateMode = (Ixvotix.SignalLab.CoordinateMode) (int) other.CoordinateMode;
-temp18 = true;
+constructed = true;
 }
 finally
 {
-if(temp18 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -270,21 +267,21 @@ base.Dispose(true);
 
 public DisplayMarkerPosition(Vcl.IVclContainer container, string property_name) : base(container, property_name)
 {
-bool temp19 = false;
+bool constructed = false;
 try
 {
 if(container.Get_Has_Storage() == false)
 {
-temp19 = true;
+constructed = true;
 return;
 }
 
 __VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
-temp19 = true;
+constructed = true;
 }
 finally
 {
-if(temp19 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -295,21 +292,21 @@ base.Dispose(true);
 
 public DisplayMarkerPosition(Vcl.IVclContainer container) : base(container)
 {
-bool temp20 = false;
+bool constructed = false;
 try
 {
 if(container.Get_Has_Storage() == false)
 {
-temp20 = true;
+constructed = true;
 return;
 }
 
 __VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
-temp20 = true;
+constructed = true;
 }
 finally
 {
-if(temp20 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -323,15 +320,15 @@ base.Dispose(true);
 /// </summary>
 public DisplayMarkerPosition()
 {
-bool temp21 = false;
+bool constructed = false;
 try
 {
 __VCL_TMP_Storage__ = new DisplayMarkerPosition.__T_VCL_TMP_STORAGE__();
-temp21 = true;
+constructed = true;
 }
 finally
 {
-if(temp21 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -343,12 +340,12 @@ base.Dispose(true);
 private void _Dispose()
 {
 if(m_IsDisposed) return;
-if(__VCL_TMP_Storage__ != (object) null)
+if(__VCL_TMP_Storage__ != null)
 {
-System.IDisposable temp22 = __VCL_TMP_Storage__ as System.IDisposable;
-if(temp22 != (object) null)
+System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+if(disposable != null)
 {
-temp22.Dispose();
+disposable.Dispose();
 }
 
 }

@@ -18,8 +18,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 	{
 		// A non-null buffer means values are pending and have not yet been applied to the native
 		// control.
-		bool tmp = __VCL_TMP_Storage__ != null ? true : false;
-		return tmp;
+		return __VCL_TMP_Storage__ != null ? true : false;
 	}
 
 // METHODS
@@ -30,22 +29,22 @@ public class BasicLevelAxis : Vcl.VclProperty
 		// still pending.
 		if ( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__	tmp_storage = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__	storage = new __T_VCL_TMP_STORAGE__();
     
 			// With a live handle, the current native values are copied into the new buffer before
 			// the handle goes away. Without a handle, the buffer starts with every slot
 			// unassigned.
 			if ( Get_Own_Handle() != (int)0 )
 			{
-				System.Drawing.Color tmpColor = Color;
-				tmp_storage.Color.Set( tmpColor );
-				tmp_storage.Precision.Set( this.Precision );
-				tmp_storage.FixedPrecision.Set( this.FixedPrecision );
-				tmp_storage.Visible.Set( this.Visible );
-				tmp_storage.ScaleMode.Set( this.ScaleMode );
+				System.Drawing.Color color = Color;
+				storage.Color.Set( color );
+				storage.Precision.Set( this.Precision );
+				storage.FixedPrecision.Set( this.FixedPrecision );
+				storage.Visible.Set( this.Visible );
+				storage.ScaleMode.Set( this.ScaleMode );
 			}
 
-			__VCL_TMP_Storage__ = tmp_storage;
+			__VCL_TMP_Storage__ = storage;
 		}
 
 		base.VCL_PopulateStorage( InvalidateHandle );
@@ -58,33 +57,33 @@ public class BasicLevelAxis : Vcl.VclProperty
 		// control instead of buffering again.
 		if ( ( Get_Own_Handle() != (int)0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
-			__T_VCL_TMP_STORAGE__	tmp_storage = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__	storage = __VCL_TMP_Storage__;
 			// This must come before the assignments below. Otherwise each setter would write back
 			// into the buffer being replayed.
 			__VCL_TMP_Storage__ = null;
 
 			// Only values that were explicitly set are replayed. Unset slots leave the native
 			// control's own values as they are.
-			if ( tmp_storage.Color.IsAssigned() )
+			if ( storage.Color.IsAssigned() )
 			{
-				System.Drawing.Color	tmpAssignValue_3 = tmp_storage.Color.Get();
-				Color = tmpAssignValue_3;
+				System.Drawing.Color	color = storage.Color.Get();
+				Color = color;
 			}
 
-			if ( tmp_storage.Precision.IsAssigned() )
-				this.Precision = tmp_storage.Precision.Get();
+			if ( storage.Precision.IsAssigned() )
+				this.Precision = storage.Precision.Get();
 
-			if ( tmp_storage.FixedPrecision.IsAssigned() )
-				this.FixedPrecision = tmp_storage.FixedPrecision.Get();
+			if ( storage.FixedPrecision.IsAssigned() )
+				this.FixedPrecision = storage.FixedPrecision.Get();
 
-			if ( tmp_storage.Visible.IsAssigned() )
-				this.Visible = tmp_storage.Visible.Get();
+			if ( storage.Visible.IsAssigned() )
+				this.Visible = storage.Visible.Get();
 
-			if ( tmp_storage.ScaleMode.IsAssigned() )
-				this.ScaleMode = tmp_storage.ScaleMode.Get();
+			if ( storage.ScaleMode.IsAssigned() )
+				this.ScaleMode = storage.ScaleMode.Get();
 
-			if ( (object)tmp_storage is System.IDisposable )
-				(tmp_storage as System.IDisposable).Dispose();
+			if ( storage is System.IDisposable )
+				(storage as System.IDisposable).Dispose();
 
 		}
 
@@ -129,9 +128,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 
 			if( Get_Own_Handle() != (int)0 )
 			{
-				int	lTempInt = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
-				System.Drawing.Color	temp_color = Vcl.Native.Access.GetFromColorVCL(lTempInt);
-				return temp_color;
+				return Vcl.Native.Access.GetFromColorVCL(Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" ));
 			}
 
 			// Without a buffer or a handle, the result is White, which matches the DefaultValue
@@ -324,14 +321,13 @@ public class BasicLevelAxis : Vcl.VclProperty
 		// The pending buffer is discarded without being applied to the native control.
 		if (__VCL_TMP_Storage__ != null)
 		{
-			if ( (object)__VCL_TMP_Storage__ is System.IDisposable )
+			if ( __VCL_TMP_Storage__ is System.IDisposable )
 				(__VCL_TMP_Storage__ as System.IDisposable).Dispose();
 			__VCL_TMP_Storage__ = null;
 		}
 
 		// The font keeps its own buffer, so that buffer is cleared here as well.
-		Vcl.VclProperty tmpVCL_Property_2 = (Vcl.VclProperty)(__m_VCL_Font);
-		tmpVCL_Property_2.VCL_DestroyIntStorge();
+		__m_VCL_Font.VCL_DestroyIntStorge();
 
 		base.VCL_DestroyIntStorge();
 	}
@@ -382,8 +378,8 @@ public class BasicLevelAxis : Vcl.VclProperty
 			{
 				if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 				{
-					System.Drawing.Color	tmpAssignValue_3 = other.__VCL_TMP_Storage__.Color.Get();
-					Color = tmpAssignValue_3;
+					System.Drawing.Color	color = other.__VCL_TMP_Storage__.Color.Get();
+					Color = color;
 				}
 
 				if( other.__VCL_TMP_Storage__.Precision.IsAssigned() )
@@ -402,8 +398,8 @@ public class BasicLevelAxis : Vcl.VclProperty
 			else
 				if( other.Get_Has_Storage() || other.Get_Own_Handle() != (int)0 )
 				{
-					System.Drawing.Color	tmpAssignValue_4 = other.Color;
-					Color = tmpAssignValue_4;
+					System.Drawing.Color	color = other.Color;
+					Color = color;
 					this.Precision = other.Precision;
 					this.FixedPrecision = other.FixedPrecision;
 					this.Visible = other.Visible;
@@ -464,8 +460,8 @@ public class BasicLevelAxis : Vcl.VclProperty
 			{
 				if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 				{
-					System.Drawing.Color	tmpAssignValue_5 = other.__VCL_TMP_Storage__.Color.Get();
-					Color = tmpAssignValue_5;
+					System.Drawing.Color	color = other.__VCL_TMP_Storage__.Color.Get();
+					Color = color;
 				}
 
 				if( other.__VCL_TMP_Storage__.Precision.IsAssigned() )
@@ -484,8 +480,8 @@ public class BasicLevelAxis : Vcl.VclProperty
 			else
 				if( other.Get_Has_Storage() || other.Get_Own_Handle() != (int)0 )
 				{
-					System.Drawing.Color	tmpAssignValue_6 = other.Color;
-					Color = tmpAssignValue_6;
+					System.Drawing.Color	color = other.Color;
+					Color = color;
 					this.Precision = other.Precision;
 					this.FixedPrecision = other.FixedPrecision;
 					this.Visible = other.Visible;
@@ -569,7 +565,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			return;
 		if ( __VCL_TMP_Storage__ != null )
 		{
-			if ( (object)__VCL_TMP_Storage__ is System.IDisposable )
+			if ( __VCL_TMP_Storage__ is System.IDisposable )
 				(__VCL_TMP_Storage__ as System.IDisposable).Dispose();
 		}
 
