@@ -46,10 +46,8 @@ namespace Ixvotix
 		public override bool Get_Has_Storage()
 		{
 			{
-				bool	TempResultVariable0;
 				// This reports local mode only; it says nothing about whether a handle exists.
-				TempResultVariable0 = (  __VCL_TMP_Storage__ != null );
-				return TempResultVariable0;
+				return (  __VCL_TMP_Storage__ != null );
 			}
 		} // function WaterfallMarkerPosition.Get_Has_Storage
 
@@ -64,18 +62,18 @@ namespace Ixvotix
 			 // detached are not overwritten by a second call.
 			 if( __VCL_TMP_Storage__ == null )
 			 {
-			    __T_VCL_TMP_STORAGE__	TempVar_1 = new __T_VCL_TMP_STORAGE__();
+			    __T_VCL_TMP_STORAGE__	storage = new __T_VCL_TMP_STORAGE__();
 			    // Values are captured only when a handle exists. With no handle there is nothing
 			    // to read, and both slots stay unassigned.
 			    if( Get_Own_Handle() != 0 )
 			    {
-			       TempVar_1.X.Set( X );
-			       TempVar_1.Y.Set( Y );
+			       storage.X.Set( X );
+			       storage.Y.Set( Y );
 			    }
 			
 			    // The field is assigned only after both reads. While X and Y are being read, the
 			    // getters still go to the native handle rather than to the half-filled storage.
-			    __VCL_TMP_Storage__ = TempVar_1;
+			    __VCL_TMP_Storage__ = storage;
 			 } // if
 			
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -110,7 +108,7 @@ namespace Ixvotix
 			 	   Y = LTempStorage.Y.Get();
 			   } // if 
 			
-			   (( object )LTempStorage as System.IDisposable)?.Dispose();
+			   (LTempStorage as System.IDisposable)?.Dispose();
 			} // if
 			
 			// The base step runs whether or not anything was pushed.
@@ -135,30 +133,22 @@ namespace Ixvotix
 					// returned even after a handle appears and until storage is populated back.
 					if( __VCL_TMP_Storage__ != null )
 					{
-					   int	TempResultVariable0;
-					   TempResultVariable0 = __VCL_TMP_Storage__.X.Get();
-					
-					   return TempResultVariable0;
+					   return __VCL_TMP_Storage__.X.Get();
 					} // if
 					
 					// With no storage, the value is read live from the native control on every
 					// access; nothing is cached.
 					if( Get_Own_Handle() != 0 )
 					{
-					   int	TempResultVariable0;
 					  {
-					   	int	TempResultVariable1;
-					   	TempResultVariable1 = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "X" );
-					   	TempResultVariable0 = TempResultVariable1;
-					   	 return TempResultVariable0;
+					   	return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "X" );
 					  }
 					
 					} // if
 					
 					// With neither storage nor a handle, X reads as 0. This happens before any
 					// value is set and after storage is destroyed without a handle.
-					int TempResultVariable2 = default( int );
-					return TempResultVariable2;
+					return default( int );
 				}
 			} // function WaterfallMarkerPosition.Get_X
 
@@ -203,26 +193,18 @@ namespace Ixvotix
 					// 0.0.
 					if( __VCL_TMP_Storage__ != null )
 					{
-					   double	TempResultVariable3;
-					   TempResultVariable3 = __VCL_TMP_Storage__.Y.Get();
-					
-					   return TempResultVariable3;
+					   return __VCL_TMP_Storage__.Y.Get();
 					} // if
 					
 					if( Get_Own_Handle() != 0 )
 					{
-					   double	TempResultVariable4;
 					  {
-					   	double	TempResultVariable5;
-					   	TempResultVariable5 = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Y" );
-					   	TempResultVariable4 = TempResultVariable5;
-					   	 return TempResultVariable4;
+					   	return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Y" );
 					  }
 					
 					} // if
 					
-					double	TempResultVariable6 = 0.0d;
-					return TempResultVariable6;
+					return 0.0d;
 				}
 			} // function WaterfallMarkerPosition.Get_Y
 
@@ -257,7 +239,7 @@ namespace Ixvotix
 			// lost. Afterwards the getters read from the handle, or give 0 and 0.0.
 			if( __VCL_TMP_Storage__ != null )
 			{
-				(( object )__VCL_TMP_Storage__ as System.IDisposable)?.Dispose();
+				(__VCL_TMP_Storage__ as System.IDisposable)?.Dispose();
 				__VCL_TMP_Storage__ = null;
 			} // if
 			
@@ -291,7 +273,7 @@ namespace Ixvotix
 		{
 			    // The flag becomes true on every normal exit, including the early returns. If an
 			    // exception escapes, the finally block disposes the partly built base object.
-			    bool	TempValue7 = false;
+			    bool	constructed = false;
 			    try
 			    {
 			   // The new position follows its container's mode: it starts local only when the
@@ -301,7 +283,7 @@ namespace Ixvotix
 			
 			   if( other == null )
 			   {
-			      TempValue7 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
@@ -316,7 +298,7 @@ namespace Ixvotix
 			      if( other.__VCL_TMP_Storage__.Y.IsAssigned() )
 			         Y = other.__VCL_TMP_Storage__.Y.Get();
 			
-			      TempValue7 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
@@ -324,7 +306,7 @@ namespace Ixvotix
 			   // nothing is copied.
 			   if( ( other.Get_Has_Storage() == false ) && ( other.Get_Own_Handle() == 0 ) )
 			   {
-			      TempValue7 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
@@ -334,11 +316,11 @@ namespace Ixvotix
 			   X = other.X;
 			   Y = other.Y;
 			
-			   TempValue7 = true;
+			   constructed = true;
 			    }
 			    finally
 			    {
-			       if( !TempValue7 )
+			       if( !constructed )
 			          base.Dispose( true );
 			
 			    } // try-finally
@@ -360,24 +342,24 @@ namespace Ixvotix
 		{
 			     // The flag becomes true on every normal exit; on an exception, the finally block
 			     // disposes the base object.
-			     bool	TempValue8 = false;
+			     bool	constructed = false;
 			     try
 			     {
 			   // The new position is local only when its container is local; otherwise it works
 			   // through its handle.
 			   if( container.Get_Has_Storage() == false )
 			   {
-			      TempValue8 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
 			   __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			
-			   TempValue8 = true;
+			   constructed = true;
 			     }
 			     finally
 			     {
-			        if( !TempValue8 )
+			        if( !constructed )
 			           base.Dispose( true );
 			
 			     } // try-finally
@@ -400,7 +382,7 @@ namespace Ixvotix
 		{
 			     // This follows the same rules as the handle-based copy constructor: it matches
 			     // the container's mode, copies only assigned slots, and skips an empty source.
-			     bool	TempValue9 = false;
+			     bool	constructed = false;
 			     try
 			     {
 			   if( container.Get_Has_Storage() )
@@ -408,7 +390,7 @@ namespace Ixvotix
 			
 			   if( other == null )
 			   {
-			      TempValue9 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
@@ -422,14 +404,14 @@ namespace Ixvotix
 			      if( other.__VCL_TMP_Storage__.Y.IsAssigned() )
 			         Y = other.__VCL_TMP_Storage__.Y.Get();
 			
-			      TempValue9 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
 			   // A source with neither storage nor a handle has no values to give.
 			   if( ( other.Get_Has_Storage() == false ) && ( other.Get_Own_Handle() == 0 ) )
 			   {
-			      TempValue9 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
@@ -437,11 +419,11 @@ namespace Ixvotix
 			   X = other.X;
 			   Y = other.Y;
 			
-			   TempValue9 = true;
+			   constructed = true;
 			     }
 			     finally
 			     {
-			         if( !TempValue9 )
+			         if( !constructed )
 			           base.Dispose( true );
 			
 			     } // try-finally
@@ -463,23 +445,23 @@ namespace Ixvotix
 		{
 			     // The flag becomes true on every normal exit; on an exception, the finally block
 			     // disposes the base object.
-			     bool	TempValue10 = false;
+			     bool	constructed = false;
 			     try
 			     {
 			   // Storage is created only when the container is local.
 			   if( container.Get_Has_Storage() == false )
 			   {
-			      TempValue10 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
 			   __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			
-			   TempValue10 = true;
+			   constructed = true;
 			     }
 			     finally
 			     {
-			        if( !TempValue10 )
+			        if( !constructed )
 			           base.Dispose( true );
 			
 			     } // try-finally
@@ -500,22 +482,22 @@ namespace Ixvotix
 		{
 			     // The flag becomes true on every normal exit; on an exception, the finally block
 			     // disposes the base object.
-			     bool	TempValue11 = false;
+			     bool	constructed = false;
 			     try
 			     {
 			   if( container.Get_Has_Storage() == false )
 			   {
-			      TempValue11 = true;
+			      constructed = true;
 			      return;
 			   } // if
 			
 			   __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			
-			   TempValue11 = true;
+			   constructed = true;
 			     }
 			     finally
 			     {
-			        if( !TempValue11 )
+			        if( !constructed )
 			           base.Dispose( true );
 			
 			     } // try-finally
@@ -529,17 +511,17 @@ namespace Ixvotix
 
 		public WaterfallMarkerPosition()
 		{
-			 bool	TempValue12 = false;
+			 bool	constructed = false;
 			 try
 			 {
 			 // Without a container or handle, the position always starts local, so values set
 			 // before attachment are kept.
 			 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			 TempValue12 = true;
+			 constructed = true;
 			 } // try 
 			 finally
 			 {
-			 	if( !TempValue12 )
+			 	if( !constructed )
 			 	   base.Dispose( true );
 			 					// try-finally
 			 } // Create WaterfallMarkerPosition.Create( Constructor )
@@ -560,7 +542,7 @@ namespace Ixvotix
 			
 			 if( __VCL_TMP_Storage__ != null )
 			 {
-			 	(( object )__VCL_TMP_Storage__ as System.IDisposable)?.Dispose();
+			 	(__VCL_TMP_Storage__ as System.IDisposable)?.Dispose();
 			 } // if 
 			
 		} // procedure WaterfallMarkerPosition.Destroy
@@ -645,9 +627,7 @@ namespace Ixvotix
 			get
 			{
 			   {
-			    	WaterfallMarkerPosition	TempResultVariable0;
-			    	TempResultVariable0 = __m_VCL_Position;
-			     	return TempResultVariable0;
+			     	return __m_VCL_Position;
 			   }
 			} // function WaterfallMarker.Get_Position
 
@@ -693,16 +673,16 @@ namespace Ixvotix
 		{
 		    // The flag becomes true only after the position is created. If creation throws, the
 		    // finally block disposes the base marker.
-		    bool	TempValue0 = false;
+		    bool	constructed = false;
 		        try
 		        {
 		__m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
 		
-		TempValue0 = true;
+		constructed = true;
 		        }
 		        finally
 		        {
-		            if( !TempValue0 )
+		            if( !constructed )
 		               base.Dispose( true );
 		
 		        } // try-finally
@@ -723,14 +703,14 @@ namespace Ixvotix
            :
 			base( container, handle, other )
 		{
-			 bool	TempValue1 = false;
+			 bool	constructed = false;
 			 try
 			 {
 			 // With no source marker, an empty position is created and the method returns.
 			 if( other == null )
 			 {
 			    __m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
-			    TempValue1 = true;
+			    constructed = true;
 			    return;
 			 } // if
 			
@@ -738,11 +718,11 @@ namespace Ixvotix
 			 // The source's position is copied by value into a new child owned by this marker.
 			 __m_VCL_Position = new WaterfallMarkerPosition( this, "Position", other.Position );
 			
-			 TempValue1 = true;
+			 constructed = true;
 			 }
 			 finally
 			 {
-			     if( !TempValue1 )
+			     if( !constructed )
 			         base.Dispose( true );
 			
 			 } // try-finally
@@ -764,16 +744,16 @@ namespace Ixvotix
 		{
 		    // The flag becomes true only after the position is created; on an exception, the base
 		    // marker is disposed.
-		    bool	TempValue2 = false;
+		    bool	constructed = false;
 		    try
 		    {
 		 __m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
 		
-		 TempValue2 = true;
+		 constructed = true;
 		    }
 		    finally
 		    {
-		         if( !TempValue2 )
+		         if( !constructed )
 		            base.Dispose( true );
 		
 		    } // try-finally
@@ -794,7 +774,7 @@ namespace Ixvotix
            :
 			base( container, property_name, other )
 		{
-			 bool	TempValue3 = false;
+			 bool	constructed = false;
 			 try
 			 {
 			
@@ -802,7 +782,7 @@ namespace Ixvotix
 			 if( other == null )
 			 {
 			    __m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
-			    TempValue3 = true;
+			    constructed = true;
 			    return;
 			 } // if
 			
@@ -810,11 +790,11 @@ namespace Ixvotix
 			 // The source's position is copied by value into a new child owned by this marker.
 			 __m_VCL_Position = new WaterfallMarkerPosition( this, "Position", other.Position );
 			
-			 TempValue3 = true;
+			 constructed = true;
 			 }
 			 finally
 			 {
-			    if( !TempValue3 )
+			    if( !constructed )
 			       base.Dispose( true );
 			
 			 } // try-finally
@@ -836,16 +816,16 @@ namespace Ixvotix
 		{
 			  // The flag becomes true only after the position is created; on an exception, the
 			  // base marker is disposed.
-			  bool	TempValue4 = false;
+			  bool	constructed = false;
 			  try
 			  {
 			 __m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
 			
-			 TempValue4 = true;
+			 constructed = true;
 			  }
 			  finally
 			  {
-			     if( !TempValue4 )
+			     if( !constructed )
 			        base.Dispose( true );
 			
 			  } // try-finally
@@ -866,16 +846,16 @@ namespace Ixvotix
 		{
 			     // The flag becomes true only after the position is created; on an exception, the
 			     // base marker is disposed.
-			     bool	TempValue5 = false;
+			     bool	constructed = false;
 			     try
 			     {
 			 __m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
 			
-			 TempValue5 = true;
+			 constructed = true;
 			     }
 			     finally
 			     {
-			        if( !TempValue5 )
+			        if( !constructed )
 			           base.Dispose( true );
 			
 			     } // try-finally
@@ -891,15 +871,15 @@ namespace Ixvotix
 		{
 			// A marker built without a container gets a position that is local until it is
 			// attached.
-			bool	TempValue6 = false;
+			bool	constructed = false;
 			try
 			{
 			__m_VCL_Position = new WaterfallMarkerPosition( this, "Position" );
-			TempValue6 = true;
+			constructed = true;
 			} // try 
 			finally
 			{
-				if( !TempValue6 )
+				if( !constructed )
 				   base.Dispose( true );
 				// try-finally
 			} // Create WaterfallMarker.Create( Constructor )
@@ -917,7 +897,7 @@ namespace Ixvotix
 			if( m_IsDisposed )
 			   return;
 			
-			(( System.IDisposable )__m_VCL_Position as System.IDisposable)?.Dispose();
+			(__m_VCL_Position as System.IDisposable)?.Dispose();
 			
 		} // procedure WaterfallMarker.Destroy
 
@@ -967,13 +947,9 @@ namespace Ixvotix
 
 		protected override WaterfallMarker CreateInstance( Vcl.IVclContainer container, string property_name, WaterfallMarker other )
 		{
-			WaterfallMarker	TempResultVariable0;
 			 {
-			 	WaterfallMarker	TempResultVariable1;
 			 	// This overload builds a marker that copies the given source, which may be null.
-			 	TempResultVariable1 = new WaterfallMarker( container, property_name, other );
-			 	TempResultVariable0 = TempResultVariable1;
-			 	 return TempResultVariable0;
+			 	return new WaterfallMarker( container, property_name, other );
 			 }
 		} // function WaterfallMarkers.CreateInstance
 
@@ -984,13 +960,9 @@ namespace Ixvotix
 
 		protected override WaterfallMarker CreateInstance( int CollectionItem )
 		{
-			WaterfallMarker	TempResultVariable2;
 			 {
-			 	WaterfallMarker	TempResultVariable3;
 			 	// The integer is passed on as the new marker's handle.
-			 	TempResultVariable3 = new WaterfallMarker( CollectionItem );
-			 	TempResultVariable2 = TempResultVariable3;
-			 	 return TempResultVariable2;
+			 	return new WaterfallMarker( CollectionItem );
 			 }
 		} // function WaterfallMarkers.CreateInstance
 
@@ -1001,12 +973,8 @@ namespace Ixvotix
 
 		protected override WaterfallMarker CreateInstance()
 		{
-			WaterfallMarker	TempResultVariable4;
 			 {
-			 	WaterfallMarker	TempResultVariable5;
-			 	TempResultVariable5 = new WaterfallMarker();
-			 	TempResultVariable4 = TempResultVariable5;
-			 	 return TempResultVariable4;
+			 	return new WaterfallMarker();
 			 }
 		} // function WaterfallMarkers.CreateInstance
 
@@ -1019,12 +987,8 @@ namespace Ixvotix
 		{
 			get
 			{
-				 WaterfallMarker	TempResultVariable6;
 				 {
-				 	WaterfallMarker	TempResultVariable8;
-				 	TempResultVariable8 = base.GetItem( index );
-				 	TempResultVariable6 = TempResultVariable8;
-				 	 return TempResultVariable6;
+				 	return base.GetItem( index );
 				 }
 			} // function WaterfallMarkers.Get_Items
 
@@ -1041,12 +1005,8 @@ namespace Ixvotix
 		/// </summary>
 		internal WaterfallMarker IntAdd()
 		{
-			WaterfallMarker	TempResultVariable10;
 			 {
-			 	WaterfallMarker	TempResultVariable11;
-			 	TempResultVariable11 = base.IntAdd();
-			 	TempResultVariable10 = TempResultVariable11;
-			 	 return TempResultVariable10;
+			 	return base.IntAdd();
 			 }
 		} // function WaterfallMarkers.IntAdd
 
@@ -1068,12 +1028,8 @@ namespace Ixvotix
 		/// </summary>
 		public WaterfallMarker Add()
 		{
-			 WaterfallMarker	TempResultVariable12;
 			 {
-			 	WaterfallMarker	TempResultVariable14;
-			 	TempResultVariable14 = base.Add();
-			 	TempResultVariable12 = TempResultVariable14;
-			 	 return TempResultVariable12;
+			 	return base.Add();
 			 }
 		} // function WaterfallMarkers.Add
 
@@ -1112,13 +1068,9 @@ namespace Ixvotix
 
 		public int IndexOf( WaterfallMarker value )
 		{
-			int	TempResultVariable15;
 			{
-				int	TempResultVariable16;
 				// Items are found by reference through the underlying list.
-				TempResultVariable16 = List.IndexOf( value );
-				TempResultVariable15 = TempResultVariable16;
-				 return TempResultVariable15;
+				return List.IndexOf( value );
 			}
 		} // function WaterfallMarkers.IndexOf
 

@@ -17,8 +17,7 @@ public Ixvotix.PlotLab.DisplayMarkerPosition Position
 {
 	get
 	{
-		Ixvotix.PlotLab.DisplayMarkerPosition temp10 = __m_VCL_Position;
-		return temp10;
+		return __m_VCL_Position;
 	}
 	
 	set
@@ -42,15 +41,15 @@ base.VCL_DestroyIntStorge();
 
 public MarkerGroupLabel(int handle) : base(handle)
 {
-bool temp11 = false;
+bool constructed = false;
 try
 {
-__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, (string) "Position");
-temp11 = true;
+__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position");
+constructed = true;
 }
 finally
 {
-if(temp11 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -61,24 +60,24 @@ base.Dispose(true);
 
 public MarkerGroupLabel(Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.MarkerGroupLabel other) : base(container, handle, other)
 {
-bool temp12 = false;
+bool constructed = false;
 try
 {
 // When other is null, the constructor returns before Position is created, so the field stays null.
-if(other == (object) null)
+if(other == null)
 {
-temp12 = true;
+constructed = true;
 return;
 }
 
 // The position is copied from the source's Position through the copy constructor, which prefers
 // buffered over native values.
 __m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position", other.Position);
-temp12 = true;
+constructed = true;
 }
 finally
 {
-if(temp12 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -89,15 +88,15 @@ base.Dispose(true);
 
 public MarkerGroupLabel(Vcl.IVclContainer container, int handle) : base(container, handle)
 {
-bool temp13 = false;
+bool constructed = false;
 try
 {
-__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, (string) "Position");
-temp13 = true;
+__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position");
+constructed = true;
 }
 finally
 {
-if(temp13 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -108,21 +107,21 @@ base.Dispose(true);
 
 public MarkerGroupLabel(Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.OptionalLabel other) : base(container, property_name, other)
 {
-bool temp14 = false;
+bool constructed = false;
 try
 {
-if(other == (object) null)
+if(other == null)
 {
-temp14 = true;
+constructed = true;
 return;
 }
 
 __m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position", (other as MarkerGroupLabel)?.Position);
-temp14 = true;
+constructed = true;
 }
 finally
 {
-if(temp14 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -133,15 +132,15 @@ base.Dispose(true);
 
 public MarkerGroupLabel(Vcl.IVclContainer container, string property_name) : base(container, property_name)
 {
-bool temp15 = false;
+bool constructed = false;
 try
 {
-__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, (string) "Position");
-temp15 = true;
+__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position");
+constructed = true;
 }
 finally
 {
-if(temp15 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -152,15 +151,15 @@ base.Dispose(true);
 
 public MarkerGroupLabel(Vcl.IVclContainer container) : base(container)
 {
-bool temp16 = false;
+bool constructed = false;
 try
 {
-__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, (string) "Position");
-temp16 = true;
+__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position");
+constructed = true;
 }
 finally
 {
-if(temp16 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -171,15 +170,15 @@ base.Dispose(true);
 
 public MarkerGroupLabel()
 {
-bool temp17 = false;
+bool constructed = false;
 try
 {
-__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, (string) "Position");
-temp17 = true;
+__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position");
+constructed = true;
 }
 finally
 {
-if(temp17 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -192,10 +191,10 @@ private void _Dispose()
 {
 if(m_IsDisposed) return;
 // Disposing the label also disposes its owned Position child. A null child is skipped.
-System.IDisposable temp18 = __m_VCL_Position;
-if(temp18 != (object) null)
+System.IDisposable disposable = __m_VCL_Position;
+if(disposable != null)
 {
-temp18.Dispose();
+disposable.Dispose();
 }
 
 }

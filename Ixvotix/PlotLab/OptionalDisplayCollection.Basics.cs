@@ -23,27 +23,25 @@ base.VCLUpdate();
 [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 public override bool Get_Has_Storage()
 {
-int temp10;
-if(__VCL_TMP_Storage__ == (object) null) temp10 = 0;
-else temp10 = 1;
+int hasStorage;
+if(__VCL_TMP_Storage__ == null) hasStorage = 0;
+else hasStorage = 1;
 
-bool temp11;
-temp11 = temp10 != 0;
-return temp11;
+return hasStorage != 0;
 }
 
 public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool InvalidateHandle)
 {
 // An existing buffer is kept as is, so calling this twice does not overwrite values set since the
 // first call.
-if(__VCL_TMP_Storage__ == (object) null)
+if(__VCL_TMP_Storage__ == null)
 {
 OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__ storage = new OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__();
 // With a live handle, the current native value is captured so it survives handle recreation.
 // Without one, Visible stays unassigned.
 if(Get_Own_Handle() != 0)
 {
-storage.Visible.Set((bool) Visible);
+storage.Visible.Set(Visible);
 }
 
 __VCL_TMP_Storage__ = storage;
@@ -56,24 +54,24 @@ public override void VCL_PopulateFromStorage()
 {
 // Does nothing unless a handle exists, so buffered values are never lost before there is a target
 // for them.
-if(Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != (object) null)
+if(Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null)
 {
-OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__ temp12;
-temp12 = __VCL_TMP_Storage__;
+OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__ storage;
+storage = __VCL_TMP_Storage__;
 // The field is cleared before Visible is assigned, so the setter writes to the native control
 // instead of back into the buffer.
 __VCL_TMP_Storage__ = null;
 // Only values that were actually set are pushed, so native defaults are not overwritten by
 // unassigned slots.
-if(temp12.Visible.IsAssigned())
+if(storage.Visible.IsAssigned())
 {
-Visible = (bool) temp12.Visible.Get();
+Visible = storage.Visible.Get();
 }
 
-System.IDisposable temp13 = temp12 as System.IDisposable;
-if(temp13 != (object) null)
+System.IDisposable disposable = storage as System.IDisposable;
+if(disposable != null)
 {
-temp13.Dispose();
+disposable.Dispose();
 }
 
 }
@@ -91,26 +89,23 @@ public bool Visible
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	get
 	{
-		bool temp14;
+		bool result;
 		// While buffered, the buffer wins even if a handle also exists.
-		if(__VCL_TMP_Storage__ != (object) null)
+		if(__VCL_TMP_Storage__ != null)
 		{
-			temp14 = __VCL_TMP_Storage__.Visible.Get();
-			return temp14;
+			result = __VCL_TMP_Storage__.Visible.Get();
+			return result;
 		}
 
 		if(Get_Own_Handle() != 0)
 		{
-			int temp15 = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Visible");
-			bool temp16;
-			temp16 = temp15 != 0;
-			temp14 = temp16;
-			return temp14;
+			result = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Visible") != 0;
+			return result;
 		}
 
 		// With neither buffer nor handle, this matches the declared DefaultValue of true.
-		temp14 = true;
-		return temp14;
+		result = true;
+		return result;
 	}
 	
 	[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -118,14 +113,14 @@ public bool Visible
 	{
 		// With no handle, a buffer is created on demand, so a set before the native control exists
 		// is never dropped.
-		if(Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == (object) null)
+		if(Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null)
 		{
 			__VCL_TMP_Storage__ = new OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__();
 		}
 
-		if(__VCL_TMP_Storage__ != (object) null)
+		if(__VCL_TMP_Storage__ != null)
 		{
-			__VCL_TMP_Storage__.Visible.Set((bool) value);
+			__VCL_TMP_Storage__.Visible.Set(value);
 		}
 		else
 		{
@@ -138,12 +133,12 @@ public bool Visible
 
 public override void VCL_DestroyIntStorge()
 {
-if(__VCL_TMP_Storage__ != (object) null)
+if(__VCL_TMP_Storage__ != null)
 {
-System.IDisposable temp17 = __VCL_TMP_Storage__ as System.IDisposable;
-if(temp17 != (object) null)
+System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+if(disposable != null)
 {
-temp17.Dispose();
+disposable.Dispose();
 }
 
 __VCL_TMP_Storage__ = null;
@@ -163,7 +158,7 @@ public OptionalDisplayCollectionItem(int handle) : base(handle)
 /// </summary>
 public OptionalDisplayCollectionItem(Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.OptionalDisplayCollectionItem other) : base(container, handle, other)
 {
-bool temp18 = false;
+bool constructed = false;
 try
 {
 // The item buffers whenever its container buffers, so both sides hand over together.
@@ -172,20 +167,20 @@ if(container.Get_Has_Storage())
 __VCL_TMP_Storage__ = new OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__();
 }
 
-if(other == (object) null)
+if(other == null)
 {
-temp18 = true;
+constructed = true;
 return;
 }
 
-if(other.__VCL_TMP_Storage__ != (object) null)
+if(other.__VCL_TMP_Storage__ != null)
 {
 if(other.__VCL_TMP_Storage__.Visible.IsAssigned())
 {
-Visible = (bool) other.__VCL_TMP_Storage__.Visible.Get();
+Visible = other.__VCL_TMP_Storage__.Visible.Get();
 }
 
-temp18 = true;
+constructed = true;
 return;
 }
 
@@ -193,19 +188,19 @@ return;
 // default of true.
 if(other.Get_Has_Storage() == false && other.Get_Own_Handle() == 0)
 {
-temp18 = true;
+constructed = true;
 return;
 }
 
 
-Visible = (bool) other.Visible;
-temp18 = true;
+Visible = other.Visible;
+constructed = true;
 }
 finally
 {
 // Any exception thrown before the flag is set disposes the base, so a half-built native wrapper is
 // not left behind.
-if(temp18 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -216,21 +211,21 @@ base.Dispose(true);
 
 public OptionalDisplayCollectionItem(Vcl.IVclContainer container, int handle) : base(container, handle)
 {
-bool temp19 = false;
+bool constructed = false;
 try
 {
 if(container.Get_Has_Storage() == false)
 {
-temp19 = true;
+constructed = true;
 return;
 }
 
 __VCL_TMP_Storage__ = new OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__();
-temp19 = true;
+constructed = true;
 }
 finally
 {
-if(temp19 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -241,7 +236,7 @@ base.Dispose(true);
 
 public OptionalDisplayCollectionItem(Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.OptionalDisplayCollectionItem other) : base(container, property_name, other)
 {
-bool temp20 = false;
+bool constructed = false;
 try
 {
 if(container.Get_Has_Storage())
@@ -249,36 +244,36 @@ if(container.Get_Has_Storage())
 __VCL_TMP_Storage__ = new OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__();
 }
 
-if(other == (object) null)
+if(other == null)
 {
-temp20 = true;
+constructed = true;
 return;
 }
 
-if(other.__VCL_TMP_Storage__ != (object) null)
+if(other.__VCL_TMP_Storage__ != null)
 {
 if(other.__VCL_TMP_Storage__.Visible.IsAssigned())
 {
-Visible = (bool) other.__VCL_TMP_Storage__.Visible.Get();
+Visible = other.__VCL_TMP_Storage__.Visible.Get();
 }
 
-temp20 = true;
+constructed = true;
 return;
 }
 
 if(other.Get_Has_Storage() == false && other.Get_Own_Handle() == 0)
 {
-temp20 = true;
+constructed = true;
 return;
 }
 
 
-Visible = (bool) other.Visible;
-temp20 = true;
+Visible = other.Visible;
+constructed = true;
 }
 finally
 {
-if(temp20 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -289,21 +284,21 @@ base.Dispose(true);
 
 public OptionalDisplayCollectionItem(Vcl.IVclContainer container, string property_name) : base(container, property_name)
 {
-bool temp21 = false;
+bool constructed = false;
 try
 {
 if(container.Get_Has_Storage() == false)
 {
-temp21 = true;
+constructed = true;
 return;
 }
 
 __VCL_TMP_Storage__ = new OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__();
-temp21 = true;
+constructed = true;
 }
 finally
 {
-if(temp21 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -314,21 +309,21 @@ base.Dispose(true);
 
 public OptionalDisplayCollectionItem(Vcl.IVclContainer container) : base(container)
 {
-bool temp22 = false;
+bool constructed = false;
 try
 {
 if(container.Get_Has_Storage() == false)
 {
-temp22 = true;
+constructed = true;
 return;
 }
 
 __VCL_TMP_Storage__ = new OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__();
-temp22 = true;
+constructed = true;
 }
 finally
 {
-if(temp22 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -342,15 +337,15 @@ base.Dispose(true);
 /// </summary>
 public OptionalDisplayCollectionItem()
 {
-bool temp23 = false;
+bool constructed = false;
 try
 {
 __VCL_TMP_Storage__ = new OptionalDisplayCollectionItem.__T_VCL_TMP_STORAGE__();
-temp23 = true;
+constructed = true;
 }
 finally
 {
-if(temp23 == false)
+if(constructed == false)
 {
 base.Dispose(true);
 }
@@ -365,12 +360,12 @@ base.Dispose(true);
 private void _Dispose()
 {
 if(m_IsDisposed) return;
-if(__VCL_TMP_Storage__ != (object) null)
+if(__VCL_TMP_Storage__ != null)
 {
-System.IDisposable temp24 = __VCL_TMP_Storage__ as System.IDisposable;
-if(temp24 != (object) null)
+System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+if(disposable != null)
 {
-temp24.Dispose();
+disposable.Dispose();
 }
 
 }
