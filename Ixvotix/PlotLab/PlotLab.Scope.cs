@@ -17,13 +17,11 @@ namespace Ixvotix.PlotLab
 	{
 		protected override int GetIntColorType()
 		{
-			int hResult = 1;
-			return hResult;
+			return 1;
 		}
 		public override bool Get_Has_Storage()
 		{
-			bool hResult = (__VCL_TMP_Storage__ != null);
-			return hResult;
+			return (__VCL_TMP_Storage__ != null);
 		}
 		public override void VCL_PopulateStorage(bool InvalidateHandle)
 		{
@@ -107,8 +105,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				ScopeMarkerGroups hResult = __m_VCL_MarkerGroups;
-				return hResult;
+				return __m_VCL_MarkerGroups;
 			}
 			set
 			{
@@ -129,8 +126,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				DisplayZones hResult = __m_VCL_Zones;
-				return hResult;
+				return __m_VCL_Zones;
 			}
 			set
 			{
@@ -148,8 +144,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				DisplayEllipticZones hResult = __m_VCL_Ellipses;
-				return hResult;
+				return __m_VCL_Ellipses;
 			}
 			set
 			{
@@ -167,8 +162,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				ScopeChannels hResult = __m_VCL_Channels;
-				return hResult;
+				return __m_VCL_Channels;
 			}
 			set
 			{
@@ -186,8 +180,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				DisplayCursors hResult = __m_VCL_Cursors;
-				return hResult;
+				return __m_VCL_Cursors;
 			}
 			set
 			{
@@ -205,8 +198,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				DisplayCursorLinks hResult = __m_VCL_CursorLinks;
-				return hResult;
+				return __m_VCL_CursorLinks;
 			}
 			set
 			{
@@ -224,8 +216,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				DisplayChannelLinks hResult = __m_VCL_ChannelLinks;
-				return hResult;
+				return __m_VCL_ChannelLinks;
 			}
 			set
 			{
@@ -301,8 +292,7 @@ namespace Ixvotix.PlotLab
 				else
 					if( Get_Own_Handle() != 0 )
 					{
-						uint __unnamed001 = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "SizeLimit");
-						hResult = __unnamed001;
+						hResult = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "SizeLimit");
 					}
 					else
 					{
@@ -343,8 +333,7 @@ namespace Ixvotix.PlotLab
 		{
 			// The result says whether the conversion succeeded. Callers should check it before
 			// using AxisX and AxisY.
-			bool hResult = Native.TSLScope.GetAxisValueAt(this.Get_Own_Handle(), X, Y, out AxisX, out AxisY);
-			return hResult;
+			return Native.TSLScope.GetAxisValueAt(this.Get_Own_Handle(), X, Y, out AxisX, out AxisY);
 		}
 		public override void VCL_DestroyIntStorge()
 		{
@@ -401,8 +390,8 @@ namespace Ixvotix.PlotLab
 				// the colour from the native control leaves fInInit as it was.
 				bool PrevInInit = fInInit;
 				{
-					int temp_Color = Vcl.Native.Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "Color");
-					this.BackColor = Vcl.Native.Access.GetFromColorVCL(temp_Color);
+					int vclColor = Vcl.Native.Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "Color");
+					this.BackColor = Vcl.Native.Access.GetFromColorVCL(vclColor);
 				}
 				fInInit = PrevInInit;
 			}
@@ -572,7 +561,7 @@ namespace Ixvotix.PlotLab
 					((System.IDisposable)__VCL_TMP_Storage__).Dispose();
 				}
 			}
-			((Native.SLScope._CustomMouseLabelEventBase_)(this.__m_VCL_OnCustomMouseHitLabelDispatch)).ClearReff(this.Get_Own_Handle(), "OnCustomMouseHitLabel");
+			this.__m_VCL_OnCustomMouseHitLabelDispatch.ClearReff(this.Get_Own_Handle(), "OnCustomMouseHitLabel");
 			if( this.__m_VCL_MarkerGroups != null ) this.__m_VCL_MarkerGroups.Dispose();
 			if( this.__m_VCL_Zones != null ) this.__m_VCL_Zones.Dispose();
 			if( this.__m_VCL_Ellipses != null ) this.__m_VCL_Ellipses.Dispose();
@@ -633,8 +622,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		protected override int GetIntColorType()
 		{
-			int hResult = 1;
-			return hResult;
+			return 1;
 		}
 		public override void VCL_DestroyIntStorge()
 		{
@@ -665,8 +653,8 @@ namespace Ixvotix.PlotLab
 			{
 				bool PrevInInit = fInInit;
 				{
-					int temp_Color = Vcl.Native.Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "Color");
-					this.BackColor = Vcl.Native.Access.GetFromColorVCL(temp_Color);
+					int vclColor = Vcl.Native.Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "Color");
+					this.BackColor = Vcl.Native.Access.GetFromColorVCL(vclColor);
 				}
 				fInInit = PrevInInit;
 			}

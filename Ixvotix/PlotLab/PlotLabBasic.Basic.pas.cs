@@ -28,9 +28,7 @@ public class DisplayEllipticPoint : VclProperty
 	[return: MarshalAs(UnmanagedType.U1)]
 	public override bool Get_Has_Storage()
 	{
-		bool bb;
-		bb = __VCL_TMP_Storage__ != null;
-		return bb;
+		return __VCL_TMP_Storage__ != null;
 	}
 	
 	public override void VCL_PopulateStorage( [MarshalAs(UnmanagedType.U1)] bool InvalidateHandle )
@@ -88,7 +86,6 @@ public class DisplayEllipticPoint : VclProperty
 	{
 		get
 		{
-			double Result;
 			// The storage takes priority even when a handle exists, so a value set during storage
 			// mode is read back unchanged.
 			if( __VCL_TMP_Storage__ != null )
@@ -96,8 +93,7 @@ public class DisplayEllipticPoint : VclProperty
 			
 			if( Get_Own_Handle() != 0 )
 			{
-				Result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(),  "X" );
-				return Result;
+				return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(),  "X" );
 			}
 			
 			// With neither storage nor handle the point reads as 0.
@@ -130,14 +126,12 @@ public class DisplayEllipticPoint : VclProperty
 	{
 		get
 		{
-			double Result;
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.Y.Get();
 			
 			if( Get_Own_Handle() != 0 )
 			{
-				Result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(),  "Y" );
-				return Result;
+				return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(),  "Y" );
 			}
 			
 			return 0d;

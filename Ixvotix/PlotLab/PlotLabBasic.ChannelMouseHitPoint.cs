@@ -21,8 +21,8 @@ namespace Ixvotix.PlotLab
 				if( Get_Own_Handle() != 0 )
 				{
 					localStorage.Enabled.Set( Enabled );
-					System.Drawing.Color LocalVar = Color;
-					localStorage.Color.Set( LocalVar );
+					System.Drawing.Color color = Color;
+					localStorage.Color.Set( color );
 					localStorage.UseChannelColor.Set( UseChannelColor );
 				}
 				__VCL_TMP_Storage__ = localStorage;
@@ -50,8 +50,8 @@ namespace Ixvotix.PlotLab
 					}
 					if( localStorage.Color.IsAssigned() )
 					{
-						System.Drawing.Color LocalValue = localStorage.Color.Get();
-						Color = LocalValue;
+						System.Drawing.Color color = localStorage.Color.Get();
+						Color = color;
 					}
 					if( localStorage.UseChannelColor.IsAssigned() )
 					{
@@ -136,10 +136,8 @@ namespace Ixvotix.PlotLab
 					return ( (__T_VCL_TMP_STORAGE__)__VCL_TMP_Storage__).Color.Get();
 				if( Get_Own_Handle() != 0 )
 				{
-					System.Drawing.Color LocalResult;
-					int VCL_Temp1 = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
-					LocalResult = Vcl.Native.Access.GetFromColorVCL( VCL_Temp1 );
-					return LocalResult;
+					int vclColor = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
+					return Vcl.Native.Access.GetFromColorVCL( vclColor );
 				}
 				// Matches the declared DefaultValue of Red when there is neither storage nor a
 				// handle.
@@ -155,8 +153,8 @@ namespace Ixvotix.PlotLab
 				{
 					// The colour is converted to the native integer form before being sent; the
 					// getter converts it back with GetFromColorVCL.
-					int VCL_Temp1 = Vcl.Native.Access.GetVCLColor( value );
-					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", VCL_Temp1 );
+					int vclColor = Vcl.Native.Access.GetVCLColor( value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", vclColor );
 				}
 			}
 		}
@@ -246,8 +244,8 @@ namespace Ixvotix.PlotLab
 						Enabled = otherStorage.Enabled.Get();
 					if( otherStorage.Color.IsAssigned() )
 					{
-						System.Drawing.Color LocalVar = otherStorage.Color.Get();
-						Color = LocalVar;
+						System.Drawing.Color color = otherStorage.Color.Get();
+						Color = color;
 					}
 					if( otherStorage.UseChannelColor.IsAssigned() ) 
 						UseChannelColor = otherStorage.UseChannelColor.Get();
@@ -259,8 +257,8 @@ namespace Ixvotix.PlotLab
 				if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != 0) )
 				{
 					Enabled = other.Enabled;
-					System.Drawing.Color LocalVar = other.Color;
-					Color = LocalVar;
+					System.Drawing.Color color = other.Color;
+					Color = color;
 					UseChannelColor = other.UseChannelColor;
 				}
 				ReturnDispose = true;
@@ -316,8 +314,8 @@ namespace Ixvotix.PlotLab
 						Enabled = otherStorage.Enabled.Get();
 					if( otherStorage.Color.IsAssigned() )
 					{
-						System.Drawing.Color LocalVar = otherStorage.Color.Get();
-						Color = LocalVar;
+						System.Drawing.Color color = otherStorage.Color.Get();
+						Color = color;
 					}
 					if( otherStorage.UseChannelColor.IsAssigned() ) 
 						UseChannelColor = otherStorage.UseChannelColor.Get();
@@ -329,8 +327,8 @@ namespace Ixvotix.PlotLab
 				if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != 0) )
 				{
 					Enabled = other.Enabled;
-					System.Drawing.Color LocalVar = other.Color;
-					Color = LocalVar;
+					System.Drawing.Color color = other.Color;
+					Color = color;
 					UseChannelColor = other.UseChannelColor;
 				}
 				ReturnDispose = true;
@@ -382,18 +380,18 @@ namespace Ixvotix.PlotLab
 
 		public ChannelMouseHitPoint() 
 		{
-			bool Dispose = false;
+			bool constructed = false;
 			try
 			{
 				// With no container, values are always buffered until a native control is
 				// attached.
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
-				Dispose = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !Dispose )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
@@ -413,9 +411,9 @@ namespace Ixvotix.PlotLab
 					( (System.IDisposable)__VCL_TMP_Storage__ ).Dispose(); 
 			} 
 			{
-				System.IDisposable __Temp=__m_VCL_PointLabel as System.IDisposable;
-				if( __Temp != null )
-					__Temp.Dispose();
+				System.IDisposable disposable=__m_VCL_PointLabel as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 		}
 		

@@ -30,11 +30,11 @@ namespace Ixvotix.PlotLab
         {
             if(__VCL_TMP_Storage__ == null)
             {
-                var Temp = new __T_VCL_TMP_STORAGE__();
+                var storage = new __T_VCL_TMP_STORAGE__();
                 if(Get_Own_Handle() != 0)
-                    Temp.ScaleMode.Set(ScaleMode);
+                    storage.ScaleMode.Set(ScaleMode);
 
-                __VCL_TMP_Storage__ = Temp;
+                __VCL_TMP_Storage__ = storage;
             }
 
             base.VCL_PopulateStorage(InvalidateHandle);
@@ -48,16 +48,16 @@ namespace Ixvotix.PlotLab
         {
             if((Get_Own_Handle() != 0) && (__VCL_TMP_Storage__ != null))
             {
-                var Temp = __VCL_TMP_Storage__;
+                var storage = __VCL_TMP_Storage__;
                 __VCL_TMP_Storage__ = null;
                 // Only values that were actually set are applied; the native default is kept
                 // otherwise.
-                if(Temp.ScaleMode.IsAssigned())
-                    ScaleMode = Temp.ScaleMode.Get();
+                if(storage.ScaleMode.IsAssigned())
+                    ScaleMode = storage.ScaleMode.Get();
 
-                var tempStor = Temp as System.IDisposable;
-                if(tempStor != null)
-                    tempStor.Dispose();
+                var disposable = storage as System.IDisposable;
+                if(disposable != null)
+                    disposable.Dispose();
             }
 
             base.VCL_PopulateFromStorage();
@@ -101,9 +101,9 @@ namespace Ixvotix.PlotLab
 		{
             if(__VCL_TMP_Storage__ != null)
             {
-                var tempStor = __VCL_TMP_Storage__ as System.IDisposable;
-                if(tempStor != null)
-                    tempStor.Dispose();
+                var disposable = __VCL_TMP_Storage__ as System.IDisposable;
+                if(disposable != null)
+                    disposable.Dispose();
 
                 __VCL_TMP_Storage__ = null;
             }

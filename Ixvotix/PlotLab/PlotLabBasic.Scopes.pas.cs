@@ -33,9 +33,7 @@ public class ScopeChannelMarker : DisplayMarker
 	[return: MarshalAs(UnmanagedType.U1)]
 	public override bool Get_Has_Storage()
 	{
-		bool bb;
-		bb = __VCL_TMP_Storage__ != null;
-		return bb;
+		return __VCL_TMP_Storage__ != null;
 	}
 	
 	public override void VCL_PopulateStorage( [MarshalAs(UnmanagedType.U1)] bool InvalidateHandle )
@@ -87,14 +85,12 @@ public class ScopeChannelMarker : DisplayMarker
 	{
 		get
 		{
-			int Result;
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.Position.Get();
 			
 			if( Get_Own_Handle() != 0 )
 			{
-				Result = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(),  "Position" );
-				return Result;
+				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(),  "Position" );
 			}
 			
 			// With neither storage nor handle the marker reports position 0.
@@ -124,7 +120,6 @@ public class ScopeChannelMarker : DisplayMarker
 	{
 		get
 		{
-			int Result;
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.MarkerGroupIndex.Get();
 			
@@ -132,8 +127,7 @@ public class ScopeChannelMarker : DisplayMarker
 			{
 				// Unlike Position, the group index goes through a dedicated native call that takes
 				// the raw own handle, not the named property path.
-				Result = Ixvotix.PlotLab.Native.TSLScopeChannelMarker.GetGroupIndex( Get_Own_Handle() );
-				return Result;
+				return Ixvotix.PlotLab.Native.TSLScopeChannelMarker.GetGroupIndex( Get_Own_Handle() );
 			}
 			
 			// With neither storage nor handle the group index reads as 0.

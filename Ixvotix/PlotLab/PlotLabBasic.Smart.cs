@@ -238,7 +238,7 @@ namespace Ixvotix.PlotLab
 
 		public new ScopeYAxesCollectionItem Add()
 		{
-            return ((ScopeYAxesCollectionItem)(base.Add()));
+            return base.Add();
 		}
 
 		public override void Add(int count)

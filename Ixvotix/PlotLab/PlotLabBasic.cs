@@ -17,9 +17,7 @@ namespace Ixvotix.PlotLab
     {
         protected override ScopeChannelMarker CreateInstance( Vcl.IVclContainer container, string property_name, ScopeChannelMarker other)
         {
-            ScopeChannelMarker Item;
-            Item = new ScopeChannelMarker( container, property_name, other );
-            return Item;
+            return new ScopeChannelMarker( container, property_name, other );
         }
 
         /// <summary>
@@ -27,9 +25,7 @@ namespace Ixvotix.PlotLab
         /// </summary>
         protected override ScopeChannelMarker CreateInstance( int CollectionItem )
         {
-            ScopeChannelMarker Item;
-            Item = new ScopeChannelMarker( CollectionItem );
-            return Item;
+            return new ScopeChannelMarker( CollectionItem );
         }
 
         /// <summary>
@@ -37,18 +33,14 @@ namespace Ixvotix.PlotLab
         /// </summary>
         protected override ScopeChannelMarker CreateInstance()
         {
-            ScopeChannelMarker Item;
-            Item = new ScopeChannelMarker();
-            return Item;
+            return new ScopeChannelMarker();
         }
 
         public  ScopeChannelMarker this[int index]
         {
             get
             {
-                ScopeChannelMarker Item;
-                Item = GetItem( index );
-                return Item;
+                return GetItem( index );
             }
 
             set
@@ -62,9 +54,7 @@ namespace Ixvotix.PlotLab
         /// </summary>
         internal new ScopeChannelMarker IntAdd()
         {
-            ScopeChannelMarker Item;
-            Item = base.IntAdd();
-            return Item;
+            return base.IntAdd();
         }
 
         public  void Insert(int index, ScopeChannelMarker value)
@@ -79,9 +69,7 @@ namespace Ixvotix.PlotLab
 
         public  ScopeChannelMarker Add()
         {
-            ScopeChannelMarker Item;
-            Item = base.Add();
-            return Item;
+            return base.Add();
         }
 
         public override void Add(int count)
@@ -106,11 +94,9 @@ namespace Ixvotix.PlotLab
 
         public  int IndexOf(ScopeChannelMarker value)
         {
-            int Result;
             // The search runs over the base class's List, so an item not in it gives -1 in the
             // usual list manner.
-            Result = List.IndexOf( value );
-            return Result;
+            return List.IndexOf( value );
         }
 
         /// <summary>
@@ -120,8 +106,7 @@ namespace Ixvotix.PlotLab
         /// </summary>
         public ScopeChannelMarker AddMarkerAt(   int AMarkerGroupIndex, int XValue )
         {
-            ScopeChannelMarker Result = new ScopeChannelMarker( Native.TSLScopeChannelMarkers.AddMarkerAt( Get_Own_Handle(),  AMarkerGroupIndex,  XValue) );
-            return Result;
+            return new ScopeChannelMarker( Native.TSLScopeChannelMarkers.AddMarkerAt( Get_Own_Handle(),  AMarkerGroupIndex,  XValue) );
         }
 
         /// <summary>
@@ -129,8 +114,7 @@ namespace Ixvotix.PlotLab
         /// </summary>
         public ScopeChannelMarker AddMarkerAtCurrentPos(   int AMarkerGroupIndex)
         {
-            ScopeChannelMarker Result = new ScopeChannelMarker( Native.TSLScopeChannelMarkers.AddMarkerAtCurrentPos( Get_Own_Handle(),  AMarkerGroupIndex) );
-            return Result;
+            return new ScopeChannelMarker( Native.TSLScopeChannelMarkers.AddMarkerAtCurrentPos( Get_Own_Handle(),  AMarkerGroupIndex) );
         }
 
         public override void  VCL_DestroyIntStorge()
@@ -217,8 +201,7 @@ namespace Ixvotix.PlotLab
         {
             // This reports storage only when this link is buffering. It does not look at the
             // container.
-            bool Result = ( __VCL_TMP_Storage__ != null );
-            return Result;
+            return ( __VCL_TMP_Storage__ != null );
         }
 
         public override void VCL_PopulateStorage([MarshalAs( UnmanagedType.U1 )] bool InvalidateHandle)
@@ -287,8 +270,7 @@ namespace Ixvotix.PlotLab
         {
             get
             {
-                Vcl.VclPen Result = __m_VCL_Pen;
-                return Result;
+                return __m_VCL_Pen;
             }
 
             set
@@ -308,8 +290,7 @@ namespace Ixvotix.PlotLab
         {
             get
             {
-                Ixvotix.SignalLab.DisplayBrush Result = __m_VCL_Brush;
-                return Result;
+                return __m_VCL_Brush;
             }
 
             set
@@ -327,8 +308,7 @@ namespace Ixvotix.PlotLab
         {
             get
             {
-                Ixvotix.PlotLab.DisplayLabel Result = __m_VCL_ChannelLabel;
-                return Result;
+                return __m_VCL_ChannelLabel;
             }
 
             set
@@ -359,8 +339,7 @@ namespace Ixvotix.PlotLab
                 {
                     // The native side holds this flag as an integer, so any nonzero value reads
                     // back as true.
-                    int TempResult = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "UseChannelColor" );
-                    Result = ( TempResult != 0 );
+                    Result = ( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "UseChannelColor" ) != 0 );
                 }
                 else
                     Result = true;
@@ -483,8 +462,7 @@ namespace Ixvotix.PlotLab
         {
             get
             {
-                VclBinaryData Result = this.fBinaryData;
-                return Result;
+                return this.fBinaryData;
             }
 
             // The owner is set only for non-null data. Assigning null clears the field and leaves
@@ -552,7 +530,7 @@ namespace Ixvotix.PlotLab
                 
                 // With no source to copy, construction ends early and the pen, brush and label are
                 // left unset. The flag is set first so the return does not count as a failure.
-                if( ( object )other == null )
+                if( other == null )
                 {
                     WasException = true;
                     return;
@@ -635,7 +613,7 @@ namespace Ixvotix.PlotLab
                 
                 // Same early exit as the handle-based copy constructor: a null source leaves the
                 // sub-objects unset.
-                if( ( object )other == null )
+                if( other == null )
                 {
                     WasException = true;
                     return;
@@ -804,16 +782,12 @@ namespace Ixvotix.PlotLab
     {
         protected override DisplayCursorChannelLink CreateInstance( Vcl.IVclContainer container, string property_name, DisplayCursorChannelLink other)
         {
-            DisplayCursorChannelLink Item;
-            Item = new DisplayCursorChannelLink( container, property_name, other );
-            return Item;
+            return new DisplayCursorChannelLink( container, property_name, other );
         }
 
         protected override DisplayCursorChannelLink CreateInstance( int CollectionItem )
         {
-            DisplayCursorChannelLink Item;
-            Item = new DisplayCursorChannelLink( CollectionItem );
-            return Item;
+            return new DisplayCursorChannelLink( CollectionItem );
         }
 
         /// <summary>
@@ -822,18 +796,14 @@ namespace Ixvotix.PlotLab
         /// </summary>
         protected override DisplayCursorChannelLink CreateInstance()
         {
-            DisplayCursorChannelLink Item;
-            Item = new DisplayCursorChannelLink();
-            return Item;
+            return new DisplayCursorChannelLink();
         }
 
         public  DisplayCursorChannelLink this[int index]
         {
             get
             {
-                DisplayCursorChannelLink Item;
-                Item = GetItem( index );
-                return Item;
+                return GetItem( index );
             }
 
             set
@@ -844,9 +814,7 @@ namespace Ixvotix.PlotLab
 
         internal new DisplayCursorChannelLink IntAdd()
         {
-            DisplayCursorChannelLink Item;
-            Item = base.IntAdd();
-            return Item;
+            return base.IntAdd();
         }
 
         public  void Insert(int index, DisplayCursorChannelLink value)
@@ -861,9 +829,7 @@ namespace Ixvotix.PlotLab
 
         public  DisplayCursorChannelLink Add()
         {
-            DisplayCursorChannelLink Item;
-            Item = base.Add();
-            return Item;
+            return base.Add();
         }
 
         public override void Add(int count)
@@ -888,8 +854,7 @@ namespace Ixvotix.PlotLab
 
         public  int IndexOf(DisplayCursorChannelLink value)
         {
-            int Result = List.IndexOf( value );
-            return Result;
+            return List.IndexOf( value );
         }
 
         public override void VCL_DestroyIntStorge()

@@ -190,7 +190,7 @@ public override void VCL_DestroyIntStorge()
 	{
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-		if (((object)other) == null) 
+		if (other == null) 
 			return;
           __m_VCL_Range = new DisplayValueRange( this,  "Range", other.Range );
 		// Copies from the source's buffer if it has one, skips a source with neither storage nor
@@ -222,7 +222,7 @@ public override void VCL_DestroyIntStorge()
 	{
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-		if (((object)other) == null) 
+		if (other == null) 
 			return;
           __m_VCL_Range = new DisplayValueRange( this,  "Range", other.Range );
 		if( other.__VCL_TMP_Storage__ != null )

@@ -135,7 +135,7 @@ public override void VCL_DestroyIntStorge()
 	{
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-		if (((object)other) == null) 
+		if (other == null) 
 			return;
 		// Copies the source's buffered Mode if it was set, skips a source with neither storage nor
 		// handle, and otherwise copies the live value.
@@ -169,7 +169,7 @@ public override void VCL_DestroyIntStorge()
 	{
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-		if (((object)other) == null) 
+		if (other == null) 
 			return;
 		if( other.__VCL_TMP_Storage__ != null )
 		{

@@ -219,7 +219,7 @@ namespace Ixvotix.PlotLab
             }
 
             __m_VCL_Brush.VCL_DestroyIntStorge();
-            ((Vcl.VclProperty)__m_VCL_Pen).VCL_DestroyIntStorge();
+            __m_VCL_Pen.VCL_DestroyIntStorge();
             __m_VCL_Labels.VCL_DestroyIntStorge();
             base.VCL_DestroyIntStorge();
         }

@@ -56,7 +56,7 @@ public override void VCL_DestroyIntStorge()
 	/// </summary>
 	public ScopeAxisValue(Vcl.IVclContainer container, int handle, ScopeAxisValue other) : base(container, handle, other)
 	{
-		if (((object)other) == null) 
+		if (other == null) 
 			return;
           __m_VCL_Tick = new BasicAxisValue( this,  "Tick", other.Tick );
 	}
@@ -68,7 +68,7 @@ public override void VCL_DestroyIntStorge()
 
 	public ScopeAxisValue(Vcl.IVclContainer container, string property_name, ScopeAxisValue other) : base(container, property_name, other)
 	{
-		if (((object)other) == null) 
+		if (other == null) 
 			return;
           __m_VCL_Tick = new BasicAxisValue( this,  "Tick", other.Tick );
 	}

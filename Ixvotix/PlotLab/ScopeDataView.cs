@@ -26,13 +26,13 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				ScopeDataView.__T_VCL_TMP_STORAGE__ _TempTMPStData_0000 = new ScopeDataView.__T_VCL_TMP_STORAGE__();
+				ScopeDataView.__T_VCL_TMP_STORAGE__ storage = new ScopeDataView.__T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-					_TempTMPStData_0000.GridColor.Set( GridColor );
-					_TempTMPStData_0000.ZeroGridColor.Set( ZeroGridColor );
+					storage.GridColor.Set( GridColor );
+					storage.ZeroGridColor.Set( ZeroGridColor );
 				}
-				__VCL_TMP_Storage__ = _TempTMPStData_0000;
+				__VCL_TMP_Storage__ = storage;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
 		}
@@ -40,13 +40,13 @@ namespace Ixvotix.PlotLab
 		{
 			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				ScopeDataView.__T_VCL_TMP_STORAGE__ _TempTMPStData_0000 = __VCL_TMP_Storage__;
+				ScopeDataView.__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
-				if( _TempTMPStData_0000.GridColor.IsAssigned() )
-					GridColor = _TempTMPStData_0000.GridColor.Get();
+				if( storage.GridColor.IsAssigned() )
+					GridColor = storage.GridColor.Get();
 
-				if( _TempTMPStData_0000.ZeroGridColor.IsAssigned() )
-					ZeroGridColor = _TempTMPStData_0000.ZeroGridColor.Get();
+				if( storage.ZeroGridColor.IsAssigned() )
+					ZeroGridColor = storage.ZeroGridColor.Get();
 			}
 			base.VCL_PopulateFromStorage();
 		}
@@ -164,7 +164,7 @@ namespace Ixvotix.PlotLab
 			}
 		}
 
-		public ScopeDataView( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.ScopeDataView other ) : base( container, handle, ( Ixvotix.PlotLab.CustomColorDisplayView )other )
+		public ScopeDataView( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.ScopeDataView other ) : base( container, handle, other )
 		{
 			try
 			{
@@ -200,7 +200,7 @@ namespace Ixvotix.PlotLab
 			}
 		}
 
-		public ScopeDataView( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.ScopeDataView other ) : base( container, property_name, ( Ixvotix.PlotLab.CustomColorDisplayView )other )
+		public ScopeDataView( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.ScopeDataView other ) : base( container, property_name, other )
 		{
 			try
 			{

@@ -112,7 +112,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				return ( Ixvotix.PlotLab.OptionalLabel )__m_VCL_MeasurementLabel;
+				return __m_VCL_MeasurementLabel;
 			}
 			set
 			{
@@ -249,8 +249,8 @@ namespace Ixvotix.PlotLab
 				else
 				{
 					// The colour is converted to the native integer form before being sent.
-					int _tempPenStyle = Vcl.Native.Access.GetVCLColor( value );
-					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", _tempPenStyle );
+					int vclColor = Vcl.Native.Access.GetVCLColor( value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", vclColor );
 				}
 			}
 		}

@@ -69,7 +69,7 @@ namespace Ixvotix.PlotLab
                 Storages = __VCL_TMP_Storage__;
                 __VCL_TMP_Storage__ = null;
                 if (Storages.Visible.IsAssigned()) Visible = Storages.Visible.Get();
-                IDisposable disposable = (object)Storages as IDisposable;
+                IDisposable disposable = Storages as IDisposable;
                 if (disposable != null) disposable.Dispose();
             }
             base.VCL_PopulateFromStorage();
@@ -121,7 +121,7 @@ namespace Ixvotix.PlotLab
                 else if (Get_Own_Handle() != 0)
                 {
                     int local_tmp1_int;
-                    int local_tmp_int = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), (string)("Visible"));
+                    int local_tmp_int = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Visible");
                     if (local_tmp_int != 0)
                     {
                         local_tmp1_int = 1;
@@ -153,7 +153,7 @@ namespace Ixvotix.PlotLab
                 }
                 else
                 {
-                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), (string)("Visible"), value ? 1 : 0);
+                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "Visible", value ? 1 : 0);
                 }
             }
         }
@@ -165,7 +165,7 @@ namespace Ixvotix.PlotLab
         {
             if (__VCL_TMP_Storage__ != null)
             {
-                IDisposable disposable = (object)__VCL_TMP_Storage__ as IDisposable;
+                IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
                 if (disposable != null) disposable.Dispose();
                 __VCL_TMP_Storage__ = null;
             }
@@ -180,7 +180,7 @@ namespace Ixvotix.PlotLab
 			bool messageInited = false;
 			try
 			{
-				__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+				__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
 				messageInited = true;
 			}
 			finally
@@ -203,13 +203,13 @@ namespace Ixvotix.PlotLab
                 }
                 if (other == null)
                 {
-                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
                     messageInited = true;
                     return;
                 }
                 // The brush is always rebuilt from the source's brush, even when Visible is not
                 // copied later on.
-                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush", other.Brush);
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush", other.Brush);
                 if (other.__VCL_TMP_Storage__ != null)
                 {
                     if (other.__VCL_TMP_Storage__.Visible.IsAssigned()) Visible = other.__VCL_TMP_Storage__.Visible.Get();
@@ -244,7 +244,7 @@ namespace Ixvotix.PlotLab
                 {
                     __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
                 }
-                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
                 messageInited = true;
             }
             finally
@@ -267,11 +267,11 @@ namespace Ixvotix.PlotLab
                 }
                 if (other == null)
                 {
-                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
                     messageInited = true;
                     return;
                 }
-                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush", other.Brush);
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush", other.Brush);
                 if (other.__VCL_TMP_Storage__ != null)
                 {
                     if (other.__VCL_TMP_Storage__.Visible.IsAssigned()) Visible = other.__VCL_TMP_Storage__.Visible.Get();
@@ -304,7 +304,7 @@ namespace Ixvotix.PlotLab
                 {
                     __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
                 }
-                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
                 messageInited = true;
             }
             finally
@@ -325,7 +325,7 @@ namespace Ixvotix.PlotLab
                 {
                     __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
                 }
-                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
                 messageInited = true;
             }
             finally
@@ -343,7 +343,7 @@ namespace Ixvotix.PlotLab
             try
             {
                 __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
-                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush((Vcl.IVclContainer)(this), "Brush");
+                __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
                 messageInited = true;
             }
             finally
@@ -367,7 +367,7 @@ namespace Ixvotix.PlotLab
             }
             if (__VCL_TMP_Storage__ != null)
             {
-                IDisposable disposable = (object)__VCL_TMP_Storage__ as IDisposable;
+                IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
                 if (disposable != null) disposable.Dispose();
             }
             if (__m_VCL_Brush != null)

@@ -219,11 +219,11 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 			}
 			else
 			{
-				int VCL;
+				int vclColor;
 				// The colour is converted to the native integer form before it is stored on the
 				// handle.
-				VCL = Access.GetVCLColor(value);
-				Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "TrackColor", VCL);
+				vclColor = Access.GetVCLColor(value);
+				Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "TrackColor", vclColor);
 			}
 		}
 	}

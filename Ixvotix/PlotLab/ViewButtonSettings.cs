@@ -36,35 +36,35 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				ViewButtonSettings.__T_VCL_TMP_STORAGE__ _TempTMPStData_0000 = new ViewButtonSettings.__T_VCL_TMP_STORAGE__();
+				ViewButtonSettings.__T_VCL_TMP_STORAGE__ storage = new ViewButtonSettings.__T_VCL_TMP_STORAGE__();
 				// With no native handle there are no values to read, so the new storage starts
 				// with nothing assigned.
 				if( Get_Own_Handle() != 0 )
 				{
 					{
-						System.Drawing.Color _TempValue_0000 = MouseOverBorderColor;
-						_TempTMPStData_0000.MouseOverBorderColor.Set( _TempValue_0000 );
+						System.Drawing.Color color = MouseOverBorderColor;
+						storage.MouseOverBorderColor.Set( color );
 					};
 					{
-						System.Drawing.Color _TempValue_0001 = MouseOverColor;
-						_TempTMPStData_0000.MouseOverColor.Set( _TempValue_0001 );
+						System.Drawing.Color color = MouseOverColor;
+						storage.MouseOverColor.Set( color );
 					};
 					{
-						System.Drawing.Color _TempValue_0002 = MouseDownBorderColor;
-						_TempTMPStData_0000.MouseDownBorderColor.Set( _TempValue_0002 );
+						System.Drawing.Color color = MouseDownBorderColor;
+						storage.MouseDownBorderColor.Set( color );
 					};
 					{
-						System.Drawing.Color _TempValue_0003 = MouseDownColor;
-						_TempTMPStData_0000.MouseDownColor.Set( _TempValue_0003 );
+						System.Drawing.Color color = MouseDownColor;
+						storage.MouseDownColor.Set( color );
 					};
 					{
-						bool _TempValue_0004 = Enabled;
-						_TempTMPStData_0000.Enabled.Set( _TempValue_0004 );
+						bool enabled = Enabled;
+						storage.Enabled.Set( enabled );
 					};
 				}
 				// The storage is assigned only after it is filled. The property reads above
 				// therefore still go to the native control and not to a half-built storage.
-				__VCL_TMP_Storage__ = _TempTMPStData_0000;
+				__VCL_TMP_Storage__ = storage;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
 		}
@@ -74,38 +74,38 @@ namespace Ixvotix.PlotLab
 			// stay held, and without storage there is nothing to hand over.
 			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				ViewButtonSettings.__T_VCL_TMP_STORAGE__ _TempTMPStData_0000 =  __VCL_TMP_Storage__;
+				ViewButtonSettings.__T_VCL_TMP_STORAGE__ storage =  __VCL_TMP_Storage__;
 				// The field is cleared before the values are written back because each setter
 				// writes to storage while storage exists. Only with the field null do these
 				// assignments reach the native control instead of refilling the object just taken.
 				__VCL_TMP_Storage__ = null;
 				// Only entries that were set are pushed to the native control. Unset ones leave
 				// the native values as they are.
-				if( _TempTMPStData_0000.MouseOverBorderColor.IsAssigned() )
+				if( storage.MouseOverBorderColor.IsAssigned() )
 				{
-					MouseOverBorderColor = _TempTMPStData_0000.MouseOverBorderColor.Get();
+					MouseOverBorderColor = storage.MouseOverBorderColor.Get();
 				};
-				if( _TempTMPStData_0000.MouseOverColor.IsAssigned() )
+				if( storage.MouseOverColor.IsAssigned() )
 				{
-					MouseOverColor = _TempTMPStData_0000.MouseOverColor.Get();
+					MouseOverColor = storage.MouseOverColor.Get();
 				};
-				if( _TempTMPStData_0000.MouseDownBorderColor.IsAssigned() )
+				if( storage.MouseDownBorderColor.IsAssigned() )
 				{
-					MouseDownBorderColor = _TempTMPStData_0000.MouseDownBorderColor.Get();
+					MouseDownBorderColor = storage.MouseDownBorderColor.Get();
 				};
-				if( _TempTMPStData_0000.MouseDownColor.IsAssigned() )
+				if( storage.MouseDownColor.IsAssigned() )
 				{
-					MouseDownColor = _TempTMPStData_0000.MouseDownColor.Get();
+					MouseDownColor = storage.MouseDownColor.Get();
 				};
-				if( _TempTMPStData_0000.Enabled.IsAssigned() )
+				if( storage.Enabled.IsAssigned() )
 				{
-					Enabled = _TempTMPStData_0000.Enabled.Get();
+					Enabled = storage.Enabled.Get();
 				};
 				// The check matters only if the storage type implements IDisposable. Otherwise
 				// nothing is released.
-				if( ((object)_TempTMPStData_0000 as IDisposable) != null )
+				if( (storage as IDisposable) != null )
 				{
-					((IDisposable)_TempTMPStData_0000).Dispose();
+					((IDisposable)storage).Dispose();
 				}
 			}
 			base.VCL_PopulateFromStorage();
@@ -293,7 +293,7 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				if( ((object)__VCL_TMP_Storage__ as IDisposable) != null )
+				if( (__VCL_TMP_Storage__ as IDisposable) != null )
 				{
 					((IDisposable)__VCL_TMP_Storage__).Dispose();
 				}
@@ -366,24 +366,24 @@ namespace Ixvotix.PlotLab
 					return;
 				}
 				{
-					System.Drawing.Color _TempValue_0005 = other.MouseOverBorderColor;
-					MouseOverBorderColor = _TempValue_0005;
+					System.Drawing.Color color = other.MouseOverBorderColor;
+					MouseOverBorderColor = color;
 				};
 				{
-					System.Drawing.Color _TempValue_0006 = other.MouseOverColor;
-					MouseOverColor = _TempValue_0006;
+					System.Drawing.Color color = other.MouseOverColor;
+					MouseOverColor = color;
 				};
 				{
-					System.Drawing.Color _TempValue_0007 = other.MouseDownBorderColor;
-					MouseDownBorderColor = _TempValue_0007;
+					System.Drawing.Color color = other.MouseDownBorderColor;
+					MouseDownBorderColor = color;
 				};
 				{
-					System.Drawing.Color _TempValue_0008 = other.MouseDownColor;
-					MouseDownColor = _TempValue_0008;
+					System.Drawing.Color color = other.MouseDownColor;
+					MouseDownColor = color;
 				};
 				{
-					bool _TempValue_0009 = other.Enabled;
-					Enabled = _TempValue_0009;
+					bool enabled = other.Enabled;
+					Enabled = enabled;
 				};
 				Free = true;
 			}
@@ -471,24 +471,24 @@ namespace Ixvotix.PlotLab
 					return;
 				}
 				{
-					System.Drawing.Color _TempValue_0010 = other.MouseOverBorderColor;
-					MouseOverBorderColor = _TempValue_0010;
+					System.Drawing.Color color = other.MouseOverBorderColor;
+					MouseOverBorderColor = color;
 				};
 				{
-					System.Drawing.Color _TempValue_0011 = other.MouseOverColor;
-					MouseOverColor = _TempValue_0011;
+					System.Drawing.Color color = other.MouseOverColor;
+					MouseOverColor = color;
 				};
 				{
-					System.Drawing.Color _TempValue_0012 = other.MouseDownBorderColor;
-					MouseDownBorderColor = _TempValue_0012;
+					System.Drawing.Color color = other.MouseDownBorderColor;
+					MouseDownBorderColor = color;
 				};
 				{
-					System.Drawing.Color _TempValue_0013 = other.MouseDownColor;
-					MouseDownColor = _TempValue_0013;
+					System.Drawing.Color color = other.MouseDownColor;
+					MouseDownColor = color;
 				};
 				{
-					bool _TempValue_0014 = other.Enabled;
-					Enabled = _TempValue_0014;
+					bool enabled = other.Enabled;
+					Enabled = enabled;
 				};
 				Free = true;
 			}
@@ -575,7 +575,7 @@ namespace Ixvotix.PlotLab
 				
 			if( __VCL_TMP_Storage__ != null )
 			{
-				if( ((object)__VCL_TMP_Storage__ as IDisposable) != null )
+				if( (__VCL_TMP_Storage__ as IDisposable) != null )
 				{
 					((IDisposable)__VCL_TMP_Storage__).Dispose();
 				}

@@ -33,8 +33,7 @@ public LegendGroup MarkerGroups
 {
 		get
 		{
-			LegendGroup Temp = __m_VCL_MarkerGroups;
-			return Temp;
+			return __m_VCL_MarkerGroups;
 		}
 		set
 		{

@@ -80,8 +80,7 @@ public BasicAxisValue MinTick
 {
 		get
 		{
-			BasicAxisValue Temp = __m_VCL_MinTick;
-			return Temp;
+			return __m_VCL_MinTick;
 		}
 		set
 		{
@@ -100,8 +99,7 @@ public BasicAxisValue MaxTick
 {
 		get
 		{
-			BasicAxisValue Temp = __m_VCL_MaxTick;
-			return Temp;
+			return __m_VCL_MaxTick;
 		}
 		set
 		{
