@@ -61,7 +61,7 @@ public class ApplyWindow : CommonRealFilter
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage0 = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
 				// Storage is cleared before the setters run, so each setter writes straight to the
 				// native handle instead of back into storage.
 				__VCL_TMP_Storage__ = null;
@@ -69,16 +69,16 @@ public class ApplyWindow : CommonRealFilter
 				{
 					// Only assigned slots are copied, so native defaults stay for properties never
 					// set.
-					if( VCL_TMP_Storage0.WindowType.IsAssigned() )
-						WindowType = VCL_TMP_Storage0.WindowType.Get();
+					if( Storage.WindowType.IsAssigned() )
+						WindowType = Storage.WindowType.Get();
 
-					if( VCL_TMP_Storage0.Alpha.IsAssigned() )
-						Alpha = VCL_TMP_Storage0.Alpha.Get();
+					if( Storage.Alpha.IsAssigned() )
+						Alpha = Storage.Alpha.Get();
 
 				}
 				finally
 				{
-					System.IDisposable VCL_DisposedObject = VCL_TMP_Storage0 as System.IDisposable;
+					System.IDisposable VCL_DisposedObject = Storage as System.IDisposable;
 					if ( VCL_DisposedObject != null )
 					{
 						VCL_DisposedObject.Dispose();
@@ -152,15 +152,15 @@ public class ApplyWindow : CommonRealFilter
 		{
 			// The combined delegate is kept on this side as well, so it can be re-attached when a
 			// new handle appears.
-			WindowCalculatedNotifyEvent VCL_Temp0 = (WindowCalculatedNotifyEvent)System.Delegate.Combine( __m_VCL_OnWindowCalculated, value );
-			__m_VCL_OnWindowCalculated = VCL_Temp0;
-			__m_VCL_OnWindowCalculatedDispatch.AddReff( Get_Own_Handle(), "OnWindowCalculated", VCL_Temp0 );
+			WindowCalculatedNotifyEvent handler = (WindowCalculatedNotifyEvent)System.Delegate.Combine( __m_VCL_OnWindowCalculated, value );
+			__m_VCL_OnWindowCalculated = handler;
+			__m_VCL_OnWindowCalculatedDispatch.AddReff( Get_Own_Handle(), "OnWindowCalculated", handler );
 		}
 		remove
 		{
-			WindowCalculatedNotifyEvent VCL_Temp0 = (WindowCalculatedNotifyEvent)System.Delegate.Remove( __m_VCL_OnWindowCalculated, value );
-			__m_VCL_OnWindowCalculated = VCL_Temp0;
-			__m_VCL_OnWindowCalculatedDispatch.RemoveReff( Get_Own_Handle(), "OnWindowCalculated", VCL_Temp0 );
+			WindowCalculatedNotifyEvent handler = (WindowCalculatedNotifyEvent)System.Delegate.Remove( __m_VCL_OnWindowCalculated, value );
+			__m_VCL_OnWindowCalculated = handler;
+			__m_VCL_OnWindowCalculatedDispatch.RemoveReff( Get_Own_Handle(), "OnWindowCalculated", handler );
 		}
 	}
 
@@ -208,7 +208,7 @@ public class ApplyWindow : CommonRealFilter
 		try
 		{
 			// A non-null root means the component is created inside a form or designer container.
-			_VCL_InitializeDefaults( root != null ? (System.Boolean)true : false );
+			_VCL_InitializeDefaults( root != null ? true : false );
 			VCL_VCL_CreateSuccessfull = true;
 		}
 		finally

@@ -47,23 +47,23 @@ public class BandFilter : SimpleFilter
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage0 = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
 				// Cleared first so the setters below go straight to the native handle.
 				__VCL_TMP_Storage__ = null;
 				try
 				{
 					// FreqLow is applied before FreqHigh; no ordering check between the two is
 					// made here.
-					if( VCL_TMP_Storage0.FreqLow.IsAssigned() )
-						FreqLow = VCL_TMP_Storage0.FreqLow.Get();
+					if( Storage.FreqLow.IsAssigned() )
+						FreqLow = Storage.FreqLow.Get();
 
-					if( VCL_TMP_Storage0.FreqHigh.IsAssigned() )
-						FreqHigh = VCL_TMP_Storage0.FreqHigh.Get();
+					if( Storage.FreqHigh.IsAssigned() )
+						FreqHigh = Storage.FreqHigh.Get();
 
 				}
 				finally
 				{
-					System.IDisposable VCL_DisposedObject = VCL_TMP_Storage0 as System.IDisposable;
+					System.IDisposable VCL_DisposedObject = Storage as System.IDisposable;
 					if ( VCL_DisposedObject != null )
 					{
 						VCL_DisposedObject.Dispose();
@@ -153,7 +153,7 @@ public class BandFilter : SimpleFilter
 		bool VCL_VCL_CreateSuccessfull = false;
 		try
 		{
-			_VCL_InitializeDefaults( root != null ? (System.Boolean)true : false );
+			_VCL_InitializeDefaults( root != null ? true : false );
 			VCL_VCL_CreateSuccessfull = true;
 		}
 		finally

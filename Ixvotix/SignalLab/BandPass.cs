@@ -52,7 +52,7 @@ public class BandPass : BandFilter
 		bool VCL_VCL_CreateSuccessfull = false;
 		try
 		{
-			_VCL_InitializeDefaults( root != null ? (System.Boolean)true : false );
+			_VCL_InitializeDefaults( root != null ? true : false );
 			VCL_VCL_CreateSuccessfull = true;
 		}
 		finally

@@ -60,7 +60,7 @@ public class CommonIirFilter : CommonRealFilter
 		bool VCL_VCL_CreateSuccessfull = false;
 		try
 		{
-			_VCL_InitializeDefaults( root != null ? (System.Boolean)true : false );
+			_VCL_InitializeDefaults( root != null ? true : false );
 			VCL_VCL_CreateSuccessfull = true;
 		}
 		finally

@@ -62,7 +62,7 @@ public class Conjugate : CommonComplexFilter
                 if( localStorage.Flip.IsAssigned() )
                     Flip = localStorage.Flip.Get();
 
-                IDisposable disposable = (object)localStorage as IDisposable;
+                IDisposable disposable = localStorage as IDisposable;
                 if( disposable != null )
                     disposable.Dispose();
             }
@@ -188,7 +188,7 @@ public class Conjugate : CommonComplexFilter
         Conjugate.__T_VCL_TMP_STORAGE__ localStorage = __VCL_TMP_Storage__;
         if( localStorage != null )
         {
-            IDisposable disposable = (object)localStorage as IDisposable;
+            IDisposable disposable = localStorage as IDisposable;
             if( disposable != null )
                 disposable.Dispose();
         }

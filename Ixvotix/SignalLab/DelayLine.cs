@@ -57,7 +57,7 @@ public class DelayLine : CommonFilter
                 if( localStorage.Delay.IsAssigned() )
                     Delay = localStorage.Delay.Get();
 
-                IDisposable disposable = (object)localStorage as IDisposable;
+                IDisposable disposable = localStorage as IDisposable;
                 if( disposable != null )
                     disposable.Dispose();
             }
@@ -241,7 +241,7 @@ public class DelayLine : CommonFilter
         DelayLine.__T_VCL_TMP_STORAGE__ localStorage = __VCL_TMP_Storage__;
         if( localStorage != null )
         {
-            IDisposable disposable = (object)localStorage as IDisposable;
+            IDisposable disposable = localStorage as IDisposable;
             if( disposable != null )
                 disposable.Dispose();
         }

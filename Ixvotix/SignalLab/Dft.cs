@@ -159,7 +159,7 @@ public class Dft : Ixvotix.SignalLab.FourierComponent
       else if( Get_Own_Handle() != 0 )
         return (Ixvotix.SignalLab.WindowType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" );
       else
-        return (Ixvotix.SignalLab.WindowType)(0);
+        return Ixvotix.SignalLab.WindowType.None;
     }
 
     set
@@ -223,7 +223,7 @@ public class Dft : Ixvotix.SignalLab.FourierComponent
       else if( Get_Own_Handle() != 0 )
         return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "IgnoreDC" ) != 0;
       else
-        return (bool)(false);
+        return false;
     }
 
     [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

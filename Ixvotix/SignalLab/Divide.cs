@@ -33,7 +33,7 @@ public class Divide : Ixvotix.SignalLab.RealMultiInput
 		{
 			// Assigning wraps the given pin in a new SinkPin owned by this component, so the
 			// stored object is never the one passed in.
-			__m_VCL_DivisibleInputPin = new OpenWire.Proxy.SinkPin((Vcl.IVclContainer)this, "DivisibleInputPin", value);
+			__m_VCL_DivisibleInputPin = new OpenWire.Proxy.SinkPin(this, "DivisibleInputPin", value);
 			// Registers through the getter, which now returns the freshly created pin.
 			OpenWire.Proxy.Pin.OWPinRegister(DivisibleInputPin);
 		}
@@ -50,7 +50,7 @@ public class Divide : Ixvotix.SignalLab.RealMultiInput
 		}
 		set
 		{
-			__m_VCL_DividerInputPin = new OpenWire.Proxy.SinkPin((Vcl.IVclContainer)this, "DividerInputPin", value);
+			__m_VCL_DividerInputPin = new OpenWire.Proxy.SinkPin(this, "DividerInputPin", value);
 			OpenWire.Proxy.Pin.OWPinRegister(DividerInputPin);
 		}
 	}
@@ -82,9 +82,9 @@ public class Divide : Ixvotix.SignalLab.RealMultiInput
 		}
 		// Both pins are created after the native object is opened and before the base defaults
 		// run.
-		__m_VCL_DivisibleInputPin = new OpenWire.Proxy.SinkPin((Vcl.IVclContainer)this, "DivisibleInputPin");
+		__m_VCL_DivisibleInputPin = new OpenWire.Proxy.SinkPin(this, "DivisibleInputPin");
 		OpenWire.Proxy.Pin.OWPinRegister(DivisibleInputPin);
-		__m_VCL_DividerInputPin = new OpenWire.Proxy.SinkPin((Vcl.IVclContainer)this, "DividerInputPin");
+		__m_VCL_DividerInputPin = new OpenWire.Proxy.SinkPin(this, "DividerInputPin");
 		OpenWire.Proxy.Pin.OWPinRegister(DividerInputPin);
 		base._VCL_InitializeDefaults(FormInitSection);
 	}

@@ -163,19 +163,19 @@ namespace Ixvotix
 		OpenWire.Proxy.Pin.OWPinDeleted( DetailOutputPin );
 		OpenWire.Proxy.Pin.OWPinDeleted( CoarseOutputPin );
 		{
-			var TMPDisp = __m_VCL_InputPin as IDisposable;
-			if( TMPDisp != null )
-				TMPDisp.Dispose();
+			var Disposable = __m_VCL_InputPin as IDisposable;
+			if( Disposable != null )
+				Disposable.Dispose();
 		}
 		{
-			var TMPDisp = __m_VCL_DetailOutputPin as IDisposable;
-			if( TMPDisp != null )
-				TMPDisp.Dispose();
+			var Disposable = __m_VCL_DetailOutputPin as IDisposable;
+			if( Disposable != null )
+				Disposable.Dispose();
 		}
 		{
-			var TMPDisp = __m_VCL_CoarseOutputPin as IDisposable;
-			if( TMPDisp != null )
-				TMPDisp.Dispose();
+			var Disposable = __m_VCL_CoarseOutputPin as IDisposable;
+			if( Disposable != null )
+				Disposable.Dispose();
 		}
 		}
 

@@ -63,18 +63,18 @@ namespace Ixvotix.SignalLab
 		{
 			if( Get_Own_Handle() != 0 )
 			{
-				__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
-				if( tmp != null )
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+				if( storage != null )
 				{
 					// The storage field is cleared before the property setter runs. That way the
 					// setter writes to the native object instead of back into the cache.
 					__VCL_TMP_Storage__ = null;
 					// Only values that were actually set are written back. Unassigned slots leave
 					// the native default untouched.
-					if( tmp.BufferSize.IsAssigned() )
-						BufferSize = tmp.BufferSize.Get();
-					if( tmp is IDisposable )
-						((IDisposable) tmp).Dispose();
+					if( storage.BufferSize.IsAssigned() )
+						BufferSize = storage.BufferSize.Get();
+					if( storage is IDisposable )
+						((IDisposable) storage).Dispose();
 				}
 			}
 			base.VCL_PopulateFromStorage();
@@ -144,9 +144,9 @@ namespace Ixvotix.SignalLab
 				// Lookup order: cached value first, then the native property, then 1024. The last
 				// matches the DefaultValue attribute, so designer serialization sees an unchanged
 				// default.
-				__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
-				if( tmp != null )
-					return tmp.BufferSize.Get();
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+				if( storage != null )
+					return storage.BufferSize.Get();
 				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "BufferSize" );
 				else
@@ -160,9 +160,9 @@ namespace Ixvotix.SignalLab
 				if( __VCL_TMP_Storage__ == null )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
-				if( tmp != null )
-					tmp.BufferSize.Set( value );
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+				if( storage != null )
+					storage.BufferSize.Set( value );
 				else
 					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "BufferSize", value );
 			}
@@ -269,9 +269,9 @@ namespace Ixvotix.SignalLab
 		{
 		//	Destructor
 		//	SignalLab.Hilbert.BeforeDestruction
-			__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
-			if( tmp is IDisposable )
-				((IDisposable) tmp).Dispose();
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if( storage is IDisposable )
+				((IDisposable) storage).Dispose();
 
 		//	SignalLab.Hilbert.OnDispose
 			OpenWire.Proxy.Pin.OWPinDeleted( InputPin );

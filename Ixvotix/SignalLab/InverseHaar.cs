@@ -143,14 +143,14 @@ namespace Ixvotix
 		OpenWire.Proxy.Pin.OWPinDeleted( DetailInputPin );
 		OpenWire.Proxy.Pin.OWPinDeleted( CoarseInputPin );
 		{
-			var TMPDisp = __m_VCL_DetailInputPin as IDisposable;
-			if( TMPDisp != null )
-				TMPDisp.Dispose();
+			var Disposable = __m_VCL_DetailInputPin as IDisposable;
+			if( Disposable != null )
+				Disposable.Dispose();
 		}
 		{
-			var TMPDisp = __m_VCL_CoarseInputPin as IDisposable;
-			if( TMPDisp != null )
-				TMPDisp.Dispose();
+			var Disposable = __m_VCL_CoarseInputPin as IDisposable;
+			if( Disposable != null )
+				Disposable.Dispose();
 		}
 		}
 

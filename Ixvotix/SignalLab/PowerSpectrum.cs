@@ -242,11 +242,11 @@ using Ixvotix_SignalLab_Native_TSLPowerSpectrum = Ixvotix.SignalLab.Native.TSLPo
             base(root)
     {
         // A non-null root is treated as form initialization; a null root as standalone creation.
-        System.Boolean __Param1_VCL_ORIGINAL__work = (root == null) ? false : true;
+        System.Boolean formInitSection = (root == null) ? false : true;
         bool __ConstructionSucceeded = false;
         try
         {
-            { _VCL_InitializeDefaults(__Param1_VCL_ORIGINAL__work); }
+            { _VCL_InitializeDefaults(formInitSection); }
             __ConstructionSucceeded = true;
         }
         finally

@@ -202,11 +202,11 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
             base(root)
     {
         // A non-null root means form initialization.
-        System.Boolean __Param1_VCL_ORIGINAL__work = (root == null) ? false : true;
+        System.Boolean formInitSection = (root == null) ? false : true;
         bool __ConstructionSucceeded = false;
         try
         {
-            { _VCL_InitializeDefaults(__Param1_VCL_ORIGINAL__work); }
+            { _VCL_InitializeDefaults(formInitSection); }
             __ConstructionSucceeded = true;
         }
         finally

@@ -160,12 +160,12 @@ namespace Ixvotix.SignalLab
     {
       try
       {
-        byte @__temp_union_1;
+        byte @HasRoot;
         if (root == null)
-          @__temp_union_1 = (byte)(0);
+          @HasRoot = (byte)(0);
         else
-          @__temp_union_1 = (byte)(1);
-        bool @FillRoot = (@__temp_union_1 != 0);
+          @HasRoot = (byte)(1);
+        bool @FillRoot = (@HasRoot != 0);
         _VCL_InitializeDefaults(@FillRoot);
         
       }

@@ -87,7 +87,7 @@ namespace Ixvotix.SignalLab
 
         var @__VCL_TMP_Storage_Local = __VCL_TMP_Storage__;
         if (@__VCL_TMP_Storage_Local != null)
-          @__VCL_TMP_Storage_Local.Mode.Set((LdBMode)(value));
+          @__VCL_TMP_Storage_Local.Mode.Set(value);
         else
           Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "Mode", System.Convert.ToInt32(value));
         
@@ -123,14 +123,14 @@ namespace Ixvotix.SignalLab
     {
       try
       {
-        byte @__temp_union_1;
+        byte @HasRoot;
         // A non-null root means the component is being built inside a form's initialization
         // section.
         if (root == null)
-          @__temp_union_1 = (byte)(0);
+          @HasRoot = (byte)(0);
         else
-          @__temp_union_1 = (byte)(1);
-        bool @FillRoot = (@__temp_union_1 != 0);
+          @HasRoot = (byte)(1);
+        bool @FillRoot = (@HasRoot != 0);
         _VCL_InitializeDefaults(@FillRoot);
         
       }

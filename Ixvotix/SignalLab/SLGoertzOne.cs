@@ -119,18 +119,18 @@ namespace Ixvotix
 			if( Get_Own_Handle() != 0 )
 			{
 				{
-					var TMP = __VCL_TMP_Storage__;
-					if( TMP != null )
+					var Storage = __VCL_TMP_Storage__;
+					if( Storage != null )
 					{
 				        // The field is cleared before Frequency is assigned. The setter then
 				        // writes through to the native property instead of back into the storage
 				        // being emptied.
 				        __VCL_TMP_Storage__ = null;
-						if( TMP.Frequency.IsAssigned() )
-							Frequency = TMP.Frequency.Get();
-						var TMPDisp = TMP as IDisposable;
-						if( TMPDisp != null )
-							TMPDisp.Dispose();
+						if( Storage.Frequency.IsAssigned() )
+							Frequency = Storage.Frequency.Get();
+						var Disposable = Storage as IDisposable;
+						if( Disposable != null )
+							Disposable.Dispose();
 					}
 				}
 				// The native handle may be new here, so the OnCalculate handler chain is checked
@@ -152,17 +152,17 @@ namespace Ixvotix
 				// The combined delegate is both kept locally and passed to the dispatcher. The
 				// native side therefore always sees the full handler chain, not just the newly
 				// added handler.
-				ComplexNotifyEvent Val = ( ComplexNotifyEvent ) Delegate.Combine( __m_VCL_OnCalculate, value );
-				__m_VCL_OnCalculate = Val;
-				__m_VCL_OnCalculateDispatch.AddReff( Get_Own_Handle(), "OnCalculate", Val );
+				ComplexNotifyEvent Handler = ( ComplexNotifyEvent ) Delegate.Combine( __m_VCL_OnCalculate, value );
+				__m_VCL_OnCalculate = Handler;
+				__m_VCL_OnCalculateDispatch.AddReff( Get_Own_Handle(), "OnCalculate", Handler );
 			}
 			remove
 			{
 				// Removing a handler that is not present leaves the chain unchanged.
 				// Delegate.Remove then returns the same delegate, which is still passed on.
-				ComplexNotifyEvent Val = ( ComplexNotifyEvent ) Delegate.Remove( __m_VCL_OnCalculate, value );
-				__m_VCL_OnCalculate = Val;
-				__m_VCL_OnCalculateDispatch.RemoveReff( Get_Own_Handle(), "OnCalculate", Val );
+				ComplexNotifyEvent Handler = ( ComplexNotifyEvent ) Delegate.Remove( __m_VCL_OnCalculate, value );
+				__m_VCL_OnCalculate = Handler;
+				__m_VCL_OnCalculateDispatch.RemoveReff( Get_Own_Handle(), "OnCalculate", Handler );
 			}
 		}
 
@@ -177,9 +177,9 @@ namespace Ixvotix
 			get
 			{
 				{
-					var TMP = __VCL_TMP_Storage__;
-					if( TMP != null )
-						return TMP.Frequency.Get();
+					var Storage = __VCL_TMP_Storage__;
+					if( Storage != null )
+						return Storage.Frequency.Get();
 				}
 				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Frequency" );
@@ -194,9 +194,9 @@ namespace Ixvotix
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 				{
-					var TMP = __VCL_TMP_Storage__;
-					if( TMP != null )
-						TMP.Frequency.Set( value );
+					var Storage = __VCL_TMP_Storage__;
+					if( Storage != null )
+						Storage.Frequency.Set( value );
 					else
 						Vcl.Native.Access.VCL_SetDoubleProperty( Get_VCL_Handle(), "Frequency", value );
 				}
@@ -297,12 +297,12 @@ namespace Ixvotix
 		void DefaultDestructor()
 		{
 		{
-			var TMP = __VCL_TMP_Storage__;
-			if( TMP != null )
+			var Storage = __VCL_TMP_Storage__;
+			if( Storage != null )
 			{
-				var TMPDisp = TMP as IDisposable;
-				if( TMPDisp != null )
-					TMPDisp.Dispose();
+				var Disposable = Storage as IDisposable;
+				if( Disposable != null )
+					Disposable.Dispose();
 			}
 		}
 		OpenWire.Proxy.Pin.OWPinDeleted( InputPin );
@@ -312,19 +312,19 @@ namespace Ixvotix
 			// component.
 			__m_VCL_OnCalculateDispatch.ClearReff( Get_Own_Handle(), "OnCalculate" );
 		{
-			var TMPDisp = __m_VCL_InputPin as IDisposable;
-			if( TMPDisp != null )
-				TMPDisp.Dispose();
+			var Disposable = __m_VCL_InputPin as IDisposable;
+			if( Disposable != null )
+				Disposable.Dispose();
 		}
 		{
-			var TMPDisp = __m_VCL_OutputPin as IDisposable;
-			if( TMPDisp != null )
-				TMPDisp.Dispose();
+			var Disposable = __m_VCL_OutputPin as IDisposable;
+			if( Disposable != null )
+				Disposable.Dispose();
 		}
 		{
-			var TMPDisp = __m_VCL_SpectrumOutputPin as IDisposable;
-			if( TMPDisp != null )
-				TMPDisp.Dispose();
+			var Disposable = __m_VCL_SpectrumOutputPin as IDisposable;
+			if( Disposable != null )
+				Disposable.Dispose();
 		}
 		}
 

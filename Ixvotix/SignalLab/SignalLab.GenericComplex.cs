@@ -209,21 +209,21 @@ public class GenericComplex : CommonComplexFilter
 	{
 		add
 		{
-			Ixvotix.SignalLab.ComplexProcessDataEvent __Temp__Compex = __m_VCL_ProcessData;
+			Ixvotix.SignalLab.ComplexProcessDataEvent handler = __m_VCL_ProcessData;
 			// The whole combined chain, not just value, is handed to the dispatcher.
-			__Temp__Compex = System.Delegate.Combine(__Temp__Compex, value) as Ixvotix.SignalLab.ComplexProcessDataEvent;
-			__m_VCL_ProcessData = __Temp__Compex;
-			__m_VCL_ProcessDataDispatch.AddReff(Get_Own_Handle(), "OnProcessData", __Temp__Compex);
+			handler = System.Delegate.Combine(handler, value) as Ixvotix.SignalLab.ComplexProcessDataEvent;
+			__m_VCL_ProcessData = handler;
+			__m_VCL_ProcessDataDispatch.AddReff(Get_Own_Handle(), "OnProcessData", handler);
 		}
 
 		remove
 		{
-			Ixvotix.SignalLab.ComplexProcessDataEvent __Temp__Compex = __m_VCL_ProcessData;
+			Ixvotix.SignalLab.ComplexProcessDataEvent handler = __m_VCL_ProcessData;
 			// Delegate.Remove yields null once the last handler is gone, and that null is what
 			// RemoveReff receives.
-			__Temp__Compex = System.Delegate.Remove(__Temp__Compex, value) as Ixvotix.SignalLab.ComplexProcessDataEvent;
-			__m_VCL_ProcessData = __Temp__Compex;
-			__m_VCL_ProcessDataDispatch.RemoveReff(Get_Own_Handle(), "OnProcessData", __Temp__Compex);
+			handler = System.Delegate.Remove(handler, value) as Ixvotix.SignalLab.ComplexProcessDataEvent;
+			__m_VCL_ProcessData = handler;
+			__m_VCL_ProcessDataDispatch.RemoveReff(Get_Own_Handle(), "OnProcessData", handler);
 		}
 	}
 
@@ -232,18 +232,18 @@ public class GenericComplex : CommonComplexFilter
 	{
 		add
 		{
-			Ixvotix.SignalLab.ComplexStartEvent __Temp__Compex = __m_VCL_Started;
-			__Temp__Compex = System.Delegate.Combine(__Temp__Compex, value) as Ixvotix.SignalLab.ComplexStartEvent;
-			__m_VCL_Started = __Temp__Compex;
-			__m_VCL_StartedDispatch.AddReff(Get_Own_Handle(), "OnStart", __Temp__Compex);
+			Ixvotix.SignalLab.ComplexStartEvent handler = __m_VCL_Started;
+			handler = System.Delegate.Combine(handler, value) as Ixvotix.SignalLab.ComplexStartEvent;
+			__m_VCL_Started = handler;
+			__m_VCL_StartedDispatch.AddReff(Get_Own_Handle(), "OnStart", handler);
 		}
 
 		remove
 		{
-			Ixvotix.SignalLab.ComplexStartEvent __Temp__Compex = __m_VCL_Started;
-			__Temp__Compex = System.Delegate.Remove(__Temp__Compex, value) as Ixvotix.SignalLab.ComplexStartEvent;
-			__m_VCL_Started = __Temp__Compex;
-			__m_VCL_StartedDispatch.RemoveReff(Get_Own_Handle(), "OnStart", __Temp__Compex);
+			Ixvotix.SignalLab.ComplexStartEvent handler = __m_VCL_Started;
+			handler = System.Delegate.Remove(handler, value) as Ixvotix.SignalLab.ComplexStartEvent;
+			__m_VCL_Started = handler;
+			__m_VCL_StartedDispatch.RemoveReff(Get_Own_Handle(), "OnStart", handler);
 		}
 	}
 
@@ -252,18 +252,18 @@ public class GenericComplex : CommonComplexFilter
 	{
 		add
 		{
-			System.EventHandler __Temp__Compex = __m_VCL_Stopped;
-			__Temp__Compex = System.Delegate.Combine(__Temp__Compex, value) as System.EventHandler;
-			__m_VCL_Stopped = __Temp__Compex;
-			__m_VCL_StoppedDispatch.AddReff(Get_Own_Handle(), "OnStop", __Temp__Compex);
+			System.EventHandler handler = __m_VCL_Stopped;
+			handler = System.Delegate.Combine(handler, value) as System.EventHandler;
+			__m_VCL_Stopped = handler;
+			__m_VCL_StoppedDispatch.AddReff(Get_Own_Handle(), "OnStop", handler);
 		}
 
 		remove
 		{
-			System.EventHandler __Temp__Compex = __m_VCL_Stopped;
-			__Temp__Compex = System.Delegate.Remove(__Temp__Compex, value) as System.EventHandler;
-			__m_VCL_Stopped = __Temp__Compex;
-			__m_VCL_StoppedDispatch.RemoveReff(Get_Own_Handle(), "OnStop", __Temp__Compex);
+			System.EventHandler handler = __m_VCL_Stopped;
+			handler = System.Delegate.Remove(handler, value) as System.EventHandler;
+			__m_VCL_Stopped = handler;
+			__m_VCL_StoppedDispatch.RemoveReff(Get_Own_Handle(), "OnStop", handler);
 		}
 	}
 

@@ -107,20 +107,20 @@ public class GenericIntGen : CommonIntGen
 	{
 		add
 		{
-			Ixvotix.SignalLab.IntegerGenerateEvent __Temp__Compex = __m_VCL_Generate;
+			Ixvotix.SignalLab.IntegerGenerateEvent handler = __m_VCL_Generate;
 			// The whole combined chain goes to AddReff. After the last handler is removed, the
 			// chain passed on is null.
-			__Temp__Compex = System.Delegate.Combine(__Temp__Compex, value) as Ixvotix.SignalLab.IntegerGenerateEvent;
-			__m_VCL_Generate = __Temp__Compex;
-			__m_VCL_GenerateDispatch.AddReff(Get_Own_Handle(), "OnGenerate", __Temp__Compex);
+			handler = System.Delegate.Combine(handler, value) as Ixvotix.SignalLab.IntegerGenerateEvent;
+			__m_VCL_Generate = handler;
+			__m_VCL_GenerateDispatch.AddReff(Get_Own_Handle(), "OnGenerate", handler);
 		}
 
 		remove
 		{
-			Ixvotix.SignalLab.IntegerGenerateEvent __Temp__Compex = __m_VCL_Generate;
-			__Temp__Compex = System.Delegate.Remove(__Temp__Compex, value) as Ixvotix.SignalLab.IntegerGenerateEvent;
-			__m_VCL_Generate = __Temp__Compex;
-			__m_VCL_GenerateDispatch.RemoveReff(Get_Own_Handle(), "OnGenerate", __Temp__Compex);
+			Ixvotix.SignalLab.IntegerGenerateEvent handler = __m_VCL_Generate;
+			handler = System.Delegate.Remove(handler, value) as Ixvotix.SignalLab.IntegerGenerateEvent;
+			__m_VCL_Generate = handler;
+			__m_VCL_GenerateDispatch.RemoveReff(Get_Own_Handle(), "OnGenerate", handler);
 		}
 	}
 

@@ -207,20 +207,20 @@ public class GenericReal : CommonRealFilter
 	{
 		add
 		{
-			Ixvotix.SignalLab.ProcessRealNotify __Temp__Compex = __m_VCL_ProcessData;
+			Ixvotix.SignalLab.ProcessRealNotify handler = __m_VCL_ProcessData;
 			// The dispatcher gets the complete combined chain, not only the added handler.
-			__Temp__Compex = System.Delegate.Combine(__Temp__Compex, value) as Ixvotix.SignalLab.ProcessRealNotify;
-			__m_VCL_ProcessData = __Temp__Compex;
-			__m_VCL_ProcessDataDispatch.AddReff(Get_Own_Handle(), "OnProcessData", __Temp__Compex);
+			handler = System.Delegate.Combine(handler, value) as Ixvotix.SignalLab.ProcessRealNotify;
+			__m_VCL_ProcessData = handler;
+			__m_VCL_ProcessDataDispatch.AddReff(Get_Own_Handle(), "OnProcessData", handler);
 		}
 
 		remove
 		{
-			Ixvotix.SignalLab.ProcessRealNotify __Temp__Compex = __m_VCL_ProcessData;
+			Ixvotix.SignalLab.ProcessRealNotify handler = __m_VCL_ProcessData;
 			// Removing the last handler leaves null, and that null is passed on to RemoveReff.
-			__Temp__Compex = System.Delegate.Remove(__Temp__Compex, value) as Ixvotix.SignalLab.ProcessRealNotify;
-			__m_VCL_ProcessData = __Temp__Compex;
-			__m_VCL_ProcessDataDispatch.RemoveReff(Get_Own_Handle(), "OnProcessData", __Temp__Compex);
+			handler = System.Delegate.Remove(handler, value) as Ixvotix.SignalLab.ProcessRealNotify;
+			__m_VCL_ProcessData = handler;
+			__m_VCL_ProcessDataDispatch.RemoveReff(Get_Own_Handle(), "OnProcessData", handler);
 		}
 	}
 
@@ -229,18 +229,18 @@ public class GenericReal : CommonRealFilter
 	{
 		add
 		{
-			Ixvotix.SignalLab.RealStartEvent __Temp__Compex = __m_VCL_Started;
-			__Temp__Compex = System.Delegate.Combine(__Temp__Compex, value) as Ixvotix.SignalLab.RealStartEvent;
-			__m_VCL_Started = __Temp__Compex;
-			__m_VCL_StartedDispatch.AddReff(Get_Own_Handle(), "OnStart", __Temp__Compex);
+			Ixvotix.SignalLab.RealStartEvent handler = __m_VCL_Started;
+			handler = System.Delegate.Combine(handler, value) as Ixvotix.SignalLab.RealStartEvent;
+			__m_VCL_Started = handler;
+			__m_VCL_StartedDispatch.AddReff(Get_Own_Handle(), "OnStart", handler);
 		}
 
 		remove
 		{
-			Ixvotix.SignalLab.RealStartEvent __Temp__Compex = __m_VCL_Started;
-			__Temp__Compex = System.Delegate.Remove(__Temp__Compex, value) as Ixvotix.SignalLab.RealStartEvent;
-			__m_VCL_Started = __Temp__Compex;
-			__m_VCL_StartedDispatch.RemoveReff(Get_Own_Handle(), "OnStart", __Temp__Compex);
+			Ixvotix.SignalLab.RealStartEvent handler = __m_VCL_Started;
+			handler = System.Delegate.Remove(handler, value) as Ixvotix.SignalLab.RealStartEvent;
+			__m_VCL_Started = handler;
+			__m_VCL_StartedDispatch.RemoveReff(Get_Own_Handle(), "OnStart", handler);
 		}
 	}
 
@@ -249,18 +249,18 @@ public class GenericReal : CommonRealFilter
 	{
 		add
 		{
-			System.EventHandler __Temp__Compex = __m_VCL_Stopped;
-			__Temp__Compex = System.Delegate.Combine(__Temp__Compex, value) as System.EventHandler;
-			__m_VCL_Stopped = __Temp__Compex;
-			__m_VCL_StoppedDispatch.AddReff(Get_Own_Handle(), "OnStop", __Temp__Compex);
+			System.EventHandler handler = __m_VCL_Stopped;
+			handler = System.Delegate.Combine(handler, value) as System.EventHandler;
+			__m_VCL_Stopped = handler;
+			__m_VCL_StoppedDispatch.AddReff(Get_Own_Handle(), "OnStop", handler);
 		}
 
 		remove
 		{
-			System.EventHandler __Temp__Compex = __m_VCL_Stopped;
-			__Temp__Compex = System.Delegate.Remove(__Temp__Compex, value) as System.EventHandler;
-			__m_VCL_Stopped = __Temp__Compex;
-			__m_VCL_StoppedDispatch.RemoveReff(Get_Own_Handle(), "OnStop", __Temp__Compex);
+			System.EventHandler handler = __m_VCL_Stopped;
+			handler = System.Delegate.Remove(handler, value) as System.EventHandler;
+			__m_VCL_Stopped = handler;
+			__m_VCL_StoppedDispatch.RemoveReff(Get_Own_Handle(), "OnStop", handler);
 		}
 	}
 

@@ -54,7 +54,7 @@ public class SimpleFilter : CommonRealFilter
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage0 = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
 				// Cleared first so the property setters below write to the native object instead
 				// of storage.
 				__VCL_TMP_Storage__ = null;
@@ -62,19 +62,19 @@ public class SimpleFilter : CommonRealFilter
 				{
 					// NumTaps is pushed before WindowType and Alpha, in declaration order; keep
 					// this order if the native side depends on it.
-					if( VCL_TMP_Storage0.NumTaps.IsAssigned() )
-						NumTaps = VCL_TMP_Storage0.NumTaps.Get();
+					if( Storage.NumTaps.IsAssigned() )
+						NumTaps = Storage.NumTaps.Get();
 
-					if( VCL_TMP_Storage0.WindowType.IsAssigned() )
-						WindowType = VCL_TMP_Storage0.WindowType.Get();
+					if( Storage.WindowType.IsAssigned() )
+						WindowType = Storage.WindowType.Get();
 
-					if( VCL_TMP_Storage0.Alpha.IsAssigned() )
-						Alpha = VCL_TMP_Storage0.Alpha.Get();
+					if( Storage.Alpha.IsAssigned() )
+						Alpha = Storage.Alpha.Get();
 
 				}
 				finally
 				{
-					System.IDisposable VCL_DisposedObject = VCL_TMP_Storage0 as System.IDisposable;
+					System.IDisposable VCL_DisposedObject = Storage as System.IDisposable;
 					if ( VCL_DisposedObject != null )
 					{
 						VCL_DisposedObject.Dispose();
@@ -209,7 +209,7 @@ public class SimpleFilter : CommonRealFilter
 		bool VCL_VCL_CreateSuccessfull = false;
 		try
 		{
-			_VCL_InitializeDefaults( root != null ? (System.Boolean)true : false );
+			_VCL_InitializeDefaults( root != null ? true : false );
 			VCL_VCL_CreateSuccessfull = true;
 		}
 		finally

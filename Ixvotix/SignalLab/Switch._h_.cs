@@ -147,12 +147,12 @@ namespace Ixvotix.SignalLab
         __T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
         if( Storage != null )
           return Storage.Enabled.Get();
-        bool __local_VCL_Result;
+        bool Result;
         if( Get_Own_Handle() != 0 )
-          __local_VCL_Result = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), @"Enabled" ) != 0;
+          Result = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), @"Enabled" ) != 0;
         else
-          __local_VCL_Result = true;
-        return __local_VCL_Result;
+          Result = true;
+        return Result;
       }
       [param: MarshalAs(UnmanagedType.U1)]
       set
@@ -182,12 +182,12 @@ namespace Ixvotix.SignalLab
         __T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
         if( Storage != null )
           return Storage.ResetOnEnable.Get();
-        bool __local_VCL_Result;
+        bool Result;
         if( Get_Own_Handle() != 0 )
-          __local_VCL_Result = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), @"ResetOnEnable" ) != 0;
+          Result = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), @"ResetOnEnable" ) != 0;
         else
-          __local_VCL_Result = false;
-        return __local_VCL_Result;
+          Result = false;
+        return Result;
       }
       [param: MarshalAs(UnmanagedType.U1)]
       set

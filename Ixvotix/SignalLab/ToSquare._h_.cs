@@ -94,12 +94,12 @@ namespace Ixvotix.SignalLab
         __T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
         if( Storage != null )
           return Storage.Level.Get();
-        double __local_VCL_Result;
+        double Result;
         if( Get_Own_Handle() != 0 )
-          __local_VCL_Result = Access.VCL_GetDoubleProperty( Get_VCL_Handle(), @"Level" );
+          Result = Access.VCL_GetDoubleProperty( Get_VCL_Handle(), @"Level" );
         else
-          __local_VCL_Result = 0;
-        return __local_VCL_Result;
+          Result = 0;
+        return Result;
       }
       set
       {
@@ -128,12 +128,12 @@ namespace Ixvotix.SignalLab
         __T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
         if( Storage != null )
           return Storage.High.Get();
-        double __local_VCL_Result;
+        double Result;
         if( Get_Own_Handle() != 0 )
-          __local_VCL_Result = Access.VCL_GetDoubleProperty( Get_VCL_Handle(), @"High" );
+          Result = Access.VCL_GetDoubleProperty( Get_VCL_Handle(), @"High" );
         else
-          __local_VCL_Result = 0;
-        return __local_VCL_Result;
+          Result = 0;
+        return Result;
       }
       set
       {
@@ -159,12 +159,12 @@ namespace Ixvotix.SignalLab
         __T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
         if( Storage != null )
           return Storage.Low.Get();
-        double __local_VCL_Result;
+        double Result;
         if( Get_Own_Handle() != 0 )
-          __local_VCL_Result = Access.VCL_GetDoubleProperty( Get_VCL_Handle(), @"Low" );
+          Result = Access.VCL_GetDoubleProperty( Get_VCL_Handle(), @"Low" );
         else
-          __local_VCL_Result = 0;
-        return __local_VCL_Result;
+          Result = 0;
+        return Result;
       }
       set
       {

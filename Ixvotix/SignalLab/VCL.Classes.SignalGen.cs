@@ -48,19 +48,19 @@ namespace SignalLab
     {
         if( this.__VCL_TMP_Storage__ == null )
         {
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = new Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__();
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = new Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__();
             // With no handle there is nothing to read back, so the storage starts empty and only
             // later assignments are replayed.
             if( this.Get_Own_Handle() != 0 )
             {
-                __Local.SignalType.Set( this.SignalType );
-                __Local.Phase.Set( Phase );
-                __Local.Amplitude.Set( Amplitude );
-                __Local.Frequency.Set( Frequency );
-                __Local.Offset.Set( Offset );
-                __Local.Asymmetry.Set( Asymmetry );
+                storage.SignalType.Set( this.SignalType );
+                storage.Phase.Set( Phase );
+                storage.Amplitude.Set( Amplitude );
+                storage.Frequency.Set( Frequency );
+                storage.Offset.Set( Offset );
+                storage.Asymmetry.Set( Asymmetry );
             }
-            this.__VCL_TMP_Storage__ = __Local;
+            this.__VCL_TMP_Storage__ = storage;
         }
         // The base class runs after this one's storage is in place, so its own handling of the
         // handle sees a consistent state.
@@ -74,29 +74,29 @@ namespace SignalLab
     {
         if( this.Get_Own_Handle() != 0 )
         {
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
             {
                 // Storage is cleared before the setters run. Otherwise each setter below would
                 // write back into the storage instead of reaching the native object.
                 this.__VCL_TMP_Storage__ = null;
                 // Only assigned slots are copied, so unset properties keep the native object's own
                 // defaults.
-                if( __Local.SignalType.IsAssigned() )
-                    this.SignalType = __Local.SignalType.Get();
-                if( __Local.Phase.IsAssigned() )
-                    Phase = __Local.Phase.Get();
-                if( __Local.Amplitude.IsAssigned() )
-                    Amplitude = __Local.Amplitude.Get();
-                if( __Local.Frequency.IsAssigned() )
-                    Frequency = __Local.Frequency.Get();
-                if( __Local.Offset.IsAssigned() )
-                    Offset = __Local.Offset.Get();
-                if( __Local.Asymmetry.IsAssigned() )
-                    Asymmetry = __Local.Asymmetry.Get();
-                System.IDisposable __Disposable = __Local as System.IDisposable;
-                if( __Disposable != null )
-                    __Disposable.Dispose();
+                if( storage.SignalType.IsAssigned() )
+                    this.SignalType = storage.SignalType.Get();
+                if( storage.Phase.IsAssigned() )
+                    Phase = storage.Phase.Get();
+                if( storage.Amplitude.IsAssigned() )
+                    Amplitude = storage.Amplitude.Get();
+                if( storage.Frequency.IsAssigned() )
+                    Frequency = storage.Frequency.Get();
+                if( storage.Offset.IsAssigned() )
+                    Offset = storage.Offset.Get();
+                if( storage.Asymmetry.IsAssigned() )
+                    Asymmetry = storage.Asymmetry.Get();
+                System.IDisposable disposable = storage as System.IDisposable;
+                if( disposable != null )
+                    disposable.Dispose();
             }
         }
         base.VCL_PopulateFromStorage();
@@ -128,9 +128,9 @@ namespace SignalLab
         // exists. A value set before the handle exists is therefore visible at once.
         get
         {
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-                return __Local.SignalType.Get();
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+                return storage.SignalType.Get();
             if( this.Get_Own_Handle() != 0 )
                  return ( Ixvotix.SignalLab.SignalType )Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "SignalType" );
             return 0;
@@ -142,9 +142,9 @@ namespace SignalLab
         {
             if( this.Get_Own_Handle() == 0 && this.__VCL_TMP_Storage__ == null )
                 this.__VCL_TMP_Storage__ = new Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__();
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-               __Local.SignalType.Set( value );
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+               storage.SignalType.Set( value );
              else
                  Vcl.Native.Access.VCL_SetIntegerProperty( this.Get_VCL_Handle(), "SignalType", ( int )( value ) );
         }
@@ -158,9 +158,9 @@ namespace SignalLab
         // Same order as the other properties: storage, then native, then 0.
         get
         {
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-                return __Local.Phase.Get();
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+                return storage.Phase.Get();
             if( this.Get_Own_Handle() != 0 )
                  return Ixvotix.SignalLab.Native.TSLSignalGen.GetPhase( this.Get_Own_Handle() );
             return 0;
@@ -171,9 +171,9 @@ namespace SignalLab
         {
             if( this.Get_Own_Handle() == 0 && this.__VCL_TMP_Storage__ == null )
                 this.__VCL_TMP_Storage__ = new Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__();
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-               __Local.Phase.Set( value );
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+               storage.Phase.Set( value );
              else
                  Ixvotix.SignalLab.Native.TSLSignalGen.SetPhase( this.Get_Own_Handle(), value );
         }
@@ -187,9 +187,9 @@ namespace SignalLab
         // Falls back to 0 when there is neither storage nor a handle.
         get
         {
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-                return __Local.Amplitude.Get();
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+                return storage.Amplitude.Get();
             if( this.Get_Own_Handle() != 0 )
                  return Ixvotix.SignalLab.Native.TSLSignalGen.GetAmplitude( this.Get_Own_Handle() );
             return 0;
@@ -198,9 +198,9 @@ namespace SignalLab
         {
             if( this.Get_Own_Handle() == 0 && this.__VCL_TMP_Storage__ == null )
                 this.__VCL_TMP_Storage__ = new Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__();
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-               __Local.Amplitude.Set( value );
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+               storage.Amplitude.Set( value );
              else
                  Ixvotix.SignalLab.Native.TSLSignalGen.SetAmplitude( this.Get_Own_Handle(), value );
         }
@@ -214,9 +214,9 @@ namespace SignalLab
         // Falls back to 0 when there is neither storage nor a handle.
         get
         {
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-                return __Local.Frequency.Get();
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+                return storage.Frequency.Get();
             if( this.Get_Own_Handle() != 0 )
                  return Ixvotix.SignalLab.Native.TSLSignalGen.GetFrequency( this.Get_Own_Handle() );
             return 0;
@@ -225,9 +225,9 @@ namespace SignalLab
         {
             if( this.Get_Own_Handle() == 0 && this.__VCL_TMP_Storage__ == null )
                 this.__VCL_TMP_Storage__ = new Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__();
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-               __Local.Frequency.Set( value );
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+               storage.Frequency.Set( value );
              else
                  Ixvotix.SignalLab.Native.TSLSignalGen.SetFrequency( this.Get_Own_Handle(), value );
         }
@@ -241,9 +241,9 @@ namespace SignalLab
         // Falls back to 0 when there is neither storage nor a handle.
         get
         {
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-                return __Local.Offset.Get();
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+                return storage.Offset.Get();
             if( this.Get_Own_Handle() != 0 )
                  return Ixvotix.SignalLab.Native.TSLSignalGen.GetOffset( this.Get_Own_Handle() );
             return 0;
@@ -252,9 +252,9 @@ namespace SignalLab
         {
             if( this.Get_Own_Handle() == 0 && this.__VCL_TMP_Storage__ == null )
                 this.__VCL_TMP_Storage__ = new Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__();
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-               __Local.Offset.Set( value );
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+               storage.Offset.Set( value );
              else
                  Ixvotix.SignalLab.Native.TSLSignalGen.SetOffset( this.Get_Own_Handle(), value );
         }
@@ -268,9 +268,9 @@ namespace SignalLab
         // Falls back to 0 when there is neither storage nor a handle.
         get
         {
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-                return __Local.Asymmetry.Get();
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+                return storage.Asymmetry.Get();
             if( this.Get_Own_Handle() != 0 )
                  return Ixvotix.SignalLab.Native.TSLSignalGen.GetAsymmetry( this.Get_Own_Handle() );
             return 0;
@@ -279,9 +279,9 @@ namespace SignalLab
         {
             if( this.Get_Own_Handle() == 0 && this.__VCL_TMP_Storage__ == null )
                 this.__VCL_TMP_Storage__ = new Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__();
-            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-               __Local.Asymmetry.Set( value );
+            Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+               storage.Asymmetry.Set( value );
              else
                  Ixvotix.SignalLab.Native.TSLSignalGen.SetAsymmetry( this.Get_Own_Handle(), value );
         }
@@ -399,10 +399,9 @@ namespace SignalLab
         {
               if( __Disposing )
               {
-              Ixvotix.SignalLab.SignalGen.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-              System.IDisposable __Disposable = __Local as System.IDisposable;
-              if( __Disposable != null )
-                   __Disposable.Dispose();
+              System.IDisposable disposable = this.__VCL_TMP_Storage__ as System.IDisposable;
+              if( disposable != null )
+                   disposable.Dispose();
                    OpenWire.Proxy.Pin.OWPinDeleted( FrequencyPin );
                    if( __m_VCL_FrequencyPin != null )
                      ((System.IDisposable)__m_VCL_FrequencyPin ).Dispose();

@@ -55,9 +55,9 @@ namespace SLSnapshot
         /// </summary>
         public override void Delegate( Int32 P1 , Int32 P2 )
         {
-               SnapshotEventArgs __Local1;
-               __Local1 = new Ixvotix.SignalLab.SnapshotEventArgs( new Ixvotix.SignalLab.GenericBuffer( true , P2  ));
-               mCallBack(mOwner , __Local1);
+               SnapshotEventArgs args;
+               args = new Ixvotix.SignalLab.SnapshotEventArgs( new Ixvotix.SignalLab.GenericBuffer( true , P2  ));
+               mCallBack(mOwner , args);
         }
         /// <summary>
         /// Replaces the stored delegate with the full combined list, then registers the native
@@ -144,10 +144,10 @@ namespace SignalLab
     {
         if( this.__VCL_TMP_Storage__ == null )
         {
-            Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ __Local = new Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__();
+            Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ storage = new Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__();
             if( this.Get_Own_Handle() != 0 )
-                __Local.SnapShotSize.Set( SnapShotSize );
-            this.__VCL_TMP_Storage__ = __Local;
+                storage.SnapShotSize.Set( SnapShotSize );
+            this.__VCL_TMP_Storage__ = storage;
         }
         base.VCL_PopulateStorage( InvalidateHandle );
     }
@@ -155,16 +155,16 @@ namespace SignalLab
     {
         if( this.Get_Own_Handle() != 0 )
         {
-            Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
+            Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
             {
                 // Cleared first so the setter below writes through to the native object.
                 this.__VCL_TMP_Storage__ = null;
-                if( __Local.SnapShotSize.IsAssigned() )
-                    SnapShotSize = __Local.SnapShotSize.Get();
-                System.IDisposable __Disposable = __Local as System.IDisposable;
-                if( __Disposable != null )
-                    __Disposable.Dispose();
+                if( storage.SnapShotSize.IsAssigned() )
+                    SnapShotSize = storage.SnapShotSize.Get();
+                System.IDisposable disposable = storage as System.IDisposable;
+                if( disposable != null )
+                    disposable.Dispose();
             }
             // Runs on every call with a live handle, even without storage, so event handlers
             // attached before the handle existed, or before it was recreated, get bound to the
@@ -180,10 +180,10 @@ namespace SignalLab
         // latest delegate.
         add
         {
-            Ixvotix.SignalLab.SnapshotEvent __Temp__0_;
-          __Temp__0_ = (SnapshotEvent)Delegate.Combine(__m_VCL_SnapshotTaken, value);
-          __m_VCL_SnapshotTaken = __Temp__0_;
-          __m_VCL_SnapshotTakenDispatch.AddReff(this.Get_Own_Handle(), "OnSnapshot", __Temp__0_);
+            Ixvotix.SignalLab.SnapshotEvent handler;
+          handler = (SnapshotEvent)Delegate.Combine(__m_VCL_SnapshotTaken, value);
+          __m_VCL_SnapshotTaken = handler;
+          __m_VCL_SnapshotTakenDispatch.AddReff(this.Get_Own_Handle(), "OnSnapshot", handler);
         }
         remove
         {
@@ -245,9 +245,9 @@ namespace SignalLab
         // attribute. Keep the two equal so designer serialization stays consistent.
         get
         {
-            Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-                return __Local.SnapShotSize.Get();
+            Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+                return storage.SnapShotSize.Get();
             if( this.Get_Own_Handle() != 0 )
                  return Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "SnapShotSize" );
             return 1024;
@@ -258,9 +258,9 @@ namespace SignalLab
         {
             if( this.Get_Own_Handle() == 0 && this.__VCL_TMP_Storage__ == null )
                 this.__VCL_TMP_Storage__ = new Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__();
-            Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-            if( __Local != null )
-               __Local.SnapShotSize.Set( value );
+            Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ storage = this.__VCL_TMP_Storage__;
+            if( storage != null )
+               storage.SnapShotSize.Set( value );
              else
                  Vcl.Native.Access.VCL_SetIntegerProperty( this.Get_VCL_Handle(), "SnapShotSize", ( value ) );
         }
@@ -370,10 +370,9 @@ namespace SignalLab
         {
               if( __Disposing )
               {
-              Ixvotix.SignalLab.Snapshot.__T_VCL_TMP_STORAGE__ __Local = this.__VCL_TMP_Storage__;
-              System.IDisposable __Disposable = __Local as System.IDisposable;
-              if( __Disposable != null )
-                   __Disposable.Dispose();
+              System.IDisposable disposable = this.__VCL_TMP_Storage__ as System.IDisposable;
+              if( disposable != null )
+                   disposable.Dispose();
                    OpenWire.Proxy.Pin.OWPinDeleted( SnapshotPin );
                    // The native event link is cleared while the handle is still valid, before the
                    // base Dispose releases it.

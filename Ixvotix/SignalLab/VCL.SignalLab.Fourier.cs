@@ -160,7 +160,7 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 				return ( Ixvotix.SignalLab.ExtendedWindowType ) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" );
 			};
 
-			return ( Ixvotix.SignalLab.ExtendedWindowType ) 0;
+			return Ixvotix.SignalLab.ExtendedWindowType.None;
 		}
         set
         {
@@ -498,7 +498,7 @@ public class Fourier : Ixvotix.SignalLab.FourierBase
 				return ( Ixvotix.SignalLab.FourierNormalization ) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Normalization" );
 			};
 
-			return ( Ixvotix.SignalLab.FourierNormalization ) 0;
+			return Ixvotix.SignalLab.FourierNormalization.None;
 		}
         set
         {

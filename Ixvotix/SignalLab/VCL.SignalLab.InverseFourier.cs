@@ -114,7 +114,7 @@ public class InverseFourier : Ixvotix.SignalLab.FourierComponent
 				return ( Ixvotix.SignalLab.FourierNormalization ) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Normalization" );
 			};
 
-			return ( Ixvotix.SignalLab.FourierNormalization ) 0;
+			return Ixvotix.SignalLab.FourierNormalization.None;
 		}
         set
         {

@@ -232,12 +232,12 @@ namespace Ixvotix.SignalLab.Native.SLLogger
 		/// </summary>
 		unsafe private void _FreeCallback_()
 		{
-			_CALLBACK_ProgressEvent_ *V = _m_Dispatcher;
+			_CALLBACK_ProgressEvent_ *dispatcher = _m_Dispatcher;
 
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackProgressEvent( V );
+				VCL_CppUtils_DeleteCallbackProgressEvent( dispatcher );
 			}			
 		}
 
@@ -254,14 +254,14 @@ namespace Ixvotix.SignalLab.Native.SLLogger
 			
 			// Native unhooking happens before the dispatcher is freed, so no event can be raised
 			// through a callback that has already been deleted.
-			_CALLBACK_ProgressEvent_ *V = _m_Dispatcher;
+			_CALLBACK_ProgressEvent_ *dispatcher = _m_Dispatcher;
 
 			// The field is nulled before the delete call, so a later ClearReff, Dispose or
 			// _FreeCallback_ sees null and never deletes the same callback twice.
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackProgressEvent( V );
+				VCL_CppUtils_DeleteCallbackProgressEvent( dispatcher );
 			}			
 		}
 
@@ -273,12 +273,12 @@ namespace Ixvotix.SignalLab.Native.SLLogger
 			if( disposing )
 			{
 				// Perform cleanup here.
-				_CALLBACK_ProgressEvent_ *V = _m_Dispatcher;
+				_CALLBACK_ProgressEvent_ *dispatcher = _m_Dispatcher;
 
-				if( V != null )
+				if( dispatcher != null )
 				{
 					_m_Dispatcher = null;
-					VCL_CppUtils_DeleteCallbackProgressEvent( V );
+					VCL_CppUtils_DeleteCallbackProgressEvent( dispatcher );
 				}			
 			}
 		}
@@ -310,12 +310,12 @@ namespace Ixvotix.SignalLab.Native.SLLogger
 
 		unsafe private void _FreeCallback_()
 		{
-			_CALLBACK_EventHandler_ *V = _m_Dispatcher;
+			_CALLBACK_EventHandler_ *dispatcher = _m_Dispatcher;
 
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackEventHandler( V );
+				VCL_CppUtils_DeleteCallbackEventHandler( dispatcher );
 			}			
 		}
 
@@ -328,13 +328,13 @@ namespace Ixvotix.SignalLab.Native.SLLogger
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 			
-			_CALLBACK_EventHandler_ *V = _m_Dispatcher;
+			_CALLBACK_EventHandler_ *dispatcher = _m_Dispatcher;
 
 			// Cleared before deletion so repeated cleanup calls stay harmless.
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackEventHandler( V );
+				VCL_CppUtils_DeleteCallbackEventHandler( dispatcher );
 			}			
 		}
 
@@ -344,12 +344,12 @@ namespace Ixvotix.SignalLab.Native.SLLogger
 			if( disposing )
 			{
 				// Perform cleanup here.
-				_CALLBACK_EventHandler_ *V = _m_Dispatcher;
+				_CALLBACK_EventHandler_ *dispatcher = _m_Dispatcher;
 
-				if( V != null )
+				if( dispatcher != null )
 				{
 					_m_Dispatcher = null;
-					VCL_CppUtils_DeleteCallbackEventHandler( V );
+					VCL_CppUtils_DeleteCallbackEventHandler( dispatcher );
 				}			
 			}
 		}
@@ -381,12 +381,12 @@ namespace Ixvotix.SignalLab.Native.SLPlayer
 
 		unsafe private void _FreeCallback_()
 		{
-			_CALLBACK_ProgressEvent_ *V = _m_Dispatcher;
+			_CALLBACK_ProgressEvent_ *dispatcher = _m_Dispatcher;
 
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackProgressEvent( V );
+				VCL_CppUtils_DeleteCallbackProgressEvent( dispatcher );
 			}			
 		}
 
@@ -398,13 +398,13 @@ namespace Ixvotix.SignalLab.Native.SLPlayer
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 			
-			_CALLBACK_ProgressEvent_ *V = _m_Dispatcher;
+			_CALLBACK_ProgressEvent_ *dispatcher = _m_Dispatcher;
 
 			// The pointer is nulled first, so a later Dispose does not delete it again.
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackProgressEvent( V );
+				VCL_CppUtils_DeleteCallbackProgressEvent( dispatcher );
 			}			
 		}
 
@@ -414,12 +414,12 @@ namespace Ixvotix.SignalLab.Native.SLPlayer
 			if( disposing )
 			{
 				// Perform cleanup here.
-				_CALLBACK_ProgressEvent_ *V = _m_Dispatcher;
+				_CALLBACK_ProgressEvent_ *dispatcher = _m_Dispatcher;
 
-				if( V != null )
+				if( dispatcher != null )
 				{
 					_m_Dispatcher = null;
-					VCL_CppUtils_DeleteCallbackProgressEvent( V );
+					VCL_CppUtils_DeleteCallbackProgressEvent( dispatcher );
 				}			
 			}
 		}
@@ -480,12 +480,12 @@ namespace Ixvotix.SignalLab.Native.SLNoiseStats
 
 		unsafe private void _FreeCallback_()
 		{
-			_CALLBACK_BinMaskOpportunityEvent_ *V = _m_Dispatcher;
+			_CALLBACK_BinMaskOpportunityEvent_ *dispatcher = _m_Dispatcher;
 
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackBinMaskOpportunityEvent( V );
+				VCL_CppUtils_DeleteCallbackBinMaskOpportunityEvent( dispatcher );
 			}			
 		}
 
@@ -497,13 +497,13 @@ namespace Ixvotix.SignalLab.Native.SLNoiseStats
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 			
-			_CALLBACK_BinMaskOpportunityEvent_ *V = _m_Dispatcher;
+			_CALLBACK_BinMaskOpportunityEvent_ *dispatcher = _m_Dispatcher;
 
 			// Nulled before deletion; any later release call finds null and does nothing.
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackBinMaskOpportunityEvent( V );
+				VCL_CppUtils_DeleteCallbackBinMaskOpportunityEvent( dispatcher );
 			}			
 		}
 
@@ -513,12 +513,12 @@ namespace Ixvotix.SignalLab.Native.SLNoiseStats
 			if( disposing )
 			{
 				// Perform cleanup here.
-				_CALLBACK_BinMaskOpportunityEvent_ *V = _m_Dispatcher;
+				_CALLBACK_BinMaskOpportunityEvent_ *dispatcher = _m_Dispatcher;
 
-				if( V != null )
+				if( dispatcher != null )
 				{
 					_m_Dispatcher = null;
-					VCL_CppUtils_DeleteCallbackBinMaskOpportunityEvent( V );
+					VCL_CppUtils_DeleteCallbackBinMaskOpportunityEvent( dispatcher );
 				}			
 			}
 		}
@@ -548,12 +548,12 @@ namespace Ixvotix.SignalLab.Native.SLNoiseStats
 
 		unsafe private void _FreeCallback_()
 		{
-			_CALLBACK_NoiseStatsNotifyEvent_ *V = _m_Dispatcher;
+			_CALLBACK_NoiseStatsNotifyEvent_ *dispatcher = _m_Dispatcher;
 
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackNoiseStatsNotifyEvent( V );
+				VCL_CppUtils_DeleteCallbackNoiseStatsNotifyEvent( dispatcher );
 			}			
 		}
 
@@ -565,13 +565,13 @@ namespace Ixvotix.SignalLab.Native.SLNoiseStats
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 			
-			_CALLBACK_NoiseStatsNotifyEvent_ *V = _m_Dispatcher;
+			_CALLBACK_NoiseStatsNotifyEvent_ *dispatcher = _m_Dispatcher;
 
 			// Clearing the field first keeps every cleanup path to a single delete.
-			if( V != null )
+			if( dispatcher != null )
 			{
 				_m_Dispatcher = null;
-				VCL_CppUtils_DeleteCallbackNoiseStatsNotifyEvent( V );
+				VCL_CppUtils_DeleteCallbackNoiseStatsNotifyEvent( dispatcher );
 			}			
 		}
 
@@ -581,12 +581,12 @@ namespace Ixvotix.SignalLab.Native.SLNoiseStats
 			if( disposing )
 			{
 				// Perform cleanup here.
-				_CALLBACK_NoiseStatsNotifyEvent_ *V = _m_Dispatcher;
+				_CALLBACK_NoiseStatsNotifyEvent_ *dispatcher = _m_Dispatcher;
 
-				if( V != null )
+				if( dispatcher != null )
 				{
 					_m_Dispatcher = null;
-					VCL_CppUtils_DeleteCallbackNoiseStatsNotifyEvent( V );
+					VCL_CppUtils_DeleteCallbackNoiseStatsNotifyEvent( dispatcher );
 				}			
 			}
 		}

@@ -29,11 +29,11 @@ namespace Ixvotix
 
 					unsafe void ReleaseDispatcher()
 					{
-						_CALLBACK_WindowCalculatedNotifyEvent_* aX;
-						aX = _m_Dispatcher;
-						if( aX != null )
+						_CALLBACK_WindowCalculatedNotifyEvent_* dispatcher;
+						dispatcher = _m_Dispatcher;
+						if( dispatcher != null )
 						{
-							_CALLBACK_WindowCalculatedNotifyEvent_* aCallback = aX;
+							_CALLBACK_WindowCalculatedNotifyEvent_* aCallback = dispatcher;
 							global::Module1.adh( aCallback );
 							global::Module1.delete( aCallback );
 						}

@@ -29,13 +29,13 @@ namespace Ixvotix
 
 					unsafe void ReleaseDispatcher()
 					{
-						_CALLBACK_ComplexNotifyEvent_* aX;
-						aX = _m_Dispatcher;
+						_CALLBACK_ComplexNotifyEvent_* dispatcher;
+						dispatcher = _m_Dispatcher;
 						// Null means the callback was never set or was already released, and the
 						// release is skipped.
-						if( aX != null )
+						if( dispatcher != null )
 						{
-							_CALLBACK_ComplexNotifyEvent_* aCallback = aX;
+							_CALLBACK_ComplexNotifyEvent_* aCallback = dispatcher;
 							global::Module1.ael( aCallback );
 							global::Module1.delete( aCallback );
 						}
