@@ -21,18 +21,16 @@ namespace Ixvotix.PlotLab
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public override bool Get_Has_Storage()
         {
-            int local_tmp_int;
-            bool result;
+            int hasStorage;
             if (__VCL_TMP_Storage__ != null)
             {
-                local_tmp_int = 1;
+                hasStorage = 1;
             }
             else
             {
-                local_tmp_int = 0;
+                hasStorage = 0;
             }
-            result = local_tmp_int != 0;
-            return result;
+            return hasStorage != 0;
         }
 
         /// <summary>
@@ -44,17 +42,17 @@ namespace Ixvotix.PlotLab
             // Storage is created only when none exists, so a second call keeps the values already
             // cached. When a handle exists the current native values are read first, so they
             // survive after the handle goes.
-            AxisFormat.__T_VCL_TMP_STORAGE__ Storages;
+            AxisFormat.__T_VCL_TMP_STORAGE__ storage;
             if (__VCL_TMP_Storage__ == null)
             {
-                Storages = new AxisFormat.__T_VCL_TMP_STORAGE__();
+                storage = new AxisFormat.__T_VCL_TMP_STORAGE__();
                 if (Get_Own_Handle() != 0)
                 {
-                    Storages.PrecisionMode.Set(this.PrecisionMode);
-                    Storages.Precision.Set(Precision);
-                    Storages.FixedPrecision.Set(FixedPrecision);
+                    storage.PrecisionMode.Set(this.PrecisionMode);
+                    storage.Precision.Set(Precision);
+                    storage.FixedPrecision.Set(FixedPrecision);
                 }
-                __VCL_TMP_Storage__ = Storages;
+                __VCL_TMP_Storage__ = storage;
             }
             base.VCL_PopulateStorage(InvalidateHandle);
         }
@@ -64,20 +62,20 @@ namespace Ixvotix.PlotLab
         /// </summary>
         public override void VCL_PopulateFromStorage()
         {
-            AxisFormat.__T_VCL_TMP_STORAGE__ Storages;
+            AxisFormat.__T_VCL_TMP_STORAGE__ storage;
             // Values are replayed only when a handle exists. The field is cleared before the
             // property setters run, so the setters take their native path and do not write back
             // into the storage being drained.
             if ((Get_Own_Handle() != 0) && (__VCL_TMP_Storage__ != null))
             {
-                Storages = __VCL_TMP_Storage__;
+                storage = __VCL_TMP_Storage__;
                 __VCL_TMP_Storage__ = null;
                 // Only assigned slots are replayed, so a setting never touched keeps the native
                 // default.
-                if (Storages.PrecisionMode.IsAssigned()) this.PrecisionMode = Storages.PrecisionMode.Get();
-                if (Storages.Precision.IsAssigned()) Precision = Storages.Precision.Get();
-                if (Storages.FixedPrecision.IsAssigned()) FixedPrecision = Storages.FixedPrecision.Get();
-                IDisposable disposable = (object)Storages as IDisposable;
+                if (storage.PrecisionMode.IsAssigned()) this.PrecisionMode = storage.PrecisionMode.Get();
+                if (storage.Precision.IsAssigned()) Precision = storage.Precision.Get();
+                if (storage.FixedPrecision.IsAssigned()) FixedPrecision = storage.FixedPrecision.Get();
+                IDisposable disposable = storage as IDisposable;
                 if (disposable != null) disposable.Dispose();
             }
             base.VCL_PopulateFromStorage();
@@ -116,7 +114,7 @@ namespace Ixvotix.PlotLab
                 }
                 else
                 {
-                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), (string)("PrecisionMode"), (int)(value));
+                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "PrecisionMode", (int)(value));
                 }
             }
         }
@@ -140,8 +138,7 @@ namespace Ixvotix.PlotLab
                 }
                 else if (Get_Own_Handle() != 0)
                 {
-                    int local_result = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), (string)("Precision"));
-                    result = local_result;
+                    result = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Precision");
                 }
                 else
                 {
@@ -162,7 +159,7 @@ namespace Ixvotix.PlotLab
                 }
                 else
                 {
-                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), (string)("Precision"), (int)(value));
+                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "Precision", value);
                 }
             }
         }
@@ -189,17 +186,16 @@ namespace Ixvotix.PlotLab
                 }
                 else if (Get_Own_Handle() != 0)
                 {
-                    int local_tmp1_int;
-                    int local_tmp_int = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), (string)("FixedPrecision"));
-                    if (local_tmp_int != 0)
+                    int flag;
+                    if (Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "FixedPrecision") != 0)
                     {
-                        local_tmp1_int = 1;
+                        flag = 1;
                     }
                     else
                     {
-                        local_tmp1_int = 0;
+                        flag = 0;
                     }
-                    result = local_tmp1_int != 0;
+                    result = flag != 0;
                 }
                 else
                 {
@@ -222,7 +218,7 @@ namespace Ixvotix.PlotLab
                 else
                 {
                     // The native side stores the flag as an integer: 1 for true, 0 for false.
-                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), (string)("FixedPrecision"), value ? 1 : 0);
+                    Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "FixedPrecision", value ? 1 : 0);
                 }
             }
         }
@@ -234,7 +230,7 @@ namespace Ixvotix.PlotLab
         {
             if (__VCL_TMP_Storage__ != null)
             {
-                IDisposable disposable = (object)__VCL_TMP_Storage__ as IDisposable;
+                IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
                 if (disposable != null) disposable.Dispose();
                 __VCL_TMP_Storage__ = null;
             }
@@ -434,7 +430,7 @@ namespace Ixvotix.PlotLab
 			}
 			if (__VCL_TMP_Storage__ != null)
 			{
-				IDisposable disposable = (object)__VCL_TMP_Storage__ as IDisposable;
+				IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
 				if (disposable != null) disposable.Dispose();
 			}
 		}

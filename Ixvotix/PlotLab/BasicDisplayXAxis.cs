@@ -19,8 +19,7 @@ public		int	Samples
 	{
 		// The count is read from the native object through its own handle on every access and is
 		// never cached.
-		int ReturnValue = Ixvotix.PlotLab.Native.TSLBasicDisplayXAxis.GetVC_Samples( Get_Own_Handle() );
-		return ReturnValue;
+		return Ixvotix.PlotLab.Native.TSLBasicDisplayXAxis.GetVC_Samples( Get_Own_Handle() );
 	}
 } 
 

@@ -21,13 +21,13 @@ namespace Ixvotix.PlotLab
 		    {
 				// The combined delegate is passed on every change, so the native side always sees
 				// the whole current handler list.
-				__m_VCL_OnItemClick = ( ChartItemClickEvent )System.Delegate.Combine( __m_VCL_OnItemClick, ( ChartItemClickEvent )value );
+				__m_VCL_OnItemClick = ( ChartItemClickEvent )System.Delegate.Combine( __m_VCL_OnItemClick, value );
 				__m_VCL_OnItemClickDispatch.AddReff( Get_Own_Handle(), "OnItemClick", __m_VCL_OnItemClick );
 			}
 
 		    remove
 			{
-				__m_VCL_OnItemClick = ( ChartItemClickEvent )System.Delegate.Remove( __m_VCL_OnItemClick, ( ChartItemClickEvent )value );
+				__m_VCL_OnItemClick = ( ChartItemClickEvent )System.Delegate.Remove( __m_VCL_OnItemClick, value );
 				// After the last handler is removed the dispatcher receives a null delegate.
 				__m_VCL_OnItemClickDispatch.RemoveReff( Get_Own_Handle(), "OnItemClick", __m_VCL_OnItemClick );
 			}

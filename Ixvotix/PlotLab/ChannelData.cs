@@ -196,14 +196,12 @@ public class ChannelData : Vcl.VclProperty
     /// </summary>
     public int GetSize()
     {
-        int retValue = Ixvotix.PlotLab.Native.TSLChannelData.GetSize( Get_Own_Handle() );
-        return retValue;
+        return Ixvotix.PlotLab.Native.TSLChannelData.GetSize( Get_Own_Handle() );
     }
 
     public int GetDrawSize()
     {
-        int retValue = Ixvotix.PlotLab.Native.TSLChannelData.GetDrawSize( Get_Own_Handle() );
-        return retValue;
+        return Ixvotix.PlotLab.Native.TSLChannelData.GetDrawSize( Get_Own_Handle() );
     }
 
     public override void VCL_DestroyIntStorge()

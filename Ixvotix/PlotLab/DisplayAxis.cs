@@ -606,7 +606,7 @@ public class DisplayAxis : TrackingOptionalAxis
 			if( __VCL_TMP_Storage__ is System.IDisposable ) (( System.IDisposable )__VCL_TMP_Storage__).Dispose();
 		}
 
-		((Native.SLScope._CustomAxisLabelEventBase_)__m_VCL_OnCustomLabelDispatch).ClearReff( Get_Own_Handle(), "OnCustomLabel" );
+		__m_VCL_OnCustomLabelDispatch.ClearReff( Get_Own_Handle(), "OnCustomLabel" );
 		if( __m_VCL_Format != null ) __m_VCL_Format.Dispose();
 		if( __m_VCL_Font != null ) __m_VCL_Font.Dispose();
 		if( __m_VCL_ToolBar != null ) __m_VCL_ToolBar.Dispose();

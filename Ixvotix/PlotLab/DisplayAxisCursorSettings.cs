@@ -17,8 +17,7 @@ public class DisplayAxisCursorSettings : global::Vcl.VclProperty
 	
 	public override bool Get_Has_Storage()
 	{
-		bool __ret = __VCL_TMP_Storage__ != null;
-		return __ret;
+		return __VCL_TMP_Storage__ != null;
 	}
 		
 	/// <summary>
@@ -29,14 +28,14 @@ public class DisplayAxisCursorSettings : global::Vcl.VclProperty
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			DisplayAxisCursorSettings.__T_VCL_TMP_STORAGE__ __local_var__ = new DisplayAxisCursorSettings.__T_VCL_TMP_STORAGE__ ();
+			DisplayAxisCursorSettings.__T_VCL_TMP_STORAGE__ storage = new DisplayAxisCursorSettings.__T_VCL_TMP_STORAGE__ ();
 		
 			if( Get_Own_Handle() != 0 )
 			{
-				__local_var__.SnapToSample.Set( SnapToSample );
+				storage.SnapToSample.Set( SnapToSample );
 			}
 			
-			__VCL_TMP_Storage__ = __local_var__;
+			__VCL_TMP_Storage__ = storage;
 
 		}
 		
@@ -48,18 +47,18 @@ public class DisplayAxisCursorSettings : global::Vcl.VclProperty
 		// The store is set to null first so the setter below writes to the native object.
 		if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
-			DisplayAxisCursorSettings.__T_VCL_TMP_STORAGE__ __local_var__ = __VCL_TMP_Storage__;
+			DisplayAxisCursorSettings.__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			
 			__VCL_TMP_Storage__ = null;
 			
-			if( __local_var__.SnapToSample.IsAssigned() )
+			if( storage.SnapToSample.IsAssigned() )
 			{
-				SnapToSample = __local_var__.SnapToSample.Get();
+				SnapToSample = storage.SnapToSample.Get();
 			}
 			
-			if( __local_var__ is global::System.IDisposable)
+			if( storage is global::System.IDisposable)
 			{
-				( ( global::System.IDisposable)( __local_var__ ) ).Dispose();
+				( ( global::System.IDisposable)( storage ) ).Dispose();
 			}
 		}
 		
@@ -75,24 +74,23 @@ public class DisplayAxisCursorSettings : global::Vcl.VclProperty
 	{
 		get
 		{
-			bool __ret;
+			bool result;
 			// The store, then the native handle, then false, which must agree with
 			// DefaultValue(false).
 			if( __VCL_TMP_Storage__ != null)
 			{
-				__ret = __VCL_TMP_Storage__.SnapToSample.Get();
+				result = __VCL_TMP_Storage__.SnapToSample.Get();
 			}
 			
 			else
 			if(Get_Own_Handle() != 0)
 			{
-				bool __local_var__ = global::Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "SnapToSample" ) != 0;
-				__ret = __local_var__;
+				result = global::Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "SnapToSample" ) != 0;
 			}
 			
-			else __ret = false;
+			else result = false;
 			
-			return __ret;
+			return result;
 		}
 		
 		set

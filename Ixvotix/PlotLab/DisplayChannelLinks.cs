@@ -17,8 +17,7 @@ namespace Ixvotix.PlotLab
         /// <returns>New instance</returns>
         protected override DisplayChannelLink CreateInstance(Vcl.IVclContainer container, string property_name, DisplayChannelLink other)
         {
-            DisplayChannelLink result = new DisplayChannelLink(container, property_name, other);
-            return result;
+            return new DisplayChannelLink(container, property_name, other);
         }
         /// <summary>
         /// Factory method. Creates instance <see cref="DisplayChannelLink"/>
@@ -26,8 +25,7 @@ namespace Ixvotix.PlotLab
         /// <returns>Newly created instance</returns>
         protected override DisplayChannelLink CreateInstance(int CollectionItem)
         {
-            DisplayChannelLink result = new DisplayChannelLink(CollectionItem);
-            return result;
+            return new DisplayChannelLink(CollectionItem);
         }
         /// <summary>
         /// Factory method. Creates new <see cref="DisplayChannelLink"/> NULL instance
@@ -35,16 +33,14 @@ namespace Ixvotix.PlotLab
         /// <returns>Newly created instance</returns>
         protected override DisplayChannelLink CreateInstance()
         {
-            DisplayChannelLink result = new DisplayChannelLink();
-            return result;
+            return new DisplayChannelLink();
         }
 
         public DisplayChannelLink this[int index]
         {
             get
             {
-                DisplayChannelLink result = base.GetItem(index);
-                return result;
+                return base.GetItem(index);
             }
             set
             {
@@ -57,8 +53,7 @@ namespace Ixvotix.PlotLab
         /// <returns>New channel link</returns>
         internal DisplayChannelLink IntAdd()
         {
-            DisplayChannelLink result = base.IntAdd();
-            return result;
+            return base.IntAdd();
         }
 
         /// <summary>
@@ -86,8 +81,7 @@ namespace Ixvotix.PlotLab
         /// <returns>New channel link</returns>
         public DisplayChannelLink Add()
         {
-            DisplayChannelLink result = base.Add();
-            return result;
+            return base.Add();
         }
 
         /// <summary>
@@ -133,8 +127,7 @@ namespace Ixvotix.PlotLab
         /// <returns>Index of channel link or -1 if not found</returns>
         public int IndexOf(DisplayChannelLink value)
         {
-            int result = base.List.IndexOf(value);
-            return result;
+            return base.List.IndexOf(value);
         }
 
         /// <summary>

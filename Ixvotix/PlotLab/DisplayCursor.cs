@@ -87,8 +87,7 @@ namespace Ixvotix
 						// The colour is read through the getter before the buffer is stored, so it
 						// still comes from the native property rather than from the buffer being
 						// filled.
-						System.Drawing.Color TempColor = this.Color;
-						TempStorage.Color.Set( TempColor );
+						TempStorage.Color.Set( this.Color );
 						TempStorage.CanDrag.Set( this.CanDrag );
 						TempStorage.Kind.Set( this.Kind );
 						TempStorage.XAxisIndex.Set( this.XAxisIndex );
@@ -122,8 +121,7 @@ namespace Ixvotix
 
 						if( TempStorage.Color.IsAssigned() )
 						{
-							System.Drawing.Color TempColor = TempStorage.Color.Get();
-							this.Color = TempColor;
+							this.Color = TempStorage.Color.Get();
 						}
 						
 						if( TempStorage.CanDrag.IsAssigned() )
@@ -254,8 +252,7 @@ namespace Ixvotix
 				
 					else if( Get_Own_Handle() != 0 )
 					{
-						int TempValue = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
-						return Vcl.Native.Access.GetFromColorVCL( TempValue );
+						return Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" ) );
 					}
 				
 					else return System.Drawing.Color.FromArgb( 0, 0, 0 );
@@ -276,8 +273,8 @@ namespace Ixvotix
 				
 					else
 					{
-						int Tempvalue = Vcl.Native.Access.GetVCLColor( value );
-						Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", Tempvalue );
+						int vclColor = Vcl.Native.Access.GetVCLColor( value );
+						Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", vclColor );
 					}
 				}
 			}
@@ -319,7 +316,7 @@ namespace Ixvotix
 
 			[System.ComponentModel.Browsable( true )]
 			[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-			[DefaultValue( (DisplayCursorKind) 0)]
+			[DefaultValue( DisplayCursorKind.Vertical )]
 			[System.ComponentModel.Description( "Specifies the cursor kind - Horizontal, Vertical or Both (Crossed)." )]
 			[System.ComponentModel.Editor( typeof( Ixvotix.Design.PlotLabBasic.LocalPropertyEditor ), typeof( System.Drawing.Design.UITypeEditor ) )]
 			public DisplayCursorKind Kind
@@ -520,8 +517,7 @@ namespace Ixvotix
 					{
 						if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 						{
-							System.Drawing.Color TempColor = other.__VCL_TMP_Storage__.Color.Get();
-							this.Color = TempColor;
+							this.Color = other.__VCL_TMP_Storage__.Color.Get();
 						}
 							
 						if( other.__VCL_TMP_Storage__.CanDrag.IsAssigned() )
@@ -539,9 +535,7 @@ namespace Ixvotix
 					
 					else if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != 0 ))
 					{
-						System.Drawing.Color TempValue;
-						TempValue = other.Color;
-						this.Color = TempValue;
+						this.Color = other.Color;
 						this.CanDrag = other.CanDrag;
 						this.Kind = other.Kind;
 						this.XAxisIndex = other.XAxisIndex;
@@ -622,8 +616,7 @@ namespace Ixvotix
 					{
 						if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 						{
-							System.Drawing.Color TempColor = other.__VCL_TMP_Storage__.Color.Get();
-							this.Color = TempColor;
+							this.Color = other.__VCL_TMP_Storage__.Color.Get();
 						}
 							
 						if( other.__VCL_TMP_Storage__.CanDrag.IsAssigned() )
@@ -641,9 +634,7 @@ namespace Ixvotix
 					
 					else if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != 0 ))
 					{
-						System.Drawing.Color TempValue;
-						TempValue = other.Color;
-						this.Color = TempValue;
+						this.Color = other.Color;
 						this.CanDrag = other.CanDrag;
 						this.Kind = other.Kind;
 						this.XAxisIndex = other.XAxisIndex;

@@ -26,8 +26,7 @@ namespace Ixvotix.PlotLab
         /// <returns>New instance</returns>
         protected override DisplayCursorLink CreateInstance(Vcl.IVclContainer container, string property_name, DisplayCursorLink other)
         {
-            DisplayCursorLink result = new DisplayCursorLink(container, property_name, other);
-            return result;
+            return new DisplayCursorLink(container, property_name, other);
         }
         /// <summary>
         /// Factory method. Creates instance <see cref="DisplayCursorLink"/>
@@ -35,8 +34,7 @@ namespace Ixvotix.PlotLab
         /// <returns>Newly created instance</returns>
         protected override DisplayCursorLink CreateInstance(int CollectionItem)
         {
-            DisplayCursorLink result = new DisplayCursorLink(CollectionItem);
-            return result;
+            return new DisplayCursorLink(CollectionItem);
         }
         /// <summary>
         /// Factory method. Creates new <see cref="DisplayCursorLink"/> NULL instance
@@ -44,16 +42,14 @@ namespace Ixvotix.PlotLab
         /// <returns>Newly created instance</returns>
         protected override DisplayCursorLink CreateInstance()
         {
-            DisplayCursorLink result = new DisplayCursorLink();
-            return result;
+            return new DisplayCursorLink();
         }
 
         public DisplayCursorLink this[int index]
         {
             get
             {
-                DisplayCursorLink result = base.GetItem(index);
-                return result;
+                return base.GetItem(index);
             }
             set
             {
@@ -66,8 +62,7 @@ namespace Ixvotix.PlotLab
         /// <returns>New cursor link</returns>
         internal DisplayCursorLink IntAdd()
         {
-            DisplayCursorLink result = base.IntAdd();
-            return result;
+            return base.IntAdd();
         }
 
         /// <summary>
@@ -95,8 +90,7 @@ namespace Ixvotix.PlotLab
         /// <returns>New cursor link</returns>
         public DisplayCursorLink Add()
         {
-            DisplayCursorLink result = base.Add();
-            return result;
+            return base.Add();
         }
 
         /// <summary>
@@ -143,8 +137,7 @@ namespace Ixvotix.PlotLab
         public int IndexOf(DisplayCursorLink value)
         {
             // Uses the base List, so it returns -1 when the value is not present.
-            int result = base.List.IndexOf(value);
-            return result;
+            return base.List.IndexOf(value);
         }
 
         public override void VCL_PopulateFromStorage()
@@ -153,7 +146,7 @@ namespace Ixvotix.PlotLab
             // subscriptions made before the handle existed reach the native event.
             if (this.Get_Own_Handle() != 0)
             {
-                __m_VCL_OnPositionChangeDispatch.CheckReff(this.Get_Own_Handle(), (string)("OnPositionChange"), __m_VCL_OnPositionChange);
+                __m_VCL_OnPositionChangeDispatch.CheckReff(this.Get_Own_Handle(), "OnPositionChange", __m_VCL_OnPositionChange);
             }
             base.VCL_PopulateFromStorage();
         }
@@ -168,15 +161,15 @@ namespace Ixvotix.PlotLab
             {
                 // The combined delegate is stored first, then passed to the native side, so the
                 // native side always holds the full subscriber list.
-                __m_VCL_OnPositionChange = (PositionChangeEvent)System.Delegate.Combine((System.Delegate)__m_VCL_OnPositionChange, (System.Delegate)value);
-                __m_VCL_OnPositionChangeDispatch.AddReff(this.Get_Own_Handle(), (string)("OnPositionChange"), __m_VCL_OnPositionChange);
+                __m_VCL_OnPositionChange = (PositionChangeEvent)System.Delegate.Combine(__m_VCL_OnPositionChange, value);
+                __m_VCL_OnPositionChangeDispatch.AddReff(this.Get_Own_Handle(), "OnPositionChange", __m_VCL_OnPositionChange);
             }
             remove
             {
                 // Removing a handler that was never added leaves the delegate unchanged. The
                 // native side is still updated with the current list.
-                __m_VCL_OnPositionChange = (PositionChangeEvent)System.Delegate.Remove((System.Delegate)__m_VCL_OnPositionChange, (System.Delegate)value);
-                __m_VCL_OnPositionChangeDispatch.RemoveReff(this.Get_Own_Handle(), (string)("OnPositionChange"), __m_VCL_OnPositionChange);
+                __m_VCL_OnPositionChange = (PositionChangeEvent)System.Delegate.Remove(__m_VCL_OnPositionChange, value);
+                __m_VCL_OnPositionChangeDispatch.RemoveReff(this.Get_Own_Handle(), "OnPositionChange", __m_VCL_OnPositionChange);
             }
         }
         /// <summary>
@@ -192,7 +185,7 @@ namespace Ixvotix.PlotLab
 			bool messageInited = false;
 			try
 			{
-				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_((object)this);
+				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
 				messageInited = true;
 			}
 			finally
@@ -209,7 +202,7 @@ namespace Ixvotix.PlotLab
             bool messageInited = false;
             try
             {
-                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_((object)this);
+                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
                 messageInited = true;
             }
             finally
@@ -226,7 +219,7 @@ namespace Ixvotix.PlotLab
             bool messageInited = false;
             try
             {
-                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_((object)this);
+                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
                 messageInited = true;
             }
             finally
@@ -243,7 +236,7 @@ namespace Ixvotix.PlotLab
             bool messageInited = false;
             try
             {
-                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_((object)this);
+                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
                 messageInited = true;
             }
             finally
@@ -260,7 +253,7 @@ namespace Ixvotix.PlotLab
             bool messageInited = false;
             try
             {
-                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_((object)this);
+                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
                 messageInited = true;
             }
             finally
@@ -277,7 +270,7 @@ namespace Ixvotix.PlotLab
             bool messageInited = false;
             try
             {
-                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_((object)this);
+                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
                 messageInited = true;
             }
             finally
@@ -294,7 +287,7 @@ namespace Ixvotix.PlotLab
             bool messageInited = false;
             try
             {
-                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_((object)this);
+                __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
                 messageInited = true;
             }
             finally
@@ -316,7 +309,7 @@ namespace Ixvotix.PlotLab
             {
                 return;
             }
-            __m_VCL_OnPositionChangeDispatch.ClearReff( this.Get_Own_Handle(),(string)("OnPositionChange"));
+            __m_VCL_OnPositionChangeDispatch.ClearReff( this.Get_Own_Handle(),"OnPositionChange");
         }
 
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)

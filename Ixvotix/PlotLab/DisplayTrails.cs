@@ -28,18 +28,17 @@ public class DisplayTrails : Vcl.VclProperty
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ Result = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 			// A current value is snapshotted only when a native control exists; otherwise the new
 			// storage stays unassigned.
 			if( Get_Own_Handle() != 0 )
 			{
 
 				{
-					System.Drawing.Color __VC_Value = this.Color;				
-					Result.Color.Set( __VC_Value );
+					storage.Color.Set( this.Color );
 				}
 		}
-			__VCL_TMP_Storage__ = Result;
+			__VCL_TMP_Storage__ = storage;
 		}
 		base.VCL_PopulateStorage( InvalidateHandle );
 	}
@@ -47,21 +46,20 @@ public class DisplayTrails : Vcl.VclProperty
 	{
 		if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
-			__T_VCL_TMP_STORAGE__ Temp = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			// Storage is detached before Color is assigned, so the setter writes through to the
 			// native control instead of back into this storage.
 			__VCL_TMP_Storage__ = null;
 			{
 					// Only values that were actually set are applied; unassigned ones keep the
 					// native control's current value.
-					if( Temp.Color.IsAssigned() )
+					if( storage.Color.IsAssigned() )
 					{
-						System.Drawing.Color ___VC_Value = Temp.Color.Get();
-						this.Color = ___VC_Value;
+						this.Color = storage.Color.Get();
 					}
 			}
 			{
-			var dis = Temp as IDisposable;
+			var dis = storage as IDisposable;
 			if( dis != null )
 				dis.Dispose();
 			}
@@ -112,9 +110,9 @@ public class DisplayTrails : Vcl.VclProperty
 		{
 			// The font is a child property with its own local storage, so that storage is cleared
 			// as well.
-			Vcl.VclProperty TempItem = __m_VCL_Font;
-			if( TempItem != null )
-				TempItem.VCL_DestroyIntStorge();
+			Vcl.VclProperty font = __m_VCL_Font;
+			if( font != null )
+				font.VCL_DestroyIntStorge();
 		}
 		base.VCL_DestroyIntStorge();
 	}

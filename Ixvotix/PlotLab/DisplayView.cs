@@ -22,8 +22,7 @@ namespace Ixvotix.PlotLab
 	    {
 	            get
 	            {
-	                int ReturnValue = TSLDisplayView.GetHeightProp( this.Get_Own_Handle() );
-                    return ReturnValue;
+	                return TSLDisplayView.GetHeightProp( this.Get_Own_Handle() );
 	            }
 	    }
 
@@ -32,8 +31,7 @@ namespace Ixvotix.PlotLab
 	    {
 	            get
 	            {
-	                int ReturnValue = TSLDisplayView.GetWidthProp( this.Get_Own_Handle() );
-                    return ReturnValue;
+	                return TSLDisplayView.GetWidthProp( this.Get_Own_Handle() );
 	            }
 	    }
 
@@ -42,8 +40,7 @@ namespace Ixvotix.PlotLab
 	    {
 	            get
 	            {
-	                int ReturnValue = TSLDisplayView.GetTopProp( this.Get_Own_Handle() );
-                    return ReturnValue;
+	                return TSLDisplayView.GetTopProp( this.Get_Own_Handle() );
 	            }
 	    }
 
@@ -52,8 +49,7 @@ namespace Ixvotix.PlotLab
 	    {
 	            get
 	            {
-	                int ReturnValue = TSLDisplayView.GetLeftProp( this.Get_Own_Handle() );
-                    return ReturnValue;
+	                return TSLDisplayView.GetLeftProp( this.Get_Own_Handle() );
 	            }
 	    }
 

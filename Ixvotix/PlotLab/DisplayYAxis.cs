@@ -15,8 +15,7 @@ public partial class DisplayYAxis : BasicDisplayYAxis
 private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 public override bool Get_Has_Storage()
 {
-bool Result = ((__VCL_TMP_Storage__ != null));
-return Result;
+return ((__VCL_TMP_Storage__ != null));
 }
 public override void VCL_PopulateStorage(bool InvalidateHandle)
 {
@@ -44,9 +43,9 @@ if( (Get_Own_Handle() != 0) && (__VCL_TMP_Storage__ != null) )
 	{
 		ScaleMode = LocalStorage.ScaleMode.Get();
 	}
-	if( LocalStorage is System.IDisposable D  )
+	if( LocalStorage is System.IDisposable disposable  )
 	{
-		D.Dispose();
+		disposable.Dispose();
 	}
 }
 base.VCL_PopulateFromStorage();
@@ -89,9 +88,9 @@ public override void VCL_DestroyIntStorge()
 // Clears the buffer without pushing its values, so any pending settings are dropped.
 if( __VCL_TMP_Storage__ != null )
 {
-	if( (__VCL_TMP_Storage__) is System.IDisposable D )
+	if( (__VCL_TMP_Storage__) is System.IDisposable disposable )
 	{
-		D.Dispose();
+		disposable.Dispose();
 	}
 	__VCL_TMP_Storage__ = null;
 }
@@ -257,9 +256,9 @@ if( m_IsDisposed )
 // Storage is disposed but not cleared here; the base Dispose runs right after in Dispose(bool).
 if( __VCL_TMP_Storage__ != null )
 {
-	if( (__VCL_TMP_Storage__) is System.IDisposable D )
+	if( (__VCL_TMP_Storage__) is System.IDisposable disposable )
 	{
-		D.Dispose();
+		disposable.Dispose();
 	}
 }
 }
@@ -294,8 +293,7 @@ public class ScopeAutoScalingSpace : Vcl.VclProperty
 private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 public override bool Get_Has_Storage()
 {
-bool Result = ((__VCL_TMP_Storage__ != null));
-return Result;
+return ((__VCL_TMP_Storage__ != null));
 }
 public override void VCL_PopulateStorage(bool InvalidateHandle)
 {
@@ -335,9 +333,9 @@ if( (Get_Own_Handle() != 0) && (__VCL_TMP_Storage__ != null) )
 	{
 		Threshold = LocalStorage.Threshold.Get();
 	}
-	if( LocalStorage is System.IDisposable D  )
+	if( LocalStorage is System.IDisposable disposable  )
 	{
-		D.Dispose();
+		disposable.Dispose();
 	}
 }
 base.VCL_PopulateFromStorage();
@@ -360,11 +358,10 @@ get
 	else
 		if( Get_Own_Handle() != 0 )
 		{
-			uint Result__Ret_Val = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Space" );
-			Result = Result__Ret_Val;
+			Result = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Space" );
 		}
 		else
-			Result = (uint)20u;	
+			Result = 20u;	
 	return Result;
 }
 
@@ -396,11 +393,10 @@ get
 	else
 		if( Get_Own_Handle() != 0 )
 		{
-			uint Result__Ret_Val = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Threshold" );
-			Result = Result__Ret_Val;
+			Result = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Threshold" );
 		}
 		else
-			Result = (uint)10u;	
+			Result = 10u;	
 	return Result;
 }
 
@@ -425,9 +421,9 @@ public override void VCL_DestroyIntStorge()
 {
 if( __VCL_TMP_Storage__ != null )
 {
-	if( (__VCL_TMP_Storage__) is System.IDisposable D )
+	if( (__VCL_TMP_Storage__) is System.IDisposable disposable )
 	{
-		D.Dispose();
+		disposable.Dispose();
 	}
 	__VCL_TMP_Storage__ = null;
 }
@@ -593,9 +589,9 @@ if( m_IsDisposed )
 	return;
 if( __VCL_TMP_Storage__ != null )
 {
-	if( (__VCL_TMP_Storage__) is System.IDisposable D )
+	if( (__VCL_TMP_Storage__) is System.IDisposable disposable )
 	{
-		D.Dispose();
+		disposable.Dispose();
 	}
 }
 }

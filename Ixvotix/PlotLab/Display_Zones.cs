@@ -18,8 +18,7 @@ namespace PlotLab
         [return: MarshalAsAttribute( UnmanagedType.U1 )]
         public override bool Get_Has_Storage()
         {
-            bool __VCL_Result = (__VCL_TMP_Storage__ != null);
-            return __VCL_Result;
+            return (__VCL_TMP_Storage__ != null);
         }
 
         public override void VCL_PopulateStorage([MarshalAsAttribute( UnmanagedType.U1 )] bool InvalidateHandle)
@@ -86,8 +85,7 @@ namespace PlotLab
                 }
                 else if( Get_Own_Handle() != 0 )
                 {
-            double __Result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "X" );
-            __Value = __Result;
+            __Value = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "X" );
                 }
                 else
                     __Value = 0;
@@ -132,8 +130,7 @@ namespace PlotLab
                 }
                 else if( Get_Own_Handle() != 0 )
                 {
-            double __Result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Y" );
-            __Value = __Result;
+            __Value = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Y" );
                 }
                 else
                     __Value = 0;
@@ -408,29 +405,25 @@ namespace PlotLab
     {
         protected override Ixvotix.PlotLab.DisplayZonePoint CreateInstance( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.DisplayZonePoint other )
         {
-            Ixvotix.PlotLab.DisplayZonePoint __Result = new Ixvotix.PlotLab.DisplayZonePoint( container, property_name, other );
-            return __Result;
+            return new Ixvotix.PlotLab.DisplayZonePoint( container, property_name, other );
         }
 
 
         protected override Ixvotix.PlotLab.DisplayZonePoint CreateInstance( int CollectionItem )
         {
-            Ixvotix.PlotLab.DisplayZonePoint __Result = new Ixvotix.PlotLab.DisplayZonePoint( CollectionItem );
-            return __Result;
+            return new Ixvotix.PlotLab.DisplayZonePoint( CollectionItem );
         }
 
         protected override Ixvotix.PlotLab.DisplayZonePoint CreateInstance()
         {
-            Ixvotix.PlotLab.DisplayZonePoint __Result = new Ixvotix.PlotLab.DisplayZonePoint();
-            return __Result;
+            return new Ixvotix.PlotLab.DisplayZonePoint();
         }
 
         public Ixvotix.PlotLab.DisplayZonePoint this[int index]
         {
             get
             {
-                Ixvotix.PlotLab.DisplayZonePoint __Result = this.GetItem( index );
-                return __Result;
+                return this.GetItem( index );
             }
 
             set
@@ -441,8 +434,7 @@ namespace PlotLab
         
 		internal Ixvotix.PlotLab.DisplayZonePoint IntAdd()
 		{
-            Ixvotix.PlotLab.DisplayZonePoint __Result = base.IntAdd();
-            return __Result;
+            return base.IntAdd();
 		}
         
         public void Insert(int index, Ixvotix.PlotLab.DisplayZonePoint value)
@@ -457,8 +449,7 @@ namespace PlotLab
 
         public Ixvotix.PlotLab.DisplayZonePoint Add()
         {
-            Ixvotix.PlotLab.DisplayZonePoint __Result = base.Add();
-            return __Result;
+            return base.Add();
         }
 
         public override void Add( int count )
@@ -486,8 +477,7 @@ namespace PlotLab
         /// </summary>
         public int IndexOf( Ixvotix.PlotLab.DisplayZonePoint value )
         {
-            int __Result = this.List.IndexOf( value );
-            return __Result;
+            return this.List.IndexOf( value );
         }
         
         public override void VCL_DestroyIntStorge()
@@ -569,8 +559,7 @@ namespace PlotLab
         {
             get
             {
-                Ixvotix.SignalLab.DisplayBrush __Result = this.__m_VCL_Brush;
-                return __Result;
+                return this.__m_VCL_Brush;
             }
             
             // The assigned brush is not kept; a new child wrapper is built from it, so later
@@ -590,8 +579,7 @@ namespace PlotLab
         {
             get
             {
-                Vcl.VclPen __Result = this.__m_VCL_Pen;
-                return __Result;
+                return this.__m_VCL_Pen;
             }
             
             // The pen is copied into a new child the same way as the brush, and the old one is
@@ -616,8 +604,7 @@ namespace PlotLab
             get
             {
                 // Read straight from the native object, with no pending store to fall back on.
-                bool __Value = Ixvotix.PlotLab.Native.TSLBasicDisplayZone.GetVC_IsDynamic( Get_Own_Handle() );
-                return __Value;
+                return Ixvotix.PlotLab.Native.TSLBasicDisplayZone.GetVC_IsDynamic( Get_Own_Handle() );
             }
         
         }
@@ -887,8 +874,7 @@ namespace PlotLab
         {
             get
             {
-                Ixvotix.PlotLab.DisplayZonePoints __Result = this.__m_VCL_Points;
-                return __Result;
+                return this.__m_VCL_Points;
             }
             
             // The collection passed in is copied into a new child; the caller's instance is not
@@ -1072,29 +1058,25 @@ namespace PlotLab
     {
         protected override Ixvotix.PlotLab.DisplayZone CreateInstance( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.DisplayZone other )
         {
-            Ixvotix.PlotLab.DisplayZone __Result = new Ixvotix.PlotLab.DisplayZone( container, property_name, other );
-            return __Result;
+            return new Ixvotix.PlotLab.DisplayZone( container, property_name, other );
         }
 
 
         protected override Ixvotix.PlotLab.DisplayZone CreateInstance( int CollectionItem )
         {
-            Ixvotix.PlotLab.DisplayZone __Result = new Ixvotix.PlotLab.DisplayZone( CollectionItem );
-            return __Result;
+            return new Ixvotix.PlotLab.DisplayZone( CollectionItem );
         }
 
         protected override Ixvotix.PlotLab.DisplayZone CreateInstance()
         {
-            Ixvotix.PlotLab.DisplayZone __Result = new Ixvotix.PlotLab.DisplayZone();
-            return __Result;
+            return new Ixvotix.PlotLab.DisplayZone();
         }
 
         public Ixvotix.PlotLab.DisplayZone this[int index]
         {
             get
             {
-                Ixvotix.PlotLab.DisplayZone __Result = this.GetItem( index );
-                return __Result;
+                return this.GetItem( index );
             }
 
             set
@@ -1105,8 +1087,7 @@ namespace PlotLab
         
 		internal Ixvotix.PlotLab.DisplayZone IntAdd()
 		{
-            Ixvotix.PlotLab.DisplayZone __Result = base.IntAdd();
-            return __Result;
+            return base.IntAdd();
 		}
         
         public void Insert(int index, Ixvotix.PlotLab.DisplayZone value)
@@ -1121,8 +1102,7 @@ namespace PlotLab
 
         public Ixvotix.PlotLab.DisplayZone Add()
         {
-            Ixvotix.PlotLab.DisplayZone __Result = base.Add();
-            return __Result;
+            return base.Add();
         }
 
         public override void Add( int count )
@@ -1150,8 +1130,7 @@ namespace PlotLab
         /// </summary>
         public int IndexOf( Ixvotix.PlotLab.DisplayZone value )
         {
-            int __Result = this.List.IndexOf( value );
-            return __Result;
+            return this.List.IndexOf( value );
         }
         
         public override void VCL_DestroyIntStorge()

@@ -40,14 +40,10 @@ public class ExternalScopeElement : Ixvotix.PlotLab.Scope
 		// keeps its managed default.
 		if( Get_VCL_Handle() != 0 )
 		{
-			System.Drawing.Color Val;
-			int HardVal;
 			// Setting base.BackColor may change fInInit, so the previous value is restored
 			// afterwards.
 			bool PrevInInit = fInInit;
-			HardVal = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
-			Val = Vcl.Native.Access.GetFromColorVCL( HardVal );
-			base.BackColor = Val;
+			base.BackColor = Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" ) );
 
 			fInInit = PrevInInit;
 		}
@@ -163,13 +159,13 @@ public class ExternalScopeElement : Ixvotix.PlotLab.Scope
 		// Children are released only once; a second Dispose finds m_IsDisposed set.
 		if( !m_IsDisposed )
 		{
-			System.IDisposable tmpDispose;
-			tmpDispose = __m_VCL_Position as System.IDisposable;
-			if( tmpDispose != null )
-				tmpDispose.Dispose();
-			tmpDispose = __m_VCL_Size as System.IDisposable;
-			if( tmpDispose != null )
-				tmpDispose.Dispose();
+			System.IDisposable disposable;
+			disposable = __m_VCL_Position as System.IDisposable;
+			if( disposable != null )
+				disposable.Dispose();
+			disposable = __m_VCL_Size as System.IDisposable;
+			if( disposable != null )
+				disposable.Dispose();
 		}
 	}
 

@@ -39,14 +39,10 @@ public class ExternalScopeMatrixLayer : Ixvotix.PlotLab.ExternalScopeElement
 			OpenVcl( "TSLExternalScopeMatrixLayer", FormInitSection, (!( ( m_FromDesignMode == false ) && ( m_InUpdate != 0 ) )) );
 		if( Get_VCL_Handle() != 0 )
 		{
-			System.Drawing.Color Val;
-			int HardVal;
 			// Setting base.BackColor may change fInInit, so the previous value is restored
 			// afterwards.
 			bool PrevInInit = fInInit;
-			HardVal = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
-			Val = Vcl.Native.Access.GetFromColorVCL( HardVal );
-			base.BackColor = Val;
+			base.BackColor = Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" ) );
 
 			fInInit = PrevInInit;
 		}

@@ -34,7 +34,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			// With a live handle, the current native values are copied into the new buffer before
 			// the handle goes away. Without a handle, the buffer starts with every slot
 			// unassigned.
-			if ( Get_Own_Handle() != (int)0 )
+			if ( Get_Own_Handle() != 0 )
 			{
 				System.Drawing.Color color = Color;
 				storage.Color.Set( color );
@@ -55,7 +55,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 		// Buffered values are replayed only when a handle exists. The buffer is detached before
 		// the setters run, so each setter sees a null buffer and writes through to the native
 		// control instead of buffering again.
-		if ( ( Get_Own_Handle() != (int)0 ) && ( __VCL_TMP_Storage__ != null ) )
+		if ( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
 			__T_VCL_TMP_STORAGE__	storage = __VCL_TMP_Storage__;
 			// This must come before the assignments below. Otherwise each setter would write back
@@ -126,7 +126,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.Color.Get();
 
-			if( Get_Own_Handle() != (int)0 )
+			if( Get_Own_Handle() != 0 )
 			{
 				return Vcl.Native.Access.GetFromColorVCL(Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" ));
 			}
@@ -140,7 +140,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			// While no native handle exists, the first write creates the buffer, so later reads
 			// return the buffered value and not the default. Once a handle exists and the buffer
 			// has been cleared, the value goes straight to the native property.
-			if( ( Get_Own_Handle() == (int)0 ) && ( __VCL_TMP_Storage__ == null ) )
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -166,7 +166,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.Precision.Get();
 
-			if( Get_Own_Handle() != (int)0 )
+			if( Get_Own_Handle() != 0 )
 			{
 				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Precision" );
 			}
@@ -177,7 +177,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 		}
 		set
 		{
-			if( ( Get_Own_Handle() == (int)0 ) && ( __VCL_TMP_Storage__ == null ) )
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -203,11 +203,11 @@ public class BasicLevelAxis : Vcl.VclProperty
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.FixedPrecision.Get();
 
-			if( Get_Own_Handle() != (int)0 )
+			if( Get_Own_Handle() != 0 )
 			{
 				// The native side stores booleans as integers, and any nonzero value counts as
 				// true.
-				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "FixedPrecision" ) != (int)0 ? true : false;
+				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "FixedPrecision" ) != 0 ? true : false;
 			}
 
 			return false;
@@ -215,7 +215,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 		[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		set
 		{
-			if( ( Get_Own_Handle() == (int)0 ) && ( __VCL_TMP_Storage__ == null ) )
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -225,7 +225,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			}
 
 			// This is written as 1 or 0 to match the integer read in the getter.
-			Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "FixedPrecision", value ? (int)1 : (int)0 );
+			Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "FixedPrecision", value ? 1 : 0 );
 		}
 	}
 
@@ -242,9 +242,9 @@ public class BasicLevelAxis : Vcl.VclProperty
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.Visible.Get();
 
-			if( Get_Own_Handle() != (int)0 )
+			if( Get_Own_Handle() != 0 )
 			{
-				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Visible" ) != (int)0 ? true : false;
+				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Visible" ) != 0 ? true : false;
 			}
 
 			return true;
@@ -252,7 +252,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 		[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		set
 		{
-			if( ( Get_Own_Handle() == (int)0 ) && ( __VCL_TMP_Storage__ == null ) )
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -261,7 +261,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 				return;
 			}
 
-			Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Visible", value ? (int)1 : (int)0 );
+			Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Visible", value ? 1 : 0 );
 		}
 	}
 
@@ -281,7 +281,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 		}
 		set
 		{
-			if( ( Get_Own_Handle() == (int)0 ) && ( __VCL_TMP_Storage__ == null ) )
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -396,7 +396,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 
 			}
 			else
-				if( other.Get_Has_Storage() || other.Get_Own_Handle() != (int)0 )
+				if( other.Get_Has_Storage() || other.Get_Own_Handle() != 0 )
 				{
 					System.Drawing.Color	color = other.Color;
 					Color = color;
@@ -478,7 +478,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 
 			}
 			else
-				if( other.Get_Has_Storage() || other.Get_Own_Handle() != (int)0 )
+				if( other.Get_Has_Storage() || other.Get_Own_Handle() != 0 )
 				{
 					System.Drawing.Color	color = other.Color;
 					Color = color;
@@ -571,8 +571,8 @@ public class BasicLevelAxis : Vcl.VclProperty
 
 #region Disposing VCL
 
-		if ( (Vcl.VclProperty)__m_VCL_Font!= null )
-			((Vcl.VclProperty)__m_VCL_Font).Dispose();
+		if ( __m_VCL_Font!= null )
+			__m_VCL_Font.Dispose();
 #endregion
 
 	}
