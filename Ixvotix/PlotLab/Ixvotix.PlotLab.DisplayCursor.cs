@@ -16,28 +16,24 @@ namespace Ixvotix.PlotLab
 		private Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_ __m_VCL_OnPositionChangeDispatch;
 		protected override Ixvotix.PlotLab.DisplayCursor CreateInstance( Vcl.IVclContainer container, String property_name, Ixvotix.PlotLab.DisplayCursor other )
 		{
-			var VCLResult = new Ixvotix.PlotLab.DisplayCursor( container, property_name, other );
-			return VCLResult;
+			return new Ixvotix.PlotLab.DisplayCursor( container, property_name, other );
 		}
 
 		protected override Ixvotix.PlotLab.DisplayCursor CreateInstance( System.Int32 CollectionItem )
 		{
-			var VCLResult = new Ixvotix.PlotLab.DisplayCursor( CollectionItem );
-			return VCLResult;
+			return new Ixvotix.PlotLab.DisplayCursor( CollectionItem );
 		}
 
 		protected override Ixvotix.PlotLab.DisplayCursor CreateInstance()
 		{
-			var VCLResult = new Ixvotix.PlotLab.DisplayCursor();
-			return VCLResult;
+			return new Ixvotix.PlotLab.DisplayCursor();
 		}
 
 		public Ixvotix.PlotLab.DisplayCursor this[ int index]
 		{
 			get
 			{
-				var VCLResult = base.GetItem( index );
-				return VCLResult;
+				return base.GetItem( index );
 			}
 
 			set
@@ -48,8 +44,7 @@ namespace Ixvotix.PlotLab
 
 		internal new Ixvotix.PlotLab.DisplayCursor IntAdd()
 		{
-			var VCLResult = base.IntAdd();
-			return VCLResult;
+			return base.IntAdd();
 		}
 
 		public void Insert( System.Int32 index, Ixvotix.PlotLab.DisplayCursor value )
@@ -64,8 +59,7 @@ namespace Ixvotix.PlotLab
 
 		public new Ixvotix.PlotLab.DisplayCursor Add()
 		{
-			var VCLResult = base.Add();
-			return VCLResult;
+			return base.Add();
 		}
 
 		public override void Add( System.Int32 count )
@@ -93,8 +87,7 @@ namespace Ixvotix.PlotLab
 		{
 			// IndexOf reads the underlying list directly, and returns -1 when the cursor is
 			// absent.
-			System.Int32 VCLResult = List.IndexOf( value );
-			return VCLResult;
+			return List.IndexOf( value );
 		}
 
 		public override void VCL_PopulateFromStorage()
@@ -294,9 +287,8 @@ namespace Ixvotix.PlotLab
 		[return: MarshalAs( UnmanagedType.U1 )]
 		public override bool Get_Has_Storage()
 		{
-			System.Int32 VCLCreted = (__VCL_TMP_Storage__ != null) ? (1) : (0);
-			System.Boolean VCLResult = (System.Boolean)( VCLCreted != 0 );
-			return VCLResult;
+			System.Int32 hasStorage = (__VCL_TMP_Storage__ != null) ? (1) : (0);
+			return ( hasStorage != 0 );
 		}
 
 		/// <summary>
@@ -333,42 +325,42 @@ namespace Ixvotix.PlotLab
 			// writing into the storage again.
 			if(( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ))
 			{
-				__T_VCL_TMP_STORAGE__ LVCLResult;
-				LVCLResult = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage;
+				storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
 				// Only fields that were actually assigned are written back. Unassigned fields keep
 				// the native control's own values.
-				if( LVCLResult.XAxisIndex.IsAssigned() )
+				if( storage.XAxisIndex.IsAssigned() )
 				{
-					XAxisIndex = LVCLResult.XAxisIndex.Get();
+					XAxisIndex = storage.XAxisIndex.Get();
 				}
 
-				if( LVCLResult.YAxisIndex.IsAssigned() )
+				if( storage.YAxisIndex.IsAssigned() )
 				{
-					YAxisIndex = LVCLResult.YAxisIndex.Get();
+					YAxisIndex = storage.YAxisIndex.Get();
 				}
 
-				if( LVCLResult.Color.IsAssigned() )
+				if( storage.Color.IsAssigned() )
 				{
-					System.Drawing.Color attr_Color = LVCLResult.Color.Get();
+					System.Drawing.Color attr_Color = storage.Color.Get();
 					Color = attr_Color;
 				}
 
-				if( LVCLResult.Width.IsAssigned() )
+				if( storage.Width.IsAssigned() )
 				{
-					Width = LVCLResult.Width.Get();
+					Width = storage.Width.Get();
 				}
 
-				if( LVCLResult.ChannelMode.IsAssigned() )
+				if( storage.ChannelMode.IsAssigned() )
 				{
-					ChannelMode = LVCLResult.ChannelMode.Get();
+					ChannelMode = storage.ChannelMode.Get();
 				}
 
 				{
 					// The storage class shown does not implement IDisposable, so this cast yields
 					// null and nothing is disposed.
 					System.IDisposable LObject;
-					LObject = LVCLResult as System.IDisposable;
+					LObject = storage as System.IDisposable;
 					if( LObject != null )
 					LObject.Dispose();
 
@@ -386,8 +378,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				Ixvotix.PlotLab.ScopePoints VCLResult = __m_VCL_Points;
-				return VCLResult;
+				return __m_VCL_Points;
 			}
 
 			set
@@ -640,8 +631,7 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				Vcl.VclBinaryData VCLResult = fBinaryData;
-				return VCLResult;
+				return fBinaryData;
 			}
 
 			set
@@ -666,14 +656,12 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public System.Double[] GetXPointsAtValue( System.Double YValue )
 		{
-		System.Double[] VCLResult = Ixvotix.PlotLab.Native.TSLDisplayChannel.GetXPointsAtValue( Get_Own_Handle(), YValue );
-		return VCLResult;
+		return Ixvotix.PlotLab.Native.TSLDisplayChannel.GetXPointsAtValue( Get_Own_Handle(), YValue );
 		}
 
 		public System.Double[] GetYPointsAtValue( System.Double XValue )
 		{
-		System.Double[] VCLResult = Ixvotix.PlotLab.Native.TSLDisplayChannel.GetYPointsAtValue( Get_Own_Handle(), XValue );
-		return VCLResult;
+		return Ixvotix.PlotLab.Native.TSLDisplayChannel.GetYPointsAtValue( Get_Own_Handle(), XValue );
 		}
 
 		/// <summary>

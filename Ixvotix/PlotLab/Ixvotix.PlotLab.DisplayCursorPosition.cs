@@ -18,8 +18,7 @@ namespace Ixvotix.PlotLab
 
 		public override bool Get_Has_Storage()
 		{
-			bool result = ( __VCL_TMP_Storage__ != null );
-			return result;
+			return ( __VCL_TMP_Storage__ != null );
 		}
 
 		/// <summary>

@@ -25,8 +25,7 @@ public class DisplayViewBackground : Vcl.VclProperty
 	/// </summary>
 	public override bool Get_Has_Storage()
 	{
-		bool Result = (__VCL_TMP_Storage__ != null);
-		return Result;
+		return (__VCL_TMP_Storage__ != null);
 	}
 
 	/// <summary>

@@ -20,8 +20,7 @@ public class DisplayViewSize : Vcl.VclProperty
 
 	public override bool Get_Has_Storage()
 	{
-		bool Result = (__VCL_TMP_Storage__ != null);
-		return Result;
+		return (__VCL_TMP_Storage__ != null);
 	}
 
 	/// <summary>

@@ -90,7 +90,7 @@ namespace Ixvotix
 			// to send; otherwise only the base step runs.
 			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-			   __T_VCL_TMP_STORAGE__	LTempStorage = __VCL_TMP_Storage__;
+			   __T_VCL_TMP_STORAGE__	storage = __VCL_TMP_Storage__;
 			
 			   // The field must be cleared before X and Y are assigned below. While it is set, the
 			   // setters write back into storage and the native control never gets the values.
@@ -99,16 +99,16 @@ namespace Ixvotix
 			   // Only slots that were set are pushed, so the native control keeps its own values
 			   // for the rest. For example, if only Y = 2.5 was stored, X on the control is left
 			   // as it is.
-			   if( LTempStorage.X.IsAssigned() )
+			   if( storage.X.IsAssigned() )
 			   {
-			 	   X = LTempStorage.X.Get();
+			 	   X = storage.X.Get();
 			   } // if 
-			   if( LTempStorage.Y.IsAssigned() )
+			   if( storage.Y.IsAssigned() )
 			   {
-			 	   Y = LTempStorage.Y.Get();
+			 	   Y = storage.Y.Get();
 			   } // if 
 			
-			   (LTempStorage as System.IDisposable)?.Dispose();
+			   (storage as System.IDisposable)?.Dispose();
 			} // if
 			
 			// The base step runs whether or not anything was pushed.

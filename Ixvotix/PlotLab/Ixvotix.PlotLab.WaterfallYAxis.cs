@@ -26,9 +26,7 @@ namespace Ixvotix
 
 			public override bool Get_Has_Storage()
 			{
-				bool _rv_tmp = ( __VCL_TMP_Storage__ != null );
-
-				return _rv_tmp;
+				return ( __VCL_TMP_Storage__ != null );
 			}
 
 			/// <summary>
@@ -39,14 +37,14 @@ namespace Ixvotix
 			{
 				if( __VCL_TMP_Storage__ == null )
 				{
-					var _tmp = new __T_VCL_TMP_STORAGE__();
+					var storage = new __T_VCL_TMP_STORAGE__();
 					if( Get_Own_Handle() != 0 )
 					{
-						_tmp.TicksMode.Set( TicksMode );
-						_tmp.MinTick.Set( MinTick );
-						_tmp.MaxTick.Set( MaxTick );
+						storage.TicksMode.Set( TicksMode );
+						storage.MinTick.Set( MinTick );
+						storage.MaxTick.Set( MaxTick );
 					}
-					__VCL_TMP_Storage__ = _tmp;
+					__VCL_TMP_Storage__ = storage;
 				}
 
 				base.VCL_PopulateStorage( InvalidateHandle );
@@ -58,22 +56,22 @@ namespace Ixvotix
 				// to the native control instead of back into storage.
 				if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ))
 				{
-					var _tmp = __VCL_TMP_Storage__;
+					var storage = __VCL_TMP_Storage__;
 					__VCL_TMP_Storage__ = null;
 
 					// Only values that were actually set are replayed; unset ones keep the native
 					// defaults.
-					if( _tmp.TicksMode.IsAssigned() )
-						TicksMode = _tmp.TicksMode.Get();
+					if( storage.TicksMode.IsAssigned() )
+						TicksMode = storage.TicksMode.Get();
 
-					if( _tmp.MinTick.IsAssigned() )
-						MinTick = _tmp.MinTick.Get();
+					if( storage.MinTick.IsAssigned() )
+						MinTick = storage.MinTick.Get();
 
-					if( _tmp.MaxTick.IsAssigned() )
-						MaxTick = _tmp.MaxTick.Get();
+					if( storage.MaxTick.IsAssigned() )
+						MaxTick = storage.MaxTick.Get();
 
-					if( _tmp is IDisposable _df )
-						_df.Dispose();
+					if( storage is IDisposable disposable )
+						disposable.Dispose();
 				}
 
 				base.VCL_PopulateFromStorage();
@@ -119,20 +117,20 @@ namespace Ixvotix
 			{
 				get
 				{
-					double _rv_tmp;
+					double result;
 
 					// With neither storage nor handle the getter returns 0, which is also what an
 					// unset stored value gives.
 					if( __VCL_TMP_Storage__ != null )
-						_rv_tmp = __VCL_TMP_Storage__.MinTick.Get();
+						result = __VCL_TMP_Storage__.MinTick.Get();
 
 					else if( Get_Own_Handle() != 0 )
-						_rv_tmp = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "MinTick" );
+						result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "MinTick" );
 
 					else
-						_rv_tmp = 0;
+						result = 0;
 							
-					return _rv_tmp;
+					return result;
 				}
 
 				set
@@ -157,18 +155,18 @@ namespace Ixvotix
 			{
 				get
 				{
-					double _rv_tmp;
+					double result;
 
 					if( __VCL_TMP_Storage__ != null )
-						_rv_tmp = __VCL_TMP_Storage__.MaxTick.Get();
+						result = __VCL_TMP_Storage__.MaxTick.Get();
 
 					else if( Get_Own_Handle() != 0 )
-						_rv_tmp = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "MaxTick" );
+						result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "MaxTick" );
 
 					else
-						_rv_tmp = 0;
+						result = 0;
 							
-					return _rv_tmp;
+					return result;
 				}
 
 				set
@@ -191,8 +189,7 @@ namespace Ixvotix
 			{
 				get
 				{
-					VclBinaryData _rv_tmp = fBinaryData;
-					return _rv_tmp;
+					return fBinaryData;
 				}
 
 				set
@@ -205,8 +202,7 @@ namespace Ixvotix
 
 			public virtual string GetAxisLabelText()
 			{
-				string _rv_tmp =  Ixvotix.PlotLab.Native.TSLWaterfallYAxis.GetAxisLabelText( Get_Own_Handle() );
-				return _rv_tmp;
+				return Ixvotix.PlotLab.Native.TSLWaterfallYAxis.GetAxisLabelText( Get_Own_Handle() );
 			}
 
 			/// <summary>
@@ -216,8 +212,8 @@ namespace Ixvotix
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					if( __VCL_TMP_Storage__ is IDisposable _df )
-						_df.Dispose();
+					if( __VCL_TMP_Storage__ is IDisposable disposable )
+						disposable.Dispose();
 
 					__VCL_TMP_Storage__ = null;
 				}
@@ -416,8 +412,8 @@ namespace Ixvotix
 
 				if( __VCL_TMP_Storage__ != null )
 				{
-					if( __VCL_TMP_Storage__ is IDisposable _df )
-						_df.Dispose();
+					if( __VCL_TMP_Storage__ is IDisposable disposable )
+						disposable.Dispose();
 				}
 			}
 

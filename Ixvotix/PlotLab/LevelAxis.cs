@@ -33,8 +33,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public unsafe override System.Boolean Get_Has_Storage()
 		{
-			System.Boolean r = ( __VCL_TMP_Storage__ != null );
-			return r;
+			return ( __VCL_TMP_Storage__ != null );
 		}
 		/// <summary>
 		/// Switches to local buffering. If a handle is still live, its current values are copied
@@ -45,15 +44,15 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ tmp = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-				     tmp.Autoscale.Set( this.Autoscale );
-				     tmp.Min.Set( this.Min );
-				     tmp.Max.Set( this.Max );
+				     storage.Autoscale.Set( this.Autoscale );
+				     storage.Min.Set( this.Min );
+				     storage.Max.Set( this.Max );
 				}
 
-				__VCL_TMP_Storage__ = tmp;
+				__VCL_TMP_Storage__ = storage;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
 		}
@@ -68,12 +67,12 @@ namespace Ixvotix.PlotLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
+					__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 					__VCL_TMP_Storage__ = null;
-					if( tmp.Autoscale.IsAssigned() ) { Autoscale = tmp.Autoscale.Get(); }
-					if( tmp.Min.IsAssigned() ) { Min = tmp.Min.Get(); }
-					if( tmp.Max.IsAssigned() ) { Max = tmp.Max.Get(); }
-					System.IDisposable disposable = tmp as System.IDisposable;
+					if( storage.Autoscale.IsAssigned() ) { Autoscale = storage.Autoscale.Get(); }
+					if( storage.Min.IsAssigned() ) { Min = storage.Min.Get(); }
+					if( storage.Max.IsAssigned() ) { Max = storage.Max.Get(); }
+					System.IDisposable disposable = storage as System.IDisposable;
 					if( disposable != null ) disposable.Dispose();
 				}
 				// Re-attaches the event chain to the current handle; this runs even when there was

@@ -36,16 +36,14 @@ namespace PlotLab
 			// Storage is filled only once; a second call keeps the values already held.
 			if( __VCL_TMP_Storage__ == null )
 			{
-				global::Ixvotix.PlotLab.LevelDisplayColor.__T_VCL_TMP_STORAGE__ __VCL_Temp = new global::Ixvotix.PlotLab.LevelDisplayColor.__T_VCL_TMP_STORAGE__();
+				global::Ixvotix.PlotLab.LevelDisplayColor.__T_VCL_TMP_STORAGE__ storage = new global::Ixvotix.PlotLab.LevelDisplayColor.__T_VCL_TMP_STORAGE__();
 				// Without a native handle there is nothing to snapshot, so the storage is left
 				// unassigned.
 				if( Get_Own_Handle() != 0 )
 				{
-					System.Drawing.Color Val;
-					Val = this.Color;
-					__VCL_Temp.Color.Set( Val );
+					storage.Color.Set( this.Color );
 				}
-					__VCL_TMP_Storage__ = __VCL_Temp;
+					__VCL_TMP_Storage__ = storage;
 			}
 
 			// The base runs after the local snapshot is taken, so the colour is read while the
@@ -57,21 +55,19 @@ namespace PlotLab
 			// Needs both a handle to write to and stored values to write.
 			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				global::Ixvotix.PlotLab.LevelDisplayColor.__T_VCL_TMP_STORAGE__ __Storage__ = __VCL_TMP_Storage__;
+				global::Ixvotix.PlotLab.LevelDisplayColor.__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				// The storage is cleared before Color is assigned, so the setter writes to the
 				// native object instead of back into storage.
 				__VCL_TMP_Storage__ = null;
 				// An unassigned colour leaves the native default untouched.
-				if( __Storage__.Color.IsAssigned() )
+				if( storage.Color.IsAssigned() )
 				{
-					System.Drawing.Color _TempValue;
-					_TempValue = __Storage__.Color.Get();
-					this.Color = _TempValue;
+					this.Color = storage.Color.Get();
 				}
-				System.IDisposable tmpDispose;
-				tmpDispose = __Storage__ as System.IDisposable;
-				if( tmpDispose != null )
-					tmpDispose.Dispose();
+				System.IDisposable disposable;
+				disposable = storage as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 			base.VCL_PopulateFromStorage();
 		}
@@ -98,11 +94,9 @@ namespace PlotLab
 				// DefaultValue.
 				if( Get_Own_Handle() == 0 )
 				return System.Drawing.Color.FromArgb(0,0,0);
-				int _TempVal;
-				_TempVal = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
-				System.Drawing.Color result;
-				result = Vcl.Native.Access.GetFromColorVCL( _TempVal );
-				return result;
+				int vclColor;
+				vclColor = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
+				return Vcl.Native.Access.GetFromColorVCL( vclColor );
 			}
 			set
 			{
@@ -115,9 +109,9 @@ namespace PlotLab
 					__VCL_TMP_Storage__.Color.Set( value );
 					return;
 				}
-				int _TempValue;
-				_TempValue = Vcl.Native.Access.GetVCLColor( value );
-				Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", _TempValue );
+				int vclColor;
+				vclColor = Vcl.Native.Access.GetVCLColor( value );
+				Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", vclColor );
 			}
 
 		}
@@ -125,10 +119,10 @@ namespace PlotLab
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				System.IDisposable tmpDispose;
-				tmpDispose = __VCL_TMP_Storage__ as System.IDisposable;
-				if( tmpDispose != null )
-					tmpDispose.Dispose();
+				System.IDisposable disposable;
+				disposable = __VCL_TMP_Storage__ as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 				__VCL_TMP_Storage__ = null;
 			}
 			base.VCL_DestroyIntStorge();
@@ -159,16 +153,12 @@ namespace PlotLab
 						// its default.
 						if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 						{
-							System.Drawing.Color _TempValue;
-							_TempValue = other.__VCL_TMP_Storage__.Color.Get();
-							this.Color = _TempValue;
+							this.Color = other.__VCL_TMP_Storage__.Color.Get();
 						}
 					}
 					else if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != 0 ) )
 					{
-						System.Drawing.Color _TempValue;
-						_TempValue = other.Color;
-						this.Color = _TempValue;
+						this.Color = other.Color;
 					}
 				}
 			}
@@ -209,16 +199,12 @@ namespace PlotLab
 					{
 						if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 						{
-							System.Drawing.Color _TempValue;
-							_TempValue = other.__VCL_TMP_Storage__.Color.Get();
-							this.Color = _TempValue;
+							this.Color = other.__VCL_TMP_Storage__.Color.Get();
 						}
 					}
 					else if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != 0 ) )
 					{
-						System.Drawing.Color _TempValue;
-						_TempValue = other.Color;
-						this.Color = _TempValue;
+						this.Color = other.Color;
 					}
 				}
 			}
@@ -281,10 +267,10 @@ namespace PlotLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					System.IDisposable tmpDispose;
-					tmpDispose = __VCL_TMP_Storage__ as System.IDisposable;
-					if( tmpDispose != null )
-						tmpDispose.Dispose();
+					System.IDisposable disposable;
+					disposable = __VCL_TMP_Storage__ as System.IDisposable;
+					if( disposable != null )
+						disposable.Dispose();
 				}
 			}
 		}
@@ -314,21 +300,18 @@ namespace PlotLab
 	{
 		protected override LevelDisplayColor CreateInstance( Vcl.IVclContainer container, string property_name, LevelDisplayColor other )
 		{
-			LevelDisplayColor _Temp = new LevelDisplayColor( container, property_name, other);
-			return _Temp;
+			return new LevelDisplayColor( container, property_name, other);
 		}
 		/// <summary>
 		/// Wraps an existing native collection item by its handle.
 		/// </summary>
 		protected override LevelDisplayColor CreateInstance( int CollectionItem )
 		{
-			LevelDisplayColor _Temp = new LevelDisplayColor( CollectionItem );
-			return _Temp;
+			return new LevelDisplayColor( CollectionItem );
 		}
 		protected override LevelDisplayColor CreateInstance()
 		{
-			LevelDisplayColor _Temp = new LevelDisplayColor();
-			return _Temp;
+			return new LevelDisplayColor();
 		}
 
 		new public LevelDisplayColor this[ int index ]
@@ -338,18 +321,14 @@ namespace PlotLab
 		}
 		internal new LevelDisplayColor IntAdd()
 		{
-			LevelDisplayColor _Temp;
-			_Temp = base.IntAdd();
-			return _Temp;
+			return base.IntAdd();
 		}
 
 		new public void Insert( int index, LevelDisplayColor value ) { base.Insert( index, value ); }
 		new public void Add( LevelDisplayColor value ) { base.Add( value ); }
 		new public LevelDisplayColor Add()
 		{
-			LevelDisplayColor _Temp;
-			_Temp = base.Add();
-			return _Temp;
+			return base.Add();
 		}
 
 		public override void Add( int count )
@@ -367,8 +346,7 @@ namespace PlotLab
 		/// </summary>
 		new public int IndexOf( LevelDisplayColor value )
 		{
-			int _Index = List.IndexOf( value );
-			return _Index;
+			return List.IndexOf( value );
 		}
 
 		public override void VCL_DestroyIntStorge()

@@ -19,8 +19,7 @@ namespace Ixvotix.PlotLab
 		__T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 		public unsafe override System.Boolean Get_Has_Storage()
 		{
-			System.Boolean r = ( __VCL_TMP_Storage__ != null );
-			return r;
+			return ( __VCL_TMP_Storage__ != null );
 		}
 		/// <summary>
 		/// Captures the live Text before buffering starts, so reads do not change when the handle
@@ -30,13 +29,13 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ tmp = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-				     tmp.Text.Set( this.Text );
+				     storage.Text.Set( this.Text );
 				}
 
-				__VCL_TMP_Storage__ = tmp;
+				__VCL_TMP_Storage__ = storage;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
 		}
@@ -46,12 +45,12 @@ namespace Ixvotix.PlotLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
+					__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 					// Cleared before assigning, so the Text setter writes to the handle instead of
 					// back into the buffer.
 					__VCL_TMP_Storage__ = null;
-					if( tmp.Text.IsAssigned() ) { Text = tmp.Text.Get(); }
-					System.IDisposable disposable = tmp as System.IDisposable;
+					if( storage.Text.IsAssigned() ) { Text = storage.Text.Get(); }
+					System.IDisposable disposable = storage as System.IDisposable;
 					if( disposable != null ) disposable.Dispose();
 				}
 			}

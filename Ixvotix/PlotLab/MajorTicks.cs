@@ -30,22 +30,21 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 	[return: MarshalAs(UnmanagedType.U1)]
 	public override bool Get_Has_Storage()
 	{
-		bool VCL_Result = ( __VCL_TMP_Storage__ != null );
-		return VCL_Result;
+		return ( __VCL_TMP_Storage__ != null );
 	}
 
 	public override void VCL_PopulateStorage ( [MarshalAs(UnmanagedType.U1)] bool InvalidateHandle )
 	{
 		if ( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ AStorage = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 			// Only copy Step out when a handle exists; without one the property would read storage
 			// or return 0.
 			if ( Get_Own_Handle() != 0 )
 			{
-				AStorage.Step.Set(Step);
+				storage.Step.Set(Step);
 			}
-			__VCL_TMP_Storage__ = AStorage;
+			__VCL_TMP_Storage__ = storage;
 		}
 		base.VCL_PopulateStorage(InvalidateHandle);
 	}
@@ -54,19 +53,19 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 	{
 		if ( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
-			__T_VCL_TMP_STORAGE__ __tmpSTORAGE = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			// Storage is cleared before assigning Step so the setter writes through to the handle
 			// instead of back into storage.
 			__VCL_TMP_Storage__ = null;
 			// Unassigned slots are skipped so the native default is kept.
-			if ( ( __tmpSTORAGE.Step.IsAssigned() ) )
+			if ( ( storage.Step.IsAssigned() ) )
 			{
-				Step = __tmpSTORAGE.Step.Get();
+				Step = storage.Step.Get();
 			}
-			IDisposable __varDisp = __tmpSTORAGE as IDisposable;
-			if ( __varDisp != null )
+			IDisposable disposable = storage as IDisposable;
+			if ( disposable != null )
 			{
-				__varDisp.Dispose();
+				disposable.Dispose();
 			}
 		}
 		base.VCL_PopulateFromStorage();
@@ -81,8 +80,7 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 	{
 		get
 		{
-			var retValue = __m_VCL_StartFrom;
-			return retValue;
+			return __m_VCL_StartFrom;
 		}
 
 		set
@@ -136,10 +134,10 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 	{
 		if ( __VCL_TMP_Storage__ != null )
 		{
-			IDisposable __varDisp = __VCL_TMP_Storage__ as IDisposable;
-			if ( __varDisp != null )
+			IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
+			if ( disposable != null )
 			{
-				__varDisp.Dispose();
+				disposable.Dispose();
 			}
 			__VCL_TMP_Storage__ = null;
 		}
@@ -299,10 +297,10 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 		if ( m_IsDisposed ) return;
 		if ( __VCL_TMP_Storage__ != null )
 		{
-			IDisposable __varDisp = __VCL_TMP_Storage__ as IDisposable;
-			if ( __varDisp != null )
+			IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
+			if ( disposable != null )
 			{
-				__varDisp.Dispose();
+				disposable.Dispose();
 			}
 		}
 		if ( __m_VCL_StartFrom != null )

@@ -32,9 +32,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public override bool Get_Has_Storage()
 		{
-			bool rImplResult = default( bool );
-			rImplResult = ( ( __VCL_TMP_Storage__ != null ) ? true : false );
-			return rImplResult;
+			return ( ( __VCL_TMP_Storage__ != null ) ? true : false );
 
 		} // function Get_Has_Storage
 
@@ -47,12 +45,12 @@ namespace Ixvotix.PlotLab
 		{
 			if ( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ TmpStorge = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if ( Get_Own_Handle() != 0 )
 				{
-							TmpStorge.Count.Set( Count );
+							storage.Count.Set( Count );
 				}; // if body
-				__VCL_TMP_Storage__ = TmpStorge;
+				__VCL_TMP_Storage__ = storage;
 			}; // if body
 			// The base class buffers its own properties after this one.
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -66,14 +64,14 @@ namespace Ixvotix.PlotLab
 		{
 			if ( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				__T_VCL_TMP_STORAGE__ TmpStorage = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				// The buffer must be detached before assigning. Otherwise the setter would write
 				// straight back into the buffer instead of the native component.
 				__VCL_TMP_Storage__ = null;
 				// Unassigned values are skipped so the native default stays in place.
-				if ( TmpStorage.Count.IsAssigned() )
-						Count = TmpStorage.Count.Get();
-				if ( TmpStorage is IDisposable ) ((IDisposable)TmpStorage).Dispose();
+				if ( storage.Count.IsAssigned() )
+						Count = storage.Count.Get();
+				if ( storage is IDisposable ) ((IDisposable)storage).Dispose();
 			}
 			base.VCL_PopulateFromStorage();
 		} // function VCL_PopulateFromStorage
@@ -150,7 +148,7 @@ namespace Ixvotix.PlotLab
 		/// <summary>
 		/// Copy constructor. A buffer is created only if the container is itself buffering.
 		/// </summary>
-		public MinorTicks( Vcl.IVclContainer container, System.Int32 handle, MinorTicks other ) : base( container, handle, (VclProperty)other ) 
+		public MinorTicks( Vcl.IVclContainer container, System.Int32 handle, MinorTicks other ) : base( container, handle, other ) 
 		{
 			System.Boolean bSuccess = false;
 			// If anything throws before success is set, the finally block disposes the partly
@@ -222,7 +220,7 @@ namespace Ixvotix.PlotLab
 		/// Same as the handle-based copy constructor, but the property is located by name within
 		/// the container.
 		/// </summary>
-		public MinorTicks( Vcl.IVclContainer container, String property_name, MinorTicks other ) : base( container, property_name, (VclProperty)other ) 
+		public MinorTicks( Vcl.IVclContainer container, String property_name, MinorTicks other ) : base( container, property_name, other ) 
 		{
 			System.Boolean bSuccess = false;
 			try
@@ -388,9 +386,7 @@ namespace Ixvotix.PlotLab
 		private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 		public override bool Get_Has_Storage()
 		{
-			bool rImplResult = default( bool );
-			rImplResult = ( ( __VCL_TMP_Storage__ != null ) ? true : false );
-			return rImplResult;
+			return ( ( __VCL_TMP_Storage__ != null ) ? true : false );
 
 		} // function Get_Has_Storage
 
@@ -402,12 +398,12 @@ namespace Ixvotix.PlotLab
 		{
 			if ( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ TmpStorge = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if ( Get_Own_Handle() != 0 )
 				{
-							TmpStorge.Mode.Set( Mode );
+							storage.Mode.Set( Mode );
 				}; // if body
-				__VCL_TMP_Storage__ = TmpStorge;
+				__VCL_TMP_Storage__ = storage;
 			}; // if body
 			base.VCL_PopulateStorage( InvalidateHandle );
 		} // function VCL_PopulateStorage
@@ -419,11 +415,11 @@ namespace Ixvotix.PlotLab
 		{
 			if ( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				__T_VCL_TMP_STORAGE__ TmpStorage = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
-				if ( TmpStorage.Mode.IsAssigned() )
-						Mode = TmpStorage.Mode.Get();
-				if ( TmpStorage is IDisposable ) ((IDisposable)TmpStorage).Dispose();
+				if ( storage.Mode.IsAssigned() )
+						Mode = storage.Mode.Get();
+				if ( storage is IDisposable ) ((IDisposable)storage).Dispose();
 			}
 			base.VCL_PopulateFromStorage();
 		} // function VCL_PopulateFromStorage
@@ -487,7 +483,7 @@ namespace Ixvotix.PlotLab
 		/// Copies only an assigned mode from a buffered source. A source with neither buffer nor
 		/// handle gives nothing to copy.
 		/// </summary>
-		public MajorTicksParam( Vcl.IVclContainer container, System.Int32 handle, MajorTicksParam other ) : base( container, handle, (VclProperty)other ) 
+		public MajorTicksParam( Vcl.IVclContainer container, System.Int32 handle, MajorTicksParam other ) : base( container, handle, other ) 
 		{
 			System.Boolean bSuccess = false;
 			// If construction fails, the finally block disposes the partly built object.
@@ -551,7 +547,7 @@ namespace Ixvotix.PlotLab
 			}; // finally
 		} // constructor
 
-		public MajorTicksParam( Vcl.IVclContainer container, String property_name, MajorTicksParam other ) : base( container, property_name, (VclProperty)other ) 
+		public MajorTicksParam( Vcl.IVclContainer container, String property_name, MajorTicksParam other ) : base( container, property_name, other ) 
 		{
 			System.Boolean bSuccess = false;
 			try
@@ -712,9 +708,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public override bool Get_Has_Storage()
 		{
-			bool rImplResult = default( bool );
-			rImplResult = ( ( __VCL_TMP_Storage__ != null ) ? true : false );
-			return rImplResult;
+			return ( ( __VCL_TMP_Storage__ != null ) ? true : false );
 
 		} // function Get_Has_Storage
 
@@ -725,12 +719,12 @@ namespace Ixvotix.PlotLab
 		{
 			if ( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ TmpStorge = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if ( Get_Own_Handle() != 0 )
 				{
-							TmpStorge.StartFrom.Set( StartFrom );
+							storage.StartFrom.Set( StartFrom );
 				}; // if body
-				__VCL_TMP_Storage__ = TmpStorge;
+				__VCL_TMP_Storage__ = storage;
 			}; // if body
 			base.VCL_PopulateStorage( InvalidateHandle );
 		} // function VCL_PopulateStorage
@@ -743,11 +737,11 @@ namespace Ixvotix.PlotLab
 		{
 			if ( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				__T_VCL_TMP_STORAGE__ TmpStorage = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
-				if ( TmpStorage.StartFrom.IsAssigned() )
-						StartFrom = TmpStorage.StartFrom.Get();
-				if ( TmpStorage is IDisposable ) ((IDisposable)TmpStorage).Dispose();
+				if ( storage.StartFrom.IsAssigned() )
+						StartFrom = storage.StartFrom.Get();
+				if ( storage is IDisposable ) ((IDisposable)storage).Dispose();
 			}
 			base.VCL_PopulateFromStorage();
 		} // function VCL_PopulateFromStorage
@@ -816,7 +810,7 @@ namespace Ixvotix.PlotLab
 		/// <summary>
 		/// The base constructor copies the mode. This one copies only the start value.
 		/// </summary>
-		public TicksStart( Vcl.IVclContainer container, System.Int32 handle, TicksStart other ) : base( container, handle, (Ixvotix.PlotLab.MajorTicksParam)other ) 
+		public TicksStart( Vcl.IVclContainer container, System.Int32 handle, TicksStart other ) : base( container, handle, other ) 
 		{
 			System.Boolean bSuccess = false;
 			try
@@ -878,7 +872,7 @@ namespace Ixvotix.PlotLab
 			}; // finally
 		} // constructor
 
-		public TicksStart( Vcl.IVclContainer container, String property_name, TicksStart other ) : base( container, property_name, (Ixvotix.PlotLab.MajorTicksParam)other ) 
+		public TicksStart( Vcl.IVclContainer container, String property_name, TicksStart other ) : base( container, property_name, other ) 
 		{
 			System.Boolean bSuccess = false;
 			try

@@ -24,13 +24,13 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP_VARIABLE__ = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				// The live value is captured only when a native object exists; without one the
 				// slot stays unassigned.
 				if( Get_Own_Handle() != 0 )
-					__VCL_TMP_VARIABLE__.Visible.Set( Visible );
+					storage.Visible.Set( Visible );
 
-				__VCL_TMP_Storage__ = __VCL_TMP_VARIABLE__;
+				__VCL_TMP_Storage__ = storage;
 			}
 			// The base class stores its own settings after this level's storage is in place.
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -42,14 +42,14 @@ namespace Ixvotix.PlotLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					__T_VCL_TMP_STORAGE__ __VCL_TMP_VARIABLE__ = __VCL_TMP_Storage__;
+					__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 					// Storage is cleared before the value is written back, so the Visible setter
 					// goes to the native object and does not store the value again.
 					__VCL_TMP_Storage__ = null;
-					if( __VCL_TMP_VARIABLE__.Visible.IsAssigned() )
-						Visible = __VCL_TMP_VARIABLE__.Visible.Get();
-					if( __VCL_TMP_VARIABLE__ is System.IDisposable )
-						( ( IDisposable )__VCL_TMP_VARIABLE__ ).Dispose();
+					if( storage.Visible.IsAssigned() )
+						Visible = storage.Visible.Get();
+					if( storage is System.IDisposable )
+						( ( IDisposable )storage ).Dispose();
 				}
 
 			}
@@ -112,7 +112,7 @@ namespace Ixvotix.PlotLab
 		{
 		}
 
-		public OptionalView( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.OptionalView other ) : base( container, handle, ( Ixvotix.PlotLab.CustomSizeDisplayView )other )
+		public OptionalView( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.OptionalView other ) : base( container, handle, other )
 		{
 			try
 			{
@@ -165,7 +165,7 @@ namespace Ixvotix.PlotLab
 			}
 		}
 
-		public OptionalView( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.OptionalView other ) : base( container, property_name, ( Ixvotix.PlotLab.CustomSizeDisplayView )other )
+		public OptionalView( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.OptionalView other ) : base( container, property_name, other )
 		{
 			try
 			{

@@ -117,8 +117,8 @@ namespace Ixvotix.PlotLab.Native.SLScope
 
 		public void Delegate( int P1, byte P2, int P3, int P4 )
 		{
-			System.Windows.Forms.MouseButtons LButton = P2 == 1 ? System.Windows.Forms.MouseButtons.Right : P2 == 2 ? System.Windows.Forms.MouseButtons.Middle : System.Windows.Forms.MouseButtons.Left;
-			mCallBack( mOwner, new System.Windows.Forms.MouseEventArgs( LButton, 1, P3, P4, 0 ));
+			System.Windows.Forms.MouseButtons button = P2 == 1 ? System.Windows.Forms.MouseButtons.Right : P2 == 2 ? System.Windows.Forms.MouseButtons.Middle : System.Windows.Forms.MouseButtons.Left;
+			mCallBack( mOwner, new System.Windows.Forms.MouseEventArgs( button, 1, P3, P4, 0 ));
 		}
 	}
 
