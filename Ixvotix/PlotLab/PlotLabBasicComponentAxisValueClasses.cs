@@ -45,8 +45,7 @@ __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
         int by = 0;
         if( __VCL_TMP_Storage__ != null )
             by = 1;
-        bool rv = by != 0;
-        return rv;
+        return by != 0;
     }
 
     /// <summary>
@@ -104,8 +103,7 @@ __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
     {
 		get
 		{
-			DisplayValueRange rv = __m_VCL_Range;
-			return rv;
+			return __m_VCL_Range;
 		}
 
 		// Replaces the child rather than mutating it: the old range is removed from the child list
@@ -133,9 +131,7 @@ __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 			else
 			if( Get_Own_Handle() != 0 )
 			{
-				double tmp = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "DataValue" );
-
-				rv = tmp;
+				rv = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "DataValue" );
 			}
 
 			else

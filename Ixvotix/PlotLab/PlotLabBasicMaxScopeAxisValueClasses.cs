@@ -35,8 +35,7 @@ __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
         int by = 0;
         if( __VCL_TMP_Storage__ != null )
             by = 1;
-        bool rv = by != 0;
-        return rv;
+        return by != 0;
     }
 
     /// <summary>

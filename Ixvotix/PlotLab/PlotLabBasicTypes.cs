@@ -26,7 +26,7 @@ namespace Ixvotix.PlotLab
         private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
 
         [return: System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.U1)]
-        public override bool Get_Has_Storage(){ bool result = ( ( __VCL_TMP_Storage__ != null ) ? (true) : (false) ); return result; }
+        public override bool Get_Has_Storage(){ return ( ( __VCL_TMP_Storage__ != null ) ? (true) : (false) ); }
         public override void VCL_PopulateStorage( [System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.U1)] bool InvalidateHandle )
         {
           // Existing storage is kept as is, so calling this twice never overwrites locally held
@@ -156,8 +156,7 @@ namespace Ixvotix.PlotLab
         {
           get
           {
-            var result = fBinaryData;
-            return result;
+            return fBinaryData;
           }
           set
           {
@@ -372,7 +371,7 @@ namespace Ixvotix.PlotLab
         private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
 
         [return: System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.U1)]
-        public override bool Get_Has_Storage(){ bool result = ( ( __VCL_TMP_Storage__ != null ) ? (true) : (false) ); return result; }
+        public override bool Get_Has_Storage(){ return ( ( __VCL_TMP_Storage__ != null ) ? (true) : (false) ); }
         public override void VCL_PopulateStorage( [System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.U1)] bool InvalidateHandle )
         {
           if (__VCL_TMP_Storage__ == null)
@@ -666,8 +665,7 @@ namespace Ixvotix.PlotLab
         {
           get
           {
-            DisplayOptionalValue result = __m_VCL_High;
-            return result;
+            return __m_VCL_High;
           }
           set
           {
@@ -692,8 +690,7 @@ namespace Ixvotix.PlotLab
         {
           get
           {
-            DisplayOptionalValue result = __m_VCL_Low;
-            return result;
+            return __m_VCL_Low;
           }
           set
           {

@@ -254,14 +254,14 @@ namespace Ixvotix.PlotLab
 		{
 			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				var prop = __VCL_TMP_Storage__;
+				var storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
 					// An unassigned slot is skipped, so the native default stays in place for any
 					// property never set while buffering.
-					if( prop.Reversed.IsAssigned() )
-						Reversed = prop.Reversed.Get();
+					if( storage.Reversed.IsAssigned() )
+						Reversed = storage.Reversed.Get();
                                     
-				(prop as System.IDisposable)?.Dispose();
+				(storage as System.IDisposable)?.Dispose();
 			}
 
 			base.VCL_PopulateFromStorage();

@@ -25,8 +25,7 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 	
 	public override bool Get_Has_Storage()
 	{
-		bool __ret = __VCL_TMP_Storage__ != null;
-		return __ret;
+		return __VCL_TMP_Storage__ != null;
 	}
 		
 	/// <summary>
@@ -37,15 +36,15 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			ScopeAutoScaling.__T_VCL_TMP_STORAGE__ __local_var__ = new ScopeAutoScaling.__T_VCL_TMP_STORAGE__ ();
+			ScopeAutoScaling.__T_VCL_TMP_STORAGE__ storage = new ScopeAutoScaling.__T_VCL_TMP_STORAGE__ ();
 		
 			if( Get_Own_Handle() != 0 )
 			{
-				__local_var__.Enabled.Set( Enabled );
-				__local_var__.MaxHistory.Set( MaxHistory );
+				storage.Enabled.Set( Enabled );
+				storage.MaxHistory.Set( MaxHistory );
 			}
 			
-			__VCL_TMP_Storage__ = __local_var__;
+			__VCL_TMP_Storage__ = storage;
 
 		}
 		
@@ -58,23 +57,23 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 		// run so they write through to the native object instead of back into the store.
 		if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
-			ScopeAutoScaling.__T_VCL_TMP_STORAGE__ __local_var__ = __VCL_TMP_Storage__;
+			ScopeAutoScaling.__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			
 			__VCL_TMP_Storage__ = null;
 			
-			if( __local_var__.Enabled.IsAssigned() )
+			if( storage.Enabled.IsAssigned() )
 			{
-				Enabled = __local_var__.Enabled.Get();
+				Enabled = storage.Enabled.Get();
 			}
 			
-			if( __local_var__.MaxHistory.IsAssigned() )
+			if( storage.MaxHistory.IsAssigned() )
 			{
-				MaxHistory = __local_var__.MaxHistory.Get();
+				MaxHistory = storage.MaxHistory.Get();
 			}
 			
-			if( __local_var__ is global::System.IDisposable)
+			if( storage is global::System.IDisposable)
 			{
-				( ( global::System.IDisposable)( __local_var__ ) ).Dispose();
+				( ( global::System.IDisposable)( storage ) ).Dispose();
 			}
 		}
 		
@@ -89,8 +88,7 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 	{
 		get
 		{
-			ScopeAutoScalingSpace __ret = __m_VCL_SpaceAbove;
-			return __ret;
+			return __m_VCL_SpaceAbove;
 		}
 		
 		set
@@ -110,8 +108,7 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 	{
 		get
 		{
-			ScopeAutoScalingSpace __ret = __m_VCL_SpaceBelow;
-			return __ret;
+			return __m_VCL_SpaceBelow;
 		}
 		
 		set
@@ -142,8 +139,7 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 			else
 			if(Get_Own_Handle() != 0)
 			{
-				bool __local_var__ = global::Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
-				__ret = __local_var__;
+				__ret = global::Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
 			}
 			
 			else __ret = true;
@@ -188,8 +184,7 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 			{
 				// The value comes through the unsigned cardinal accessor; 20 below is the fallback
 				// and must match DefaultValue(20).
-				UInt32 __local_var__ = global::Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "MaxHistory" );
-				__ret = __local_var__;
+				__ret = global::Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "MaxHistory" );
 			}
 			
 			else __ret = 20;

@@ -22,8 +22,7 @@ public class ScopeAxisValue : BasicScopeAxisValue
     {
 		get
 		{
-			BasicAxisValue rv = __m_VCL_Tick;
-			return rv;
+			return __m_VCL_Tick;
 		}
 
 		// Removes the old Tick child and installs a fresh copy of value, matching how Range is

@@ -50,8 +50,7 @@ namespace Ixvotix.PlotLab
 					NewStorage.X.Set( X );
 					NewStorage.Y.Set( Y );
 					NewStorage.Visible.Set( Visible );
-					global::System.Drawing.Color _tempColor = this.Color;
-					NewStorage.Color.Set( _tempColor );
+					NewStorage.Color.Set( this.Color );
 					NewStorage.Style.Set( Style );
 					NewStorage.Mode.Set( Mode );
 				}
@@ -84,8 +83,7 @@ namespace Ixvotix.PlotLab
 
 				if ( TempStorage.Color.IsAssigned() )
 				{
-					global::System.Drawing.Color _tempColor = TempStorage.Color.Get();
-					this.Color = _tempColor;
+					this.Color = TempStorage.Color.Get();
 				}
 
 				if ( TempStorage.Style.IsAssigned() )
@@ -94,9 +92,9 @@ namespace Ixvotix.PlotLab
 				if ( TempStorage.Mode.IsAssigned() )
 					this.Mode = TempStorage.Mode.Get();
 
-				global::System.IDisposable D = TempStorage as global::System.IDisposable;
-				if( D != null )
-					D.Dispose();
+				global::System.IDisposable disposable = TempStorage as global::System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 
 			}
 
@@ -135,8 +133,7 @@ namespace Ixvotix.PlotLab
 					return __VCL_TMP_Storage__.X.Get();
 				else if( Get_Own_Handle() != 0 )
 				{
-					double _tempDouble = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "X" );
-					return _tempDouble;
+					return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "X" );
 				}
 				// This fallback matches the default position when there is neither a buffer nor a
 				// handle.
@@ -169,8 +166,7 @@ namespace Ixvotix.PlotLab
 					return __VCL_TMP_Storage__.Y.Get();
 				else if( Get_Own_Handle() != 0 )
 				{
-					double _tempDouble = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Y" );
-					return _tempDouble;
+					return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Y" );
 				}
 				return 0;
 			}
@@ -231,10 +227,9 @@ namespace Ixvotix.PlotLab
 					return __VCL_TMP_Storage__.Color.Get();
 				else if( Get_Own_Handle() != 0 )
 				{
-					int _tempInt = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
+					int vclColor = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
 					// The native integer colour is converted back to a System.Drawing.Color.
-					global::System.Drawing.Color _tempColor = Vcl.Native.Access.GetFromColorVCL( _tempInt );
-					return _tempColor;
+					return Vcl.Native.Access.GetFromColorVCL( vclColor );
 				}
 				// This fallback matches DefaultValue(KnownColor.Yellow) on this property.
 				return Color.Yellow;
@@ -314,9 +309,9 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				global::System.IDisposable D = __VCL_TMP_Storage__ as global::System.IDisposable;
-				if( D != null )
-					D.Dispose();
+				global::System.IDisposable disposable = __VCL_TMP_Storage__ as global::System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 
 				__VCL_TMP_Storage__ = null;
 			}
@@ -352,7 +347,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public ScopeMeasurementLine ( Vcl.IVclContainer container, int handle, ScopeMeasurementLine other ) : base( container, handle, other )
 		{
-			bool NoCloneConstructor = false;
+			bool constructed = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -361,7 +356,7 @@ namespace Ixvotix.PlotLab
 				// With no source there is nothing to copy, and the defaults stay.
 				if( other == null )
 				{
-					NoCloneConstructor = true;
+					constructed = true;
 					return;
 				}
 				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel", other.MeasurementLabel );
@@ -380,8 +375,7 @@ namespace Ixvotix.PlotLab
 
 					if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 					{
-						global::System.Drawing.Color _tempColor = other.__VCL_TMP_Storage__.Color.Get();
-						this.Color = _tempColor;
+						this.Color = other.__VCL_TMP_Storage__.Color.Get();
 					}
 
 					if( other.__VCL_TMP_Storage__.Style.IsAssigned() )
@@ -389,14 +383,14 @@ namespace Ixvotix.PlotLab
 
 					if( other.__VCL_TMP_Storage__.Mode.IsAssigned() )
 						this.Mode = other.__VCL_TMP_Storage__.Mode.Get();
-					NoCloneConstructor = true;
+					constructed = true;
 					return;
 				}
 				// When the source has neither a buffer nor a handle, it has no values to give, so
 				// the defaults are kept.
 				if( !other.Get_Has_Storage() && ( other.Get_Own_Handle() == 0  ))
 				{
-					NoCloneConstructor = true;
+					constructed = true;
 					return;
 				}
 
@@ -405,17 +399,16 @@ namespace Ixvotix.PlotLab
 				this.X = other.X;
 				this.Y = other.Y;
 				this.Visible = other.Visible;
-				global::System.Drawing.Color _otherColor = other.Color;
-				this.Color = _otherColor;
+				this.Color = other.Color;
 				this.Style = other.Style;
 				this.Mode = other.Mode;
-				NoCloneConstructor = true;
+				constructed = true;
 			}
 			finally
 			{
 				// The base object is released only when an exception left the copy unfinished.
 				// Every completed path sets the flag first.
-				if( !NoCloneConstructor )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
@@ -444,7 +437,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public ScopeMeasurementLine ( Vcl.IVclContainer container, string property_name, ScopeMeasurementLine other ) : base( container, property_name, other )
 		{
-			bool NoCloneConstructor = false;
+			bool constructed = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -452,7 +445,7 @@ namespace Ixvotix.PlotLab
 
 				if( other == null )
 				{
-					NoCloneConstructor = true;
+					constructed = true;
 					return;
 				}
 				__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel", other.MeasurementLabel );
@@ -469,8 +462,7 @@ namespace Ixvotix.PlotLab
 
 					if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 					{
-						global::System.Drawing.Color _tempColor = other.__VCL_TMP_Storage__.Color.Get();
-						this.Color = _tempColor;
+						this.Color = other.__VCL_TMP_Storage__.Color.Get();
 					}
 
 					if( other.__VCL_TMP_Storage__.Style.IsAssigned() )
@@ -478,27 +470,26 @@ namespace Ixvotix.PlotLab
 
 					if( other.__VCL_TMP_Storage__.Mode.IsAssigned() )
 						this.Mode = other.__VCL_TMP_Storage__.Mode.Get();
-					NoCloneConstructor = true;
+					constructed = true;
 					return;
 				}
 				if( !other.Get_Has_Storage() && ( other.Get_Own_Handle() == 0  ))
 				{
-					NoCloneConstructor = true;
+					constructed = true;
 					return;
 				}
 
 				this.X = other.X;
 				this.Y = other.Y;
 				this.Visible = other.Visible;
-				global::System.Drawing.Color _otherColor = other.Color;
-				this.Color = _otherColor;
+				this.Color = other.Color;
 				this.Style = other.Style;
 				this.Mode = other.Mode;
-				NoCloneConstructor = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !NoCloneConstructor )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
@@ -569,9 +560,9 @@ namespace Ixvotix.PlotLab
 
 			if( __VCL_TMP_Storage__ != null )
 			{
-				global::System.IDisposable D = __VCL_TMP_Storage__ as global::System.IDisposable;
-				if( D != null )
-					D.Dispose();
+				global::System.IDisposable disposable = __VCL_TMP_Storage__ as global::System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 
 			if( __m_VCL_MeasurementLabel != null )

@@ -196,8 +196,7 @@ public class ScopePoints : Vcl.VclProperty
             if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.Size.Get();
             if( Get_Own_Handle() != 0 )
             {
-                uint retValue = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Size" );
-                return retValue;
+                return Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Size" );
             }
             // Without storage or a handle, this returns 3 pixels, matching
             // DefaultValueAttribute(3).

@@ -21,18 +21,16 @@ namespace Ixvotix.PlotLab
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public override bool Get_Has_Storage()
         {
-            int local_tmp_int;
-            bool result;
+            int hasStorage;
             if (__VCL_TMP_Storage__ != null)
             {
-                local_tmp_int = 1;
+                hasStorage = 1;
             }
             else
             {
-                local_tmp_int = 0;
+                hasStorage = 0;
             }
-            result = local_tmp_int != 0;
-            return result;
+            return hasStorage != 0;
         }
 
         /// <summary>
@@ -86,8 +84,7 @@ namespace Ixvotix.PlotLab
         {
             get
             {
-                Ixvotix.SignalLab.DisplayBrush result = __m_VCL_Brush;
-                return result;
+                return __m_VCL_Brush;
             }
             // Assigning does not keep the given instance. The old child is detached and a new
             // DisplayBrush bound to this object under "Brush" is built from the value.
@@ -120,17 +117,17 @@ namespace Ixvotix.PlotLab
                 }
                 else if (Get_Own_Handle() != 0)
                 {
-                    int local_tmp1_int;
-                    int local_tmp_int = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Visible");
-                    if (local_tmp_int != 0)
+                    int visible;
+                    int nativeValue = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Visible");
+                    if (nativeValue != 0)
                     {
-                        local_tmp1_int = 1;
+                        visible = 1;
                     }
                     else
                     {
-                        local_tmp1_int = 0;
+                        visible = 0;
                     }
-                    result = local_tmp1_int != 0;
+                    result = visible != 0;
                 }
                 else
                 {

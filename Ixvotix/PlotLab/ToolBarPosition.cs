@@ -20,8 +20,7 @@ public class ToolBarPosition : SignalLab.CoordinateOffset
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	public override bool Get_Has_Storage()
 	{
-		bool __result =  ((__VCL_TMP_Storage__ != null) ? (true) : (false));
-		return __result;
+		return ((__VCL_TMP_Storage__ != null) ? (true) : (false));
 	}
 	public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool InvalidateHandle)
 	{
@@ -29,15 +28,15 @@ public class ToolBarPosition : SignalLab.CoordinateOffset
 		// kept.
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ __VCL_TMP_storage = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 			// Current values are captured only when a native handle exists; otherwise the new
 			// storage starts empty and nothing is applied later.
 			if( Get_Own_Handle() != 0 )
 			{
-				__VCL_TMP_storage.CoordinateMode.Set( CoordinateMode );
-				__VCL_TMP_storage.HostView.Set( HostView );
+				storage.CoordinateMode.Set( CoordinateMode );
+				storage.HostView.Set( HostView );
 			}
-			__VCL_TMP_Storage__ = __VCL_TMP_storage;
+			__VCL_TMP_Storage__ = storage;
 		}
 		base.VCL_PopulateStorage(InvalidateHandle);
 	}
@@ -47,17 +46,17 @@ public class ToolBarPosition : SignalLab.CoordinateOffset
 		// so the values survive until a later call.
 		if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 		{
-			__T_VCL_TMP_STORAGE__ __VCL_TMP_storage = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			// The field is cleared before the setters run, so CoordinateMode and HostView write
 			// straight to the native control instead of back into the storage being emptied.
 			__VCL_TMP_Storage__ = null;
 			// Only values that were actually set are copied, so an untouched property keeps the
 			// native default rather than being overwritten.
-			if( __VCL_TMP_storage.CoordinateMode.IsAssigned() )
-				CoordinateMode = __VCL_TMP_storage.CoordinateMode.Get();
-			if( __VCL_TMP_storage.HostView.IsAssigned() )
-				HostView = __VCL_TMP_storage.HostView.Get();
-			(__VCL_TMP_storage as System.IDisposable)?.Dispose();
+			if( storage.CoordinateMode.IsAssigned() )
+				CoordinateMode = storage.CoordinateMode.Get();
+			if( storage.HostView.IsAssigned() )
+				HostView = storage.HostView.Get();
+			(storage as System.IDisposable)?.Dispose();
 		}
 		base.VCL_PopulateFromStorage();
 	}
@@ -93,8 +92,7 @@ public class ToolBarPosition : SignalLab.CoordinateOffset
 	{
 		get
 		{
-			int __result = base.CX;
-			return __result;
+			return base.CX;
 		}
 		set
 		{
@@ -106,8 +104,7 @@ public class ToolBarPosition : SignalLab.CoordinateOffset
 	{
 		get
 		{
-			int __result = base.CY;
-			return __result;
+			return base.CY;
 		}
 		set
 		{

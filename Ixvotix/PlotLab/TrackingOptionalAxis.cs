@@ -27,8 +27,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 	[return: MarshalAs(UnmanagedType.U1)]
 	public override bool Get_Has_Storage()
 	{
-		bool VCL_Result = ( __VCL_TMP_Storage__ != null );
-		return VCL_Result;
+		return ( __VCL_TMP_Storage__ != null );
 	}
 
 	public override void VCL_PopulateStorage ( [MarshalAs(UnmanagedType.U1)] bool InvalidateHandle )
@@ -53,25 +52,25 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 		{
 			if ( __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ __tmpSTORAGE = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				// Storage is cleared first so the setters below write to the native handle rather
 				// than into storage.
 				__VCL_TMP_Storage__ = null;
 				// Only values set while buffered are pushed; unassigned slots keep the native
 				// default.
-				if ( ( __tmpSTORAGE.TrackCursor.IsAssigned() ) )
+				if ( ( storage.TrackCursor.IsAssigned() ) )
 				{
-					TrackCursor = __tmpSTORAGE.TrackCursor.Get();
+					TrackCursor = storage.TrackCursor.Get();
 				}
-				if ( ( __tmpSTORAGE.TrackColor.IsAssigned() ) )
+				if ( ( storage.TrackColor.IsAssigned() ) )
 				{
-					System.Drawing.Color AValue = __tmpSTORAGE.TrackColor.Get();
+					System.Drawing.Color AValue = storage.TrackColor.Get();
 					TrackColor = AValue;
 				}
-				IDisposable __varDisp = __tmpSTORAGE as IDisposable;
-				if ( __varDisp != null )
+				IDisposable disposable = storage as IDisposable;
+				if ( disposable != null )
 				{
-					__varDisp.Dispose();
+					disposable.Dispose();
 				}
 			}
 			// Reattaches the current CustomStep handlers to the handle; this runs whenever a
@@ -110,8 +109,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 	{
 		get
 		{
-			var retValue = __m_VCL_MinorTicks;
-			return retValue;
+			return __m_VCL_MinorTicks;
 		}
 
 		set
@@ -132,8 +130,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 	{
 		get
 		{
-			var retValue = __m_VCL_MajorTicks;
-			return retValue;
+			return __m_VCL_MajorTicks;
 		}
 
 		set
@@ -232,10 +229,10 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 	{
 		if ( __VCL_TMP_Storage__ != null )
 		{
-			IDisposable __varDisp = __VCL_TMP_Storage__ as IDisposable;
-			if ( __varDisp != null )
+			IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
+			if ( disposable != null )
 			{
-				__varDisp.Dispose();
+				disposable.Dispose();
 			}
 			__VCL_TMP_Storage__ = null;
 		}
@@ -427,10 +424,10 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 		if ( m_IsDisposed ) return;
 		if ( __VCL_TMP_Storage__ != null )
 		{
-			IDisposable __varDisp = __VCL_TMP_Storage__ as IDisposable;
-			if ( __varDisp != null )
+			IDisposable disposable = __VCL_TMP_Storage__ as IDisposable;
+			if ( disposable != null )
 			{
-				__varDisp.Dispose();
+				disposable.Dispose();
 			}
 		}
 		// Handlers are detached from the handle before the children are disposed.

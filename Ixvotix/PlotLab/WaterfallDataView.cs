@@ -17,8 +17,7 @@ public class WaterfallDataView : BasicWaterfallDataView
 	/// </summary>
 	public double GetValueAt(  int X, int Y)
 	{
-	double ret = Ixvotix.PlotLab.Native.TSLWaterfallDataView.GetValueAt(Get_Own_Handle(),  X,  Y);
-	return ret;
+	return Ixvotix.PlotLab.Native.TSLWaterfallDataView.GetValueAt(Get_Own_Handle(),  X,  Y);
 
 	}
 
@@ -27,8 +26,7 @@ public class WaterfallDataView : BasicWaterfallDataView
 	/// </summary>
 	public double GetValueAtScale(  double X, double Y)
 	{
-	double ret = Ixvotix.PlotLab.Native.TSLWaterfallDataView.GetValueAtScale(Get_Own_Handle(),  X,  Y);
-	return ret;
+	return Ixvotix.PlotLab.Native.TSLWaterfallDataView.GetValueAtScale(Get_Own_Handle(),  X,  Y);
 
 	}
 

@@ -68,15 +68,15 @@ public class WaterfallDisplayLevelView : DisplayLevelView
 /// </summary>
 public WaterfallDisplayLevelView( int handle ) : base( handle )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Button = new ViewButtonSettings( this, "Button" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
@@ -88,30 +88,30 @@ public WaterfallDisplayLevelView( Vcl.IVclContainer container, int handle, Water
 {
 	if( other == null )
 		return;
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Button = new ViewButtonSettings( this, "Button", other.Button );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public WaterfallDisplayLevelView( Vcl.IVclContainer container, int handle ) : base( container, handle )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Button = new ViewButtonSettings( this, "Button" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
@@ -120,60 +120,60 @@ public WaterfallDisplayLevelView( Vcl.IVclContainer container, string property_n
 {
 	if( other == null )
 		return;
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Button = new ViewButtonSettings( this, "Button", other.Button );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public WaterfallDisplayLevelView( Vcl.IVclContainer container, string property_name ) : base( container, property_name )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Button = new ViewButtonSettings( this, "Button" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public WaterfallDisplayLevelView( Vcl.IVclContainer container ) : base( container )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Button = new ViewButtonSettings( this, "Button" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public WaterfallDisplayLevelView() : base()
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Button = new ViewButtonSettings( this, "Button" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }

@@ -92,16 +92,16 @@ public class WaterfallHighlighting : Vcl.VclProperty
 /// </summary>
 public WaterfallHighlighting( int handle ) : base( handle )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers" );
 	__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
@@ -113,32 +113,32 @@ public WaterfallHighlighting( Vcl.IVclContainer container, int handle, Waterfall
 {
 	if( other == null )
 		return;
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers", other.Markers );
 	__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint", other.MouseHitPoint );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public WaterfallHighlighting( Vcl.IVclContainer container, int handle ) : base( container, handle )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers" );
 	__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
@@ -151,64 +151,64 @@ public WaterfallHighlighting( Vcl.IVclContainer container, string property_name,
 {
 	if( other == null )
 		return;
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers", other.Markers );
 	__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint", other.MouseHitPoint );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public WaterfallHighlighting( Vcl.IVclContainer container, string property_name ) : base( container, property_name )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers" );
 	__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public WaterfallHighlighting( Vcl.IVclContainer container ) : base( container )
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers" );
 	__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }
 
 public WaterfallHighlighting() : base()
 {
-bool Dispose = false;
+bool constructed = false;
 try
 {
 	__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers" );
 	__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint" );
-	Dispose = true;
+	constructed = true;
 }
 finally
 {
-	if( !( Dispose ))
+	if( !( constructed ))
 		base.Dispose( true );
 }
 }

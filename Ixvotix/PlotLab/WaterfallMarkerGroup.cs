@@ -47,12 +47,12 @@ namespace Ixvotix.PlotLab
       {
          if( __VCL_TMP_Storage__ == null )
          {
-            __T_VCL_TMP_STORAGE__ tmp = new __T_VCL_TMP_STORAGE__();
+            __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
             if( Get_Own_Handle() != 0 ) {
-                tmp.Mode.Set( this.Mode );
+                storage.Mode.Set( this.Mode );
  }
 
-            __VCL_TMP_Storage__ = tmp;
+            __VCL_TMP_Storage__ = storage;
          }
          base.VCL_PopulateStorage( InvalidateHandle );
       }
@@ -63,14 +63,14 @@ namespace Ixvotix.PlotLab
       {
          if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
          {
-            __T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
             __VCL_TMP_Storage__ = null;
             // Mode
-            if( tmp.Mode.IsAssigned() )
+            if( storage.Mode.IsAssigned() )
             {
-                this.Mode = tmp.Mode.Get();
+                this.Mode = storage.Mode.Get();
             }
-            (tmp as IDisposable)?.Dispose();
+            (storage as IDisposable)?.Dispose();
          }
          base.VCL_PopulateFromStorage();
       }

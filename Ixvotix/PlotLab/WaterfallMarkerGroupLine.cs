@@ -214,8 +214,7 @@ namespace Ixvotix.PlotLab
 
 			    if( Get_Own_Handle() != 0 )
 			    {
-			       int tmp = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Width" );
-			       return tmp;
+			       return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Width" );
                 }
 
                // Neither storage nor handle: matches the DefaultValue of 1.

@@ -40,8 +40,7 @@ namespace Ixvotix.PlotLab
       
       internal WaterfallMarkerGroup IntAdd() 
       {
-         WaterfallMarkerGroup item = base.IntAdd();
-         return item;
+         return base.IntAdd();
 	  }
 
       public void Insert( int index, WaterfallMarkerGroup value )
@@ -55,8 +54,7 @@ namespace Ixvotix.PlotLab
       }
       public WaterfallMarkerGroup Add() 
       {
-         WaterfallMarkerGroup item = base.Add();
-         return item;
+         return base.Add();
       }
 
       public override void Add( int count )

@@ -45,19 +45,19 @@ public override void VCL_PopulateFromStorage()
 	// storage and write through to the native object instead of into the storage being drained.
 	if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 	{
-		__T_VCL_TMP_STORAGE__ TempVar = __VCL_TMP_Storage__;
+		__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 		__VCL_TMP_Storage__ = null;
 		
 		// Only assigned values are applied, so native defaults are kept for properties that were
 		// never set.
-		if( TempVar.Samples.IsAssigned() )
-			Samples = TempVar.Samples.Get();
+		if( storage.Samples.IsAssigned() )
+			Samples = storage.Samples.Get();
 		
-		if( TempVar.Reversed.IsAssigned() )
-			Reversed = TempVar.Reversed.Get();
+		if( storage.Reversed.IsAssigned() )
+			Reversed = storage.Reversed.Get();
 		
-		if( TempVar as IDisposable != null )
-			( TempVar as IDisposable ).Dispose();
+		if( storage as IDisposable != null )
+			( storage as IDisposable ).Dispose();
 	}
 
 	base.VCL_PopulateFromStorage();
@@ -171,10 +171,10 @@ public override void VCL_DestroyIntStorge()
 {
 	if( __VCL_TMP_Storage__ != null )
 	{
-		__T_VCL_TMP_STORAGE__ TempVar = __VCL_TMP_Storage__;
+		__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 		__VCL_TMP_Storage__ = null;
-		if( TempVar as IDisposable != null )
-			( TempVar as IDisposable ).Dispose();
+		if( storage as IDisposable != null )
+			( storage as IDisposable ).Dispose();
 	}
 
 	// Child values may be null here. The copy constructors that return early on a null

@@ -14,20 +14,17 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		protected override CustomLegendItem CreateInstance( Vcl.IVclContainer AContainer, string property_name, CustomLegendItem AObject = null )
 		{
-			CustomLegendItem LItem = new CustomLegendItem( AContainer, property_name, AObject );
-			return LItem;
+			return new CustomLegendItem( AContainer, property_name, AObject );
 		}
 
 		protected override CustomLegendItem CreateInstance( int ACollectionItem )
 		{
-			CustomLegendItem LItem = new CustomLegendItem( ACollectionItem );
-			return LItem;
+			return new CustomLegendItem( ACollectionItem );
 		}
 
 		protected override CustomLegendItem CreateInstance()
 		{
-			CustomLegendItem LItem = new CustomLegendItem();
-			return LItem;
+			return new CustomLegendItem();
 		}
 
 		/// <summary>
@@ -42,8 +39,7 @@ namespace Ixvotix.PlotLab
 
 		internal new CustomLegendItem IntAdd() 
 		{
-			CustomLegendItem LResult = (CustomLegendItem)base.IntAdd();
-			return LResult;
+			return base.IntAdd();
 		}
 
 		public void Insert( int index, CustomLegendItem value )
@@ -61,8 +57,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		new public CustomLegendItem Add()
 		{
-			CustomLegendItem LResult = (CustomLegendItem)base.Add();
-			return LResult;
+			return (CustomLegendItem)base.Add();
 		}
 		
 		public override void Add(int count)

@@ -13,20 +13,17 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		protected override LegendGroupCollectionItem CreateInstance( Vcl.IVclContainer AContainer, string property_name, LegendGroupCollectionItem AObject = null )
 		{
-			LegendGroupCollectionItem LItem = new LegendGroupCollectionItem( AContainer, property_name, AObject );
-			return LItem;
+			return new LegendGroupCollectionItem( AContainer, property_name, AObject );
 		}
 
 		protected override LegendGroupCollectionItem CreateInstance( int ACollectionItem )
 		{
-			LegendGroupCollectionItem LItem = new LegendGroupCollectionItem( ACollectionItem );
-			return LItem;
+			return new LegendGroupCollectionItem( ACollectionItem );
 		}
 
 		protected override LegendGroupCollectionItem CreateInstance()
 		{
-			LegendGroupCollectionItem LItem = new LegendGroupCollectionItem();
-			return LItem;
+			return new LegendGroupCollectionItem();
 		}
 
 		/// <summary>
@@ -44,8 +41,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		internal new LegendGroupCollectionItem IntAdd() 
 		{
-			LegendGroupCollectionItem LResult = (LegendGroupCollectionItem)base.IntAdd();
-			return LResult;
+			return (LegendGroupCollectionItem)base.IntAdd();
 		}
 
 		public void Insert( int index, LegendGroupCollectionItem value )
@@ -63,8 +59,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		new public LegendGroupCollectionItem Add()
 		{
-			LegendGroupCollectionItem LResult = (LegendGroupCollectionItem)base.Add();
-			return LResult;
+			return (LegendGroupCollectionItem)base.Add();
 		}
 		
 		public override void Add(int count)
