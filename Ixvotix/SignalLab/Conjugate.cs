@@ -129,19 +129,19 @@ public class Conjugate : CommonComplexFilter
     public Conjugate( bool FormInitSection ):
         base( FormInitSection )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         // If initialization throws, the partly built component is disposed before the exception
         // leaves the constructor.
         try
         {
             _VCL_InitializeDefaults( FormInitSection );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
@@ -149,35 +149,35 @@ public class Conjugate : CommonComplexFilter
     public Conjugate( System.ComponentModel.IComponent root ):
         base( root )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             // A non-null root is treated as form initialization.
             _VCL_InitializeDefaults( root != null );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
 
     public Conjugate()
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults(false);
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }

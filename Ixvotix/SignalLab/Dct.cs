@@ -32,19 +32,19 @@ public class Dct : CommonRealFilter
     public Dct( bool FormInitSection ):
         base( FormInitSection )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         // On a failed initialization the base is disposed so no half-created native object is left
         // behind.
         try
         {
             _VCL_InitializeDefaults( FormInitSection );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
@@ -52,34 +52,34 @@ public class Dct : CommonRealFilter
     public Dct( System.ComponentModel.IComponent root ):
         base( root )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults( root != null );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
 
     public Dct()
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults(false);
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }

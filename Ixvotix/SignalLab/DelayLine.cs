@@ -181,17 +181,17 @@ public class DelayLine : CommonFilter
     public DelayLine( bool FormInitSection ):
         base( FormInitSection )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults( FormInitSection );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
@@ -199,34 +199,34 @@ public class DelayLine : CommonFilter
     public DelayLine( System.ComponentModel.IComponent root ):
         base( root )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults( root != null );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
 
     public DelayLine()
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults(false);
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }

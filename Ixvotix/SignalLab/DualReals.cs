@@ -43,16 +43,16 @@ namespace Ixvotix.SignalLab
 		{
 			if( Get_Own_Handle() != 0 )
 			{
-				__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
-				if( tmp != null )
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+				if( storage != null )
 				{
 					// The field is cleared first so that setting Count reaches the native SetCount
 					// instead of the cache.
 					__VCL_TMP_Storage__ = null;
-					if( tmp.Count.IsAssigned() )
-						Count = tmp.Count.Get();
-					if( tmp is IDisposable )
-						((IDisposable) tmp).Dispose();
+					if( storage.Count.IsAssigned() )
+						Count = storage.Count.Get();
+					if( storage is IDisposable )
+						((IDisposable) storage).Dispose();
 				}
 			}
 			base.VCL_PopulateFromStorage();
@@ -70,9 +70,9 @@ namespace Ixvotix.SignalLab
 			{
 				// Lookup order: cached Count, then the native count, then 0 when neither storage
 				// nor a handle exists.
-				__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
-				if( tmp != null )
-					return tmp.Count.Get();
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+				if( storage != null )
+					return storage.Count.Get();
 				
 				if( Get_Own_Handle() != 0 )
 					return Ixvotix.SignalLab.Native.TSLDualReals.GetCount( Get_Own_Handle() );
@@ -87,9 +87,9 @@ namespace Ixvotix.SignalLab
 				if( __VCL_TMP_Storage__ == null )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
-				if( tmp != null )
-					tmp.Count.Set( value );
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+				if( storage != null )
+					storage.Count.Set( value );
 				else
 					Ixvotix.SignalLab.Native.TSLDualReals.SetCount( Get_Own_Handle(), value );
 			}
@@ -194,10 +194,10 @@ namespace Ixvotix.SignalLab
 				// Count is copied from the other instance's cache when it was assigned there.
 				// Otherwise it is copied from its live Count, but only when that instance has
 				// storage or a handle.
-				__T_VCL_TMP_STORAGE__ tmp = other.__VCL_TMP_Storage__;
-				if( tmp != null )
+				__T_VCL_TMP_STORAGE__ storage = other.__VCL_TMP_Storage__;
+				if( storage != null )
 				{
-					if( tmp.Count.IsAssigned() )
+					if( storage.Count.IsAssigned() )
 						Count = other.__VCL_TMP_Storage__.Count.Get();
 				}
 				else 
@@ -259,10 +259,10 @@ namespace Ixvotix.SignalLab
 					return ;
 				}
 
-				__T_VCL_TMP_STORAGE__ tmp = other.__VCL_TMP_Storage__;
-				if( tmp != null )
+				__T_VCL_TMP_STORAGE__ storage = other.__VCL_TMP_Storage__;
+				if( storage != null )
 				{
-					if( tmp.Count.IsAssigned() )
+					if( storage.Count.IsAssigned() )
 						Count = other.__VCL_TMP_Storage__.Count.Get();
 				}
 				else 
@@ -355,9 +355,9 @@ namespace Ixvotix.SignalLab
 		{
 		//	Destructor
 		//	OpenWire.AProperty.BeforeDestruction
-			__T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
-			if( tmp is IDisposable )
-				((IDisposable) tmp).Dispose();
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if( storage is IDisposable )
+				((IDisposable) storage).Dispose();
 		}
 
 		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )

@@ -20,18 +20,18 @@ public class FourierComponent : Vcl.VclComponent
     public FourierComponent( bool FormInitSection ):
         base( FormInitSection )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         // If base initialization throws, the component is disposed before the exception escapes.
         try
         {
             _VCL_InitializeDefaults( FormInitSection );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
@@ -39,35 +39,35 @@ public class FourierComponent : Vcl.VclComponent
     public FourierComponent( System.ComponentModel.IComponent root ):
         base( root )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             // A non-null root is passed on as form initialization.
             _VCL_InitializeDefaults( root != null );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
 
     public FourierComponent()
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults(false);
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }

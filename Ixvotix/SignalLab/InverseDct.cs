@@ -32,19 +32,19 @@ public class InverseDct : CommonRealFilter
     public InverseDct( bool FormInitSection ):
         base( FormInitSection )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         // Any exception during initialization disposes the base before propagating, so the caller
         // never gets a partial component.
         try
         {
             _VCL_InitializeDefaults( FormInitSection );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
@@ -52,34 +52,34 @@ public class InverseDct : CommonRealFilter
     public InverseDct( System.ComponentModel.IComponent root ):
         base( root )
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults( root != null );
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }
 
     public InverseDct()
     {
-        bool constructing = false;
+        bool constructed = false;
 
         try
         {
             _VCL_InitializeDefaults(false);
-            constructing = true;
+            constructed = true;
         }
 
         finally
         {
-            if( ! constructing )
+            if( ! constructed )
                 base.Dispose( true );
         }
     }

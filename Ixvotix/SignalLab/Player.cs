@@ -37,8 +37,7 @@ public class Player : CommonBaseRealGen
 	private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
 	public override bool Get_Has_Storage()
 	{
-		bool result = __VCL_TMP_Storage__ != null;
-		return (result);
+		return __VCL_TMP_Storage__ != null;
 	}
 
 	public override void VCL_PopulateStorage(bool InvalidateHandle)
@@ -196,7 +195,7 @@ public class Player : CommonBaseRealGen
 			if( TempStorage != null )
 				TempStorage.FileName.Set( value );
 			else
-				Vcl.Native.Access.VCL_SetStringProperty( Get_VCL_Handle(), "FileName", (string) (value));
+				Vcl.Native.Access.VCL_SetStringProperty( Get_VCL_Handle(), "FileName", value);
 		}
 	}
 
@@ -248,45 +247,45 @@ public class Player : CommonBaseRealGen
 	{
 		// Set to true only after initialization succeeds; otherwise the finally block disposes the
 		// partly built object.
-		bool _VCL_PartialDispose = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
+		bool constructed = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
 		try
 		{
 			_VCL_InitializeDefaults(FormInitSection);
-			_VCL_PartialDispose = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !_VCL_PartialDispose )
+			if( !constructed )
 				base.Dispose(true); // To completly dispose the object if the constructor has failed (Now virtual Dispose will be used)
 		}
 	}
 
 	public Player() : base()
 	{
-		bool _VCL_PartialDispose = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
+		bool constructed = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
 		try
 		{
 			_VCL_InitializeDefaults(false);
-			_VCL_PartialDispose = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !_VCL_PartialDispose )
+			if( !constructed )
 				base.Dispose(true); // To completly dispose the object if the constructor has failed (Now virtual Dispose will be used)
 		}
 	}
 
 	public Player(System.ComponentModel.IComponent root) : base(root)
 	{
-		bool _VCL_PartialDispose = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
+		bool constructed = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
 		try
 		{
 			_VCL_InitializeDefaults(root != null);
-			_VCL_PartialDispose = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !_VCL_PartialDispose )
+			if( !constructed )
 				base.Dispose(true); // To completly dispose the object if the constructor has failed (Now virtual Dispose will be used)
 		}
 	}

@@ -96,45 +96,45 @@ public class PolarToCart : MultiInput
 	{
 		// Becomes true only after initialization completes; on an exception the finally block
 		// disposes the partial object.
-		bool _VCL_PartialDispose = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
+		bool constructed = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
 		try
 		{
 			_VCL_InitializeDefaults(FormInitSection);
-			_VCL_PartialDispose = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !_VCL_PartialDispose )
+			if( !constructed )
 				base.Dispose(true); // To completly dispose the object if the constructor has failed (Now virtual Dispose will be used)
 		}
 	}
 
 	public PolarToCart() : base()
 	{
-		bool _VCL_PartialDispose = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
+		bool constructed = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
 		try
 		{
 			_VCL_InitializeDefaults(false);
-			_VCL_PartialDispose = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !_VCL_PartialDispose )
+			if( !constructed )
 				base.Dispose(true); // To completly dispose the object if the constructor has failed (Now virtual Dispose will be used)
 		}
 	}
 
 	public PolarToCart(System.ComponentModel.IComponent root) : base(root)
 	{
-		bool _VCL_PartialDispose = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
+		bool constructed = false;	// When the constructor is succesfull we have to suppress the Dispose method in case it was overriden
 		try
 		{
 			_VCL_InitializeDefaults(root != null);
-			_VCL_PartialDispose = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !_VCL_PartialDispose )
+			if( !constructed )
 				base.Dispose(true); // To completly dispose the object if the constructor has failed (Now virtual Dispose will be used)
 		}
 	}

@@ -50,12 +50,12 @@ using Ixvotix_SignalLab_Native_TSLPowerSpectrum = Ixvotix.SignalLab.Native.TSLPo
         // An existing snapshot is kept as is, so repeated calls never overwrite values buffered
         // earlier.
         if( __VCL_TMP_Storage__ == null ) {
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = new __T_VCL_TMP_STORAGE__();
+            __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
             if( Get_Own_Handle() != 0 ) {
-                __VCL_ORIGINAL__results.ProcessHalf.Set(this.ProcessHalf);
-                __VCL_ORIGINAL__results.Magnitude.Set(this.Magnitude);
+                storage.ProcessHalf.Set(this.ProcessHalf);
+                storage.Magnitude.Set(this.Magnitude);
             }
-            __VCL_TMP_Storage__ = __VCL_ORIGINAL__results;
+            __VCL_TMP_Storage__ = storage;
         }
         base.VCL_PopulateStorage(InvalidateHandle);
     }
@@ -67,21 +67,21 @@ using Ixvotix_SignalLab_Native_TSLPowerSpectrum = Ixvotix.SignalLab.Native.TSLPo
     public override void VCL_PopulateFromStorage()
     {
         if( Get_Own_Handle() != 0 ) {
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if( __VCL_ORIGINAL__results != null ) {
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if( storage != null ) {
                 // Storage must be cleared before the setters run. Otherwise each setter would
                 // write back into storage instead of reaching the native block.
                 __VCL_TMP_Storage__ = null;
                 {
                     // Only values that were actually set are copied, so untouched properties keep
                     // the native block's own values.
-                    if (__VCL_ORIGINAL__results.ProcessHalf.IsAssigned())
-                        ProcessHalf = __VCL_ORIGINAL__results.ProcessHalf.Get();
-                    if (__VCL_ORIGINAL__results.Magnitude.IsAssigned())
-                        Magnitude = __VCL_ORIGINAL__results.Magnitude.Get();
+                    if (storage.ProcessHalf.IsAssigned())
+                        ProcessHalf = storage.ProcessHalf.Get();
+                    if (storage.Magnitude.IsAssigned())
+                        Magnitude = storage.Magnitude.Get();
                 }
-                if( __VCL_ORIGINAL__results is System.IDisposable ) 
-                    ((System.IDisposable)__VCL_ORIGINAL__results).Dispose();
+                if( storage is System.IDisposable ) 
+                    ((System.IDisposable)storage).Dispose();
             }
         }
         base.VCL_PopulateFromStorage();
@@ -128,9 +128,9 @@ using Ixvotix_SignalLab_Native_TSLPowerSpectrum = Ixvotix.SignalLab.Native.TSLPo
             {
                 // Buffered values take priority over the native block. This keeps reads consistent
                 // with writes made before the handle existed.
-                __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-                if (__VCL_ORIGINAL__results != null)
-                    return __VCL_ORIGINAL__results.ProcessHalf.Get();
+                __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+                if (storage != null)
+                    return storage.ProcessHalf.Get();
             }
             // Native booleans are stored as integers; any non-zero value reads as true. With no
             // handle and no storage the result is false, matching DefaultValue(false).
@@ -144,9 +144,9 @@ using Ixvotix_SignalLab_Native_TSLPowerSpectrum = Ixvotix.SignalLab.Native.TSLPo
             if( Get_Own_Handle() == 0 ) {
                 if( __VCL_TMP_Storage__ == null ) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
             }
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if( __VCL_ORIGINAL__results != null )
-                __VCL_ORIGINAL__results.ProcessHalf.Set(value);
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if( storage != null )
+                storage.ProcessHalf.Set(value);
             else
                 Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "ProcessHalf", (value == false ? 0 : 1));
         }
@@ -159,9 +159,9 @@ using Ixvotix_SignalLab_Native_TSLPowerSpectrum = Ixvotix.SignalLab.Native.TSLPo
         get
         {
             {
-                __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-                if (__VCL_ORIGINAL__results != null)
-                    return __VCL_ORIGINAL__results.Magnitude.Get();
+                __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+                if (storage != null)
+                    return storage.Magnitude.Get();
             }
             // Same rule as ProcessHalf: a non-zero integer means true, and false without a handle.
             return (Get_Own_Handle() != 0) ? (Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Magnitude") == 0 ? false : true) : false;
@@ -172,9 +172,9 @@ using Ixvotix_SignalLab_Native_TSLPowerSpectrum = Ixvotix.SignalLab.Native.TSLPo
             if( Get_Own_Handle() == 0 ) {
                 if( __VCL_TMP_Storage__ == null ) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
             }
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if( __VCL_ORIGINAL__results != null )
-                __VCL_ORIGINAL__results.Magnitude.Set(value);
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if( storage != null )
+                storage.Magnitude.Set(value);
             else
                 Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "Magnitude", (value == false ? 0 : 1));
         }
@@ -279,10 +279,10 @@ using Ixvotix_SignalLab_Native_TSLPowerSpectrum = Ixvotix.SignalLab.Native.TSLPo
     void __DisposeCleanup()
     {
         {
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if (__VCL_ORIGINAL__results != null)
-                if( __VCL_ORIGINAL__results is System.IDisposable ) 
-                    ((System.IDisposable)__VCL_ORIGINAL__results).Dispose();
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if (storage != null)
+                if( storage is System.IDisposable ) 
+                    ((System.IDisposable)storage).Dispose();
         }
         {
              OpenWire.Proxy.Pin.OWPinDeleted( OutputPin);

@@ -46,13 +46,13 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
     public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean InvalidateHandle)
     {
         if( __VCL_TMP_Storage__ == null ) {
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = new __T_VCL_TMP_STORAGE__();
+            __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
             if( this.Get_Own_Handle() != 0 ) {
-                __VCL_ORIGINAL__results.Low.Set(this.Low);
-                __VCL_ORIGINAL__results.High.Set(this.High);
-                __VCL_ORIGINAL__results.Seed.Set(this.Seed);
+                storage.Low.Set(this.Low);
+                storage.High.Set(this.High);
+                storage.Seed.Set(this.Seed);
             }
-            __VCL_TMP_Storage__ = __VCL_ORIGINAL__results;
+            __VCL_TMP_Storage__ = storage;
         }
         base.VCL_PopulateStorage(InvalidateHandle);
     }
@@ -64,20 +64,20 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
     public override void VCL_PopulateFromStorage()
     {
         if( this.Get_Own_Handle() != 0 ) {
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if( __VCL_ORIGINAL__results != null ) {
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if( storage != null ) {
                 __VCL_TMP_Storage__ = null;
                 {
                     // Each value is copied only if it was set; the rest keep the native defaults.
-                    if (__VCL_ORIGINAL__results.Low.IsAssigned())
-                        this.Low = __VCL_ORIGINAL__results.Low.Get();
-                    if (__VCL_ORIGINAL__results.High.IsAssigned())
-                        this.High = __VCL_ORIGINAL__results.High.Get();
-                    if (__VCL_ORIGINAL__results.Seed.IsAssigned())
-                        this.Seed = __VCL_ORIGINAL__results.Seed.Get();
+                    if (storage.Low.IsAssigned())
+                        this.Low = storage.Low.Get();
+                    if (storage.High.IsAssigned())
+                        this.High = storage.High.Get();
+                    if (storage.Seed.IsAssigned())
+                        this.Seed = storage.Seed.Get();
                 }
-                if( __VCL_ORIGINAL__results is System.IDisposable ) 
-                    ((System.IDisposable)__VCL_ORIGINAL__results).Dispose();
+                if( storage is System.IDisposable ) 
+                    ((System.IDisposable)storage).Dispose();
             }
         }
         base.VCL_PopulateFromStorage();
@@ -89,9 +89,9 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
         get
         {
             {
-                __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-                if (__VCL_ORIGINAL__results != null)
-                    return __VCL_ORIGINAL__results.Low.Get();
+                __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+                if (storage != null)
+                    return storage.Low.Get();
             }
             // With no handle and no storage the value reads 0. No DefaultValue is declared, so the
             // designer always serializes Low.
@@ -104,9 +104,9 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
             if( this.Get_Own_Handle() == 0 ) {
                 if( __VCL_TMP_Storage__ == null ) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
             }
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if( __VCL_ORIGINAL__results != null )
-                __VCL_ORIGINAL__results.Low.Set(value);
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if( storage != null )
+                storage.Low.Set(value);
             else
                 Vcl.Native.Access.VCL_SetDoubleProperty(this.Get_VCL_Handle(), "Low", value);
         }
@@ -118,9 +118,9 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
         get
         {
             {
-                __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-                if (__VCL_ORIGINAL__results != null)
-                    return __VCL_ORIGINAL__results.High.Get();
+                __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+                if (storage != null)
+                    return storage.High.Get();
             }
             // Like Low, High reads 0 without a handle. Low and High are stored independently, and
             // neither setter compares them.
@@ -131,9 +131,9 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
             if( this.Get_Own_Handle() == 0 ) {
                 if( __VCL_TMP_Storage__ == null ) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
             }
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if( __VCL_ORIGINAL__results != null )
-                __VCL_ORIGINAL__results.High.Set(value);
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if( storage != null )
+                storage.High.Set(value);
             else
                 Vcl.Native.Access.VCL_SetDoubleProperty(this.Get_VCL_Handle(), "High", value);
         }
@@ -145,9 +145,9 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
         get
         {
             {
-                __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-                if (__VCL_ORIGINAL__results != null)
-                    return __VCL_ORIGINAL__results.Seed.Get();
+                __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+                if (storage != null)
+                    return storage.Seed.Get();
             }
             // The native integer is cast to ushort, so bits above 16 are dropped. Without a handle
             // the value is 31192, matching DefaultValue(31192) so the designer skips serializing
@@ -159,9 +159,9 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
             if( this.Get_Own_Handle() == 0 ) {
                 if( __VCL_TMP_Storage__ == null ) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
             }
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if( __VCL_ORIGINAL__results != null )
-                __VCL_ORIGINAL__results.Seed.Set(value);
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if( storage != null )
+                storage.Seed.Set(value);
             else
                 Vcl.Native.Access.VCL_SetIntegerProperty(this.Get_VCL_Handle(), "Seed", value);
         }
@@ -238,10 +238,10 @@ using Ixvotix_SignalLab_Native_TSLRandomGen = Ixvotix.SignalLab.Native.TSLRandom
     void __DisposeCleanup()
     {
         {
-            __T_VCL_TMP_STORAGE__ __VCL_ORIGINAL__results = __VCL_TMP_Storage__;
-            if (__VCL_ORIGINAL__results != null)
-                if( __VCL_ORIGINAL__results is System.IDisposable ) 
-                    ((System.IDisposable)__VCL_ORIGINAL__results).Dispose();
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+            if (storage != null)
+                if( storage is System.IDisposable ) 
+                    ((System.IDisposable)storage).Dispose();
         }
     }
 

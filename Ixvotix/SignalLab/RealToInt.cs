@@ -165,8 +165,7 @@ namespace Ixvotix.SignalLab
           @HasRoot = (byte)(0);
         else
           @HasRoot = (byte)(1);
-        bool @FillRoot = (@HasRoot != 0);
-        _VCL_InitializeDefaults(@FillRoot);
+        _VCL_InitializeDefaults(@HasRoot != 0);
         
       }
       catch

@@ -94,48 +94,48 @@ namespace Ixvotix.SignalLab
     ///<exclude/>
     public Subtract( bool FormInitSection ): base( FormInitSection )
     {
-      // IsFull stays false if initialization throws, so the finally block disposes the partly
+      // Constructed stays false if initialization throws, so the finally block disposes the partly
       // built component before the exception propagates.
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         _VCL_InitializeDefaults( FormInitSection );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
 
     ///<exclude/>
     public Subtract(System.ComponentModel.IComponent root): base(root)
     {
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         // A non-null root counts as form initialization.
         _VCL_InitializeDefaults( root != null );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
 
     ///<exclude/>
     public Subtract()
     {
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         _VCL_InitializeDefaults( false );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
     private void DestroyComponent()

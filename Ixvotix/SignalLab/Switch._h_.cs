@@ -238,48 +238,48 @@ namespace Ixvotix.SignalLab
     ///<exclude/>
     public Switch( bool FormInitSection ): base( FormInitSection )
     {
-      // IsFull marks complete initialization. If it stays false, the finally block disposes the
+      // Constructed marks complete initialization. If it stays false, the finally block disposes the
       // partial component.
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         _VCL_InitializeDefaults( FormInitSection );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
 
     ///<exclude/>
     public Switch(System.ComponentModel.IComponent root): base(root)
     {
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         // A non-null root counts as form initialization.
         _VCL_InitializeDefaults( root != null );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
 
     ///<exclude/>
     public Switch()
     {
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         _VCL_InitializeDefaults( false );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
     /// <summary>

@@ -61,17 +61,17 @@ namespace Ixvotix
 			if( Get_Own_Handle() != 0 )
 			{
 				{
-					var TMP = __VCL_TMP_Storage__;
-					if( TMP != null )
+					var Storage = __VCL_TMP_Storage__;
+					if( Storage != null )
 					{
 				        // The field is cleared before assigning Frequency, so the setter writes to
 				        // the native property rather than re-creating storage.
 				        __VCL_TMP_Storage__ = null;
-						if( TMP.Frequency.IsAssigned() )
-							Frequency = TMP.Frequency.Get();
-						var TMPDisp = TMP as IDisposable;
-						if( TMPDisp != null )
-							TMPDisp.Dispose();
+						if( Storage.Frequency.IsAssigned() )
+							Frequency = Storage.Frequency.Get();
+						var Disposable = Storage as IDisposable;
+						if( Disposable != null )
+							Disposable.Dispose();
 					}
 				}
 			}
@@ -89,9 +89,9 @@ namespace Ixvotix
 			get
 			{
 				{
-					var TMP = __VCL_TMP_Storage__;
-					if( TMP != null )
-						return TMP.Frequency.Get();
+					var Storage = __VCL_TMP_Storage__;
+					if( Storage != null )
+						return Storage.Frequency.Get();
 				}
 				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Frequency" );
@@ -105,9 +105,9 @@ namespace Ixvotix
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 				{
-					var TMP = __VCL_TMP_Storage__;
-					if( TMP != null )
-						TMP.Frequency.Set( value );
+					var Storage = __VCL_TMP_Storage__;
+					if( Storage != null )
+						Storage.Frequency.Set( value );
 					else
 						Vcl.Native.Access.VCL_SetDoubleProperty( Get_VCL_Handle(), "Frequency", value );
 				}
@@ -180,12 +180,12 @@ namespace Ixvotix
 		void DefaultDestructor()
 		{
 		{
-			var TMP = __VCL_TMP_Storage__;
-			if( TMP != null )
+			var Storage = __VCL_TMP_Storage__;
+			if( Storage != null )
 			{
-				var TMPDisp = TMP as IDisposable;
-				if( TMPDisp != null )
-					TMPDisp.Dispose();
+				var Disposable = Storage as IDisposable;
+				if( Disposable != null )
+					Disposable.Dispose();
 			}
 		}
 		}

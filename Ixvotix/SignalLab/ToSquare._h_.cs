@@ -192,48 +192,48 @@ namespace Ixvotix.SignalLab
     ///<exclude/>
     public ToSquare( bool FormInitSection ): base( FormInitSection )
     {
-      // If initialization throws, IsFull stays false and the finally block disposes the partial
+      // If initialization throws, Constructed stays false and the finally block disposes the partial
       // component.
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         _VCL_InitializeDefaults( FormInitSection );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
 
     ///<exclude/>
     public ToSquare(System.ComponentModel.IComponent root): base(root)
     {
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         // A non-null root counts as form initialization.
         _VCL_InitializeDefaults( root != null );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
 
     ///<exclude/>
     public ToSquare()
     {
-      bool IsFull = false;
+      bool Constructed = false;
       try
       {
         _VCL_InitializeDefaults( false );
-        IsFull = true;
+        Constructed = true;
       }
       finally
       {
-        if(!IsFull) base.Dispose(true);
+        if(!Constructed) base.Dispose(true);
       }
     }
     /// <summary>
