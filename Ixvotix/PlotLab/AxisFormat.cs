@@ -248,7 +248,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public AxisFormat(Vcl.IVclContainer container, int handle, AxisFormat other) : base(container, handle, other)
 		{
-			bool messageInited = false;
+			bool constructed = false;
 			try
 			{
 				if (container.Get_Has_Storage())
@@ -257,7 +257,7 @@ namespace Ixvotix.PlotLab
 				}
 				if (other == null)
 				{
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				if (other.__VCL_TMP_Storage__ != null)
@@ -267,24 +267,24 @@ namespace Ixvotix.PlotLab
 					if (other.__VCL_TMP_Storage__.PrecisionMode.IsAssigned()) this.PrecisionMode = other.__VCL_TMP_Storage__.PrecisionMode.Get();
 					if (other.__VCL_TMP_Storage__.Precision.IsAssigned()) Precision = other.__VCL_TMP_Storage__.Precision.Get();
 					if (other.__VCL_TMP_Storage__.FixedPrecision.IsAssigned()) FixedPrecision = other.__VCL_TMP_Storage__.FixedPrecision.Get();
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				else if (!other.Get_Has_Storage() && (other.Get_Own_Handle() == 0))
 				{
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				this.PrecisionMode = other.PrecisionMode;
 				Precision = other.Precision;
 				FixedPrecision = other.FixedPrecision;
-				messageInited = true;
+				constructed = true;
 			}
 			finally
 			{
 				// Any exception before the flag is set disposes the partly built base object, so a
 				// failed constructor leaves no live native reference.
-				if (!messageInited)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -293,22 +293,22 @@ namespace Ixvotix.PlotLab
 
 		public AxisFormat(Vcl.IVclContainer container, int handle) : base(container, handle)
 		{
-			bool messageInited = false;
+			bool constructed = false;
 			try
 			{
 				// Local storage is created only when the container is itself still caching.
 				// Otherwise properties bind directly to the native handle.
 				if (!container.Get_Has_Storage())
 				{
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				__VCL_TMP_Storage__ = new AxisFormat.__T_VCL_TMP_STORAGE__();
-				messageInited = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!messageInited)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -317,7 +317,7 @@ namespace Ixvotix.PlotLab
 
 		public AxisFormat(Vcl.IVclContainer container, string property_name, AxisFormat other) : base(container, property_name, other)
 		{
-			bool messageInited = false;
+			bool constructed = false;
 			try
 			{
 				if (container.Get_Has_Storage())
@@ -326,7 +326,7 @@ namespace Ixvotix.PlotLab
 				}
 				if (other == null)
 				{
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				if (other.__VCL_TMP_Storage__ != null)
@@ -334,22 +334,22 @@ namespace Ixvotix.PlotLab
 					if (other.__VCL_TMP_Storage__.PrecisionMode.IsAssigned()) this.PrecisionMode = other.__VCL_TMP_Storage__.PrecisionMode.Get();
 					if (other.__VCL_TMP_Storage__.Precision.IsAssigned()) Precision = other.__VCL_TMP_Storage__.Precision.Get();
 					if (other.__VCL_TMP_Storage__.FixedPrecision.IsAssigned()) FixedPrecision = other.__VCL_TMP_Storage__.FixedPrecision.Get();
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				else if (!other.Get_Has_Storage() && (other.Get_Own_Handle() == 0))
 				{
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				this.PrecisionMode = other.PrecisionMode;
 				Precision = other.Precision;
 				FixedPrecision = other.FixedPrecision;
-				messageInited = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!messageInited)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -358,20 +358,20 @@ namespace Ixvotix.PlotLab
 
 		public AxisFormat(Vcl.IVclContainer container, string property_name) : base(container, property_name)
 		{
-			bool messageInited = false;
+			bool constructed = false;
 			try
 			{
 				if (!container.Get_Has_Storage())
 				{
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				__VCL_TMP_Storage__ = new AxisFormat.__T_VCL_TMP_STORAGE__();
-				messageInited = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!messageInited)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -380,20 +380,20 @@ namespace Ixvotix.PlotLab
 
 		public AxisFormat(Vcl.IVclContainer container) : base(container)
 		{
-			bool messageInited = false;
+			bool constructed = false;
 			try
 			{
 				if (!container.Get_Has_Storage())
 				{
-					messageInited = true;
+					constructed = true;
 					return;
 				}
 				__VCL_TMP_Storage__ = new AxisFormat.__T_VCL_TMP_STORAGE__();
-				messageInited = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!messageInited)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -405,15 +405,15 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public AxisFormat()
 		{
-			bool messageInited = false;
+			bool constructed = false;
 			try
 			{
 				__VCL_TMP_Storage__ = new AxisFormat.__T_VCL_TMP_STORAGE__();
-				messageInited = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!messageInited)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}

@@ -128,7 +128,7 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	/// as the container.
 	/// </summary>
 	public AxisToolBarButtons( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.AxisToolBarButtons other ) : 
-		base( container, handle, (Vcl.VclProperty)other )
+		base( container, handle, other )
 	{
 		bool __objectValid = false;
 		try
@@ -174,7 +174,7 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	}
 
 	public AxisToolBarButtons( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.AxisToolBarButtons other ) : 
-		base( container, property_name, (Vcl.VclProperty)other )
+		base( container, property_name, other )
 	{
 		bool __objectValid = false;
 		try
@@ -361,7 +361,7 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	/// from other.Buttons.
 	/// </summary>
 	public AxisToolBar( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.AxisToolBar other ) : 
-		base( container, handle, (Ixvotix.PlotLab.BasicDisplayToolBar)other )
+		base( container, handle, other )
 	{
 		bool __objectValid = false;
 		try
@@ -400,7 +400,7 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	}
 
 	public AxisToolBar( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.AxisToolBar other ) : 
-		base( container, property_name, (Ixvotix.PlotLab.BasicDisplayToolBar)other )
+		base( container, property_name, other )
 	{
 		bool __objectValid = false;
 		try

@@ -56,11 +56,11 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP_VARIABLE__ = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
-					__VCL_TMP_VARIABLE__.Visible.Set( Visible );
+					storage.Visible.Set( Visible );
 
-				__VCL_TMP_Storage__ = __VCL_TMP_VARIABLE__;
+				__VCL_TMP_Storage__ = storage;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
 		}
@@ -71,14 +71,14 @@ namespace Ixvotix.PlotLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					__T_VCL_TMP_STORAGE__ __VCL_TMP_VARIABLE__ = __VCL_TMP_Storage__;
+					__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 					// Storage is cleared before Visible is assigned so the setter writes to the
 					// native object and does not store the value again.
 					__VCL_TMP_Storage__ = null;
-					if( __VCL_TMP_VARIABLE__.Visible.IsAssigned() )
-						Visible = __VCL_TMP_VARIABLE__.Visible.Get();
-					if( __VCL_TMP_VARIABLE__ is System.IDisposable )
-						( ( IDisposable )__VCL_TMP_VARIABLE__ ).Dispose();
+					if( storage.Visible.IsAssigned() )
+						Visible = storage.Visible.Get();
+					if( storage is System.IDisposable )
+						( ( IDisposable )storage ).Dispose();
 				}
 
 				// Runs on every repopulate that has a native object, so handlers attached before
@@ -176,7 +176,7 @@ namespace Ixvotix.PlotLab
 			}
 		}
 
-		public BasicLegendGroup( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.BasicLegendGroup other ) : base( container, handle, ( Vcl.VclProperty )other )
+		public BasicLegendGroup( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.BasicLegendGroup other ) : base( container, handle, other )
 		{
 			try
 			{
@@ -236,7 +236,7 @@ namespace Ixvotix.PlotLab
 			}
 		}
 
-		public BasicLegendGroup( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.BasicLegendGroup other ) : base( container, property_name, ( Vcl.VclProperty )other )
+		public BasicLegendGroup( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.BasicLegendGroup other ) : base( container, property_name, other )
 		{
 			try
 			{

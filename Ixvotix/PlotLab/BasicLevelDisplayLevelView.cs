@@ -147,9 +147,8 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 
 			if( Get_Own_Handle() != 0 )
 			{
-				Int32 local_value = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "GrayScale" );
 				// The native side keeps the flag as an integer; any nonzero value reads as true.
-				return local_value != 0;
+				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "GrayScale" ) != 0;
 			}
 
 			// Matches DefaultValue(false).

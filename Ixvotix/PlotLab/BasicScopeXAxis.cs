@@ -6,9 +6,7 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 {
 	public override bool Get_Has_Storage()
 	{
-		bool ___fnresult = false;
-		___fnresult = ( __VCL_TMP_Storage != null );
-		return ___fnresult;
+		return ( __VCL_TMP_Storage != null );
 	}
 
 	public override void VCL_PopulateStorage( bool InvalidateHandle )
@@ -72,8 +70,8 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 		{
 			// The old child is detached from this container before its replacement is built. The
 			// new wrapper copies the settings from value rather than keeping the caller's object.
-			Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_CursorSettings );
-			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( (Vcl.IVclContainer)this, "CursorSettings", value );
+			Remove_VCL_Child( __m_VCL_CursorSettings );
+			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings", value );
 		}
 	}
 
@@ -90,8 +88,8 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 
 		set
 		{
-			Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_UnitScale );
-			__m_VCL_UnitScale = new ScopeXAxisUnitScale( (Vcl.IVclContainer)this, "UnitScale", value );
+			Remove_VCL_Child( __m_VCL_UnitScale );
+			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale", value );
 		}
 	}
 
@@ -108,8 +106,8 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 
 		set
 		{
-			Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_Min );
-			__m_VCL_Min = new ScopeAxisValue( (Vcl.IVclContainer)this, "Min", value );
+			Remove_VCL_Child( __m_VCL_Min );
+			__m_VCL_Min = new ScopeAxisValue( this, "Min", value );
 		}
 	}
 
@@ -125,8 +123,8 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 
 		set
 		{
-			Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_Max );
-			__m_VCL_Max = new MaxScopeAxisValue( (Vcl.IVclContainer)this, "Max", value );
+			Remove_VCL_Child( __m_VCL_Max );
+			__m_VCL_Max = new MaxScopeAxisValue( this, "Max", value );
 		}
 	}
 
@@ -143,8 +141,8 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 
 		set
 		{
-			Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_MaxSample );
-			__m_VCL_MaxSample = new ScopeMaxSample( (Vcl.IVclContainer)this, "MaxSample", value );
+			Remove_VCL_Child( __m_VCL_MaxSample );
+			__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample", value );
 		}
 	}
 
@@ -161,8 +159,8 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 
 		set
 		{
-			Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_Zooming );
-			__m_VCL_Zooming = new DisplayAxisZoom( (Vcl.IVclContainer)this, "Zooming", value );
+			Remove_VCL_Child( __m_VCL_Zooming );
+			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming", value );
 		}
 	}
 
@@ -179,8 +177,8 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 
 		set
 		{
-			Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_DataView );
-			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( (Vcl.IVclContainer)this, "DataView", value );
+			Remove_VCL_Child( __m_VCL_DataView );
+			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView", value );
 		}
 	}
 
@@ -231,7 +229,7 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 			// A non-null value is re-parented to this axis. A null value clears the data without
 			// any owner change.
 			if( fBinaryData != null )
-				fBinaryData.SetOwner( (Vcl.IVclContainer)this );
+				fBinaryData.SetOwner( this );
 		}
 	}
 
@@ -296,13 +294,13 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 	{
 		try
 		{
-			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( (Vcl.IVclContainer)this, "CursorSettings" );
-			__m_VCL_UnitScale = new ScopeXAxisUnitScale( (Vcl.IVclContainer)this, "UnitScale" );
-			__m_VCL_Min = new ScopeAxisValue( (Vcl.IVclContainer)this, "Min" );
-			__m_VCL_Max = new MaxScopeAxisValue( (Vcl.IVclContainer)this, "Max" );
-			__m_VCL_MaxSample = new ScopeMaxSample( (Vcl.IVclContainer)this, "MaxSample" );
-			__m_VCL_Zooming = new DisplayAxisZoom( (Vcl.IVclContainer)this, "Zooming" );
-			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( (Vcl.IVclContainer)this, "DataView" );
+			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale" );
+			__m_VCL_Min = new ScopeAxisValue( this, "Min" );
+			__m_VCL_Max = new MaxScopeAxisValue( this, "Max" );
+			__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample" );
+			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
 		}
 		catch
 		{
@@ -326,13 +324,13 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 			// their defaults.
 			if( other == null ) return;
 
-			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( (Vcl.IVclContainer)this, "CursorSettings", other.CursorSettings );
-			__m_VCL_UnitScale = new ScopeXAxisUnitScale( (Vcl.IVclContainer)this, "UnitScale", other.UnitScale );
-			__m_VCL_Min = new ScopeAxisValue( (Vcl.IVclContainer)this, "Min", other.Min );
-			__m_VCL_Max = new MaxScopeAxisValue( (Vcl.IVclContainer)this, "Max", other.Max );
-			__m_VCL_MaxSample = new ScopeMaxSample( (Vcl.IVclContainer)this, "MaxSample", other.MaxSample );
-			__m_VCL_Zooming = new DisplayAxisZoom( (Vcl.IVclContainer)this, "Zooming", other.Zooming );
-			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( (Vcl.IVclContainer)this, "DataView", other.DataView );
+			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings", other.CursorSettings );
+			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale", other.UnitScale );
+			__m_VCL_Min = new ScopeAxisValue( this, "Min", other.Min );
+			__m_VCL_Max = new MaxScopeAxisValue( this, "Max", other.Max );
+			__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample", other.MaxSample );
+			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming", other.Zooming );
+			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView", other.DataView );
 			// When the source still has staged values, only an assigned TicksMode is copied.
 			// Reading other.TicksMode here would fall back to the native control, which may not
 			// exist yet.
@@ -361,13 +359,13 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 			if( container.Get_Has_Storage() )
 				__VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
 
-			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( (Vcl.IVclContainer)this, "CursorSettings" );
-			__m_VCL_UnitScale = new ScopeXAxisUnitScale( (Vcl.IVclContainer)this, "UnitScale" );
-			__m_VCL_Min = new ScopeAxisValue( (Vcl.IVclContainer)this, "Min" );
-			__m_VCL_Max = new MaxScopeAxisValue( (Vcl.IVclContainer)this, "Max" );
-			__m_VCL_MaxSample = new ScopeMaxSample( (Vcl.IVclContainer)this, "MaxSample" );
-			__m_VCL_Zooming = new DisplayAxisZoom( (Vcl.IVclContainer)this, "Zooming" );
-			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( (Vcl.IVclContainer)this, "DataView" );
+			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale" );
+			__m_VCL_Min = new ScopeAxisValue( this, "Min" );
+			__m_VCL_Max = new MaxScopeAxisValue( this, "Max" );
+			__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample" );
+			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
 		}
 		catch
 		{
@@ -385,13 +383,13 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 
 			if( other == null ) return;
 
-			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( (Vcl.IVclContainer)this, "CursorSettings", other.CursorSettings );
-			__m_VCL_UnitScale = new ScopeXAxisUnitScale( (Vcl.IVclContainer)this, "UnitScale", other.UnitScale );
-			__m_VCL_Min = new ScopeAxisValue( (Vcl.IVclContainer)this, "Min", other.Min );
-			__m_VCL_Max = new MaxScopeAxisValue( (Vcl.IVclContainer)this, "Max", other.Max );
-			__m_VCL_MaxSample = new ScopeMaxSample( (Vcl.IVclContainer)this, "MaxSample", other.MaxSample );
-			__m_VCL_Zooming = new DisplayAxisZoom( (Vcl.IVclContainer)this, "Zooming", other.Zooming );
-			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( (Vcl.IVclContainer)this, "DataView", other.DataView );
+			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings", other.CursorSettings );
+			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale", other.UnitScale );
+			__m_VCL_Min = new ScopeAxisValue( this, "Min", other.Min );
+			__m_VCL_Max = new MaxScopeAxisValue( this, "Max", other.Max );
+			__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample", other.MaxSample );
+			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming", other.Zooming );
+			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView", other.DataView );
 			// When the source still has staged values, only an assigned TicksMode is copied.
 			// Reading other.TicksMode here would fall back to the native control, which may not
 			// exist yet.
@@ -418,13 +416,13 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 			if( container.Get_Has_Storage() )
 				__VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
 
-			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( (Vcl.IVclContainer)this, "CursorSettings" );
-			__m_VCL_UnitScale = new ScopeXAxisUnitScale( (Vcl.IVclContainer)this, "UnitScale" );
-			__m_VCL_Min = new ScopeAxisValue( (Vcl.IVclContainer)this, "Min" );
-			__m_VCL_Max = new MaxScopeAxisValue( (Vcl.IVclContainer)this, "Max" );
-			__m_VCL_MaxSample = new ScopeMaxSample( (Vcl.IVclContainer)this, "MaxSample" );
-			__m_VCL_Zooming = new DisplayAxisZoom( (Vcl.IVclContainer)this, "Zooming" );
-			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( (Vcl.IVclContainer)this, "DataView" );
+			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale" );
+			__m_VCL_Min = new ScopeAxisValue( this, "Min" );
+			__m_VCL_Max = new MaxScopeAxisValue( this, "Max" );
+			__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample" );
+			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
 		}
 		catch
 		{
@@ -440,13 +438,13 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 			if( container.Get_Has_Storage() )
 				__VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
 
-			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( (Vcl.IVclContainer)this, "CursorSettings" );
-			__m_VCL_UnitScale = new ScopeXAxisUnitScale( (Vcl.IVclContainer)this, "UnitScale" );
-			__m_VCL_Min = new ScopeAxisValue( (Vcl.IVclContainer)this, "Min" );
-			__m_VCL_Max = new MaxScopeAxisValue( (Vcl.IVclContainer)this, "Max" );
-			__m_VCL_MaxSample = new ScopeMaxSample( (Vcl.IVclContainer)this, "MaxSample" );
-			__m_VCL_Zooming = new DisplayAxisZoom( (Vcl.IVclContainer)this, "Zooming" );
-			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( (Vcl.IVclContainer)this, "DataView" );
+			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale" );
+			__m_VCL_Min = new ScopeAxisValue( this, "Min" );
+			__m_VCL_Max = new MaxScopeAxisValue( this, "Max" );
+			__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample" );
+			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
 		}
 		catch
 		{
@@ -462,13 +460,13 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 			// A parameterless instance has no container or handle yet, so it always starts out
 			// staging values.
 			__VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
-			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( (Vcl.IVclContainer)this, "CursorSettings" );
-			__m_VCL_UnitScale = new ScopeXAxisUnitScale( (Vcl.IVclContainer)this, "UnitScale" );
-			__m_VCL_Min = new ScopeAxisValue( (Vcl.IVclContainer)this, "Min" );
-			__m_VCL_Max = new MaxScopeAxisValue( (Vcl.IVclContainer)this, "Max" );
-			__m_VCL_MaxSample = new ScopeMaxSample( (Vcl.IVclContainer)this, "MaxSample" );
-			__m_VCL_Zooming = new DisplayAxisZoom( (Vcl.IVclContainer)this, "Zooming" );
-			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( (Vcl.IVclContainer)this, "DataView" );
+			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale" );
+			__m_VCL_Min = new ScopeAxisValue( this, "Min" );
+			__m_VCL_Max = new MaxScopeAxisValue( this, "Max" );
+			__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample" );
+			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+			__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
 		}
 		catch
 		{
@@ -561,8 +559,8 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 		base.VCLUpdate();
 		// The wrapper is rebuilt after the base update, so the Axis property refers to the current
 		// native sub-object.
-		Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_Axis );
-		__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis" );
+		Remove_VCL_Child( __m_VCL_Axis );
+		__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis" );
 	}
 
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
@@ -579,8 +577,8 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 		set
 		{
 			// The old child is detached first, and the new wrapper copies its settings from value.
-			Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_Axis );
-			__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis", value );
+			Remove_VCL_Child( __m_VCL_Axis );
+			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis", value );
 		}
 	}
 
@@ -594,7 +592,7 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 	{
 		try
 		{
-			__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis" );
+			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis" );
 		}
 		catch
 		{
@@ -612,7 +610,7 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 		{
 			if( other == null ) return;
 
-			__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis", other.Axis );
+			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis", other.Axis );
 		}
 		catch
 		{
@@ -625,7 +623,7 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 	{
 		try
 		{
-			__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis" );
+			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis" );
 		}
 		catch
 		{
@@ -640,7 +638,7 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 		{
 			if( other == null ) return;
 
-			__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis", other.Axis );
+			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis", other.Axis );
 		}
 		catch
 		{
@@ -653,7 +651,7 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 	{
 		try
 		{
-			__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis" );
+			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis" );
 		}
 		catch
 		{
@@ -666,7 +664,7 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 	{
 		try
 		{
-			__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis" );
+			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis" );
 		}
 		catch
 		{
@@ -679,7 +677,7 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 	{
 		try
 		{
-			__m_VCL_Axis = new AdditionalScopeXAxis( (Vcl.IVclContainer)this, "Axis" );
+			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis" );
 		}
 		catch
 		{

@@ -660,12 +660,12 @@ namespace Ixvotix.PlotLab
         {
             if( Get_VCL_Handle() != 0 )
             {
-                bool VCL_TMP_fInInit = fInInit;
+                bool savedInInit = fInInit;
                 // The size is assigned only when a native control exists. fInInit is saved and
                 // restored around it so that this default does not change the init state the
                 // caller set up.
                 Size = new System.Drawing.Size( 450, 280 );
-                fInInit = VCL_TMP_fInInit;
+                fInInit = savedInInit;
             }
 
             // A dispatcher is created for each native event. The event accessors,

@@ -248,8 +248,7 @@ public class DisplayAxis : TrackingOptionalAxis
 			else
 			if( Get_Own_Handle() != 0 )
 			{
-				int Value = Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "Color" );
-				Result = Vcl.Native.Access.GetFromColorVCL( Value );
+				Result = Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "Color" ) );
 			}
 			else
 			{
@@ -293,8 +292,7 @@ public class DisplayAxis : TrackingOptionalAxis
 		{
 			// This is read from the native control on every call and is not buffered, so the value
 			// is only meaningful once a handle exists.
-			double Result = Native.TSLDisplayAxis.GetCurrentMax( this.Get_Own_Handle() );
-			return Result;
+			return Native.TSLDisplayAxis.GetCurrentMax( this.Get_Own_Handle() );
 		}
 	}
 
@@ -305,8 +303,7 @@ public class DisplayAxis : TrackingOptionalAxis
 	{
 		get
 		{
-			double Result = Native.TSLDisplayAxis.GetCurrentMin( this.Get_Own_Handle() );
-			return Result;
+			return Native.TSLDisplayAxis.GetCurrentMin( this.Get_Own_Handle() );
 		}
 	}
 

@@ -182,15 +182,15 @@ namespace Ixvotix.PlotLab
 
 		public DisplayCursorLinks(int handle) : base(handle)
 		{
-			bool messageInited = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
-				messageInited = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!messageInited)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -199,15 +199,15 @@ namespace Ixvotix.PlotLab
 
         public DisplayCursorLinks(Vcl.IVclContainer container, int handle, DisplayCursorLinks other) : base(container, handle, other)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -216,15 +216,15 @@ namespace Ixvotix.PlotLab
 
         public DisplayCursorLinks(Vcl.IVclContainer container, int handle) : base(container, handle)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -233,15 +233,15 @@ namespace Ixvotix.PlotLab
 
         public DisplayCursorLinks(Vcl.IVclContainer container, string property_name, DisplayCursorLinks other) : base(container, property_name, other)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -250,15 +250,15 @@ namespace Ixvotix.PlotLab
 
         public DisplayCursorLinks(Vcl.IVclContainer container, string property_name) : base(container, property_name)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -267,15 +267,15 @@ namespace Ixvotix.PlotLab
 
         public DisplayCursorLinks(Vcl.IVclContainer container) : base(container)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -284,15 +284,15 @@ namespace Ixvotix.PlotLab
 
         public DisplayCursorLinks()
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 __m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_(this);
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

@@ -23,9 +23,7 @@ public class DisplayEllipticZones : BasicDisplayZones<DisplayEllipticZone>
 	/// </summary>
 	protected override DisplayEllipticZone CreateInstance( Vcl.IVclContainer container,  string property_name, DisplayEllipticZone other )
 	{
-		DisplayEllipticZone Result;
-		Result = new DisplayEllipticZone( container, property_name, other );
-		return Result;
+		return new DisplayEllipticZone( container, property_name, other );
 	}
 	
 	/// <summary>
@@ -33,16 +31,12 @@ public class DisplayEllipticZones : BasicDisplayZones<DisplayEllipticZone>
 	/// </summary>
 	protected override DisplayEllipticZone CreateInstance( int CollectionItem )
 	{
-		DisplayEllipticZone Result;
-		Result = new DisplayEllipticZone( CollectionItem );
-		return Result;
+		return new DisplayEllipticZone( CollectionItem );
 	}
 	
 	protected override DisplayEllipticZone CreateInstance()
 	{
-		DisplayEllipticZone Result;
-		Result = new DisplayEllipticZone();
-		return Result;
+		return new DisplayEllipticZone();
 	}
 	
 	/// <summary>
@@ -52,8 +46,7 @@ public class DisplayEllipticZones : BasicDisplayZones<DisplayEllipticZone>
 	{
 		get
 		{
-			DisplayEllipticZone Result = base.GetItem(index);
-			return Result;
+			return base.GetItem(index);
 		}
 		set{ base.SetItem(index, value); }
 	}
@@ -63,9 +56,7 @@ public class DisplayEllipticZones : BasicDisplayZones<DisplayEllipticZone>
 	/// </summary>
 	internal new DisplayEllipticZone IntAdd()
 	{
-		DisplayEllipticZone Result;
-		Result = base.IntAdd();
-		return Result;
+		return base.IntAdd();
 	}
 	
 	public void Insert( int index, DisplayEllipticZone value )
@@ -80,9 +71,7 @@ public class DisplayEllipticZones : BasicDisplayZones<DisplayEllipticZone>
 	
 	public new DisplayEllipticZone Add()
 	{
-		DisplayEllipticZone Result;
-		Result = base.Add();
-		return Result;
+		return base.Add();
 	}
 	
 	public override void Add(int count)
@@ -110,9 +99,7 @@ public class DisplayEllipticZones : BasicDisplayZones<DisplayEllipticZone>
 	/// </summary>
 	public int IndexOf( DisplayEllipticZone value )
 	{
-		int Result;
-		Result = List.IndexOf( value );
-		return Result;
+		return List.IndexOf( value );
 	}
 	
 	public override void VCL_DestroyIntStorge()

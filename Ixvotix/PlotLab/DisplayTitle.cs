@@ -104,8 +104,7 @@ namespace Ixvotix.PlotLab
 
 				else if( Get_Own_Handle() != 0 )
 				{
-					var VCL_String_Return_Text__Value = Vcl.Native.Access.VCL_GetStringProperty( Get_VCL_Handle(), "Text" );
-					return VCL_String_Return_Text__Value;
+					return Vcl.Native.Access.VCL_GetStringProperty( Get_VCL_Handle(), "Text" );
 				}
 				else
 					return "";

@@ -23,14 +23,14 @@ public class DisplayToolBarButton : Vcl.VclProperty
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ Temp = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 			// With a handle, the current native value is copied into storage so it survives the
 			// handle being invalidated; without one, Visible stays unassigned.
 			if( Get_Own_Handle() != 0 )
 			{
-				Temp.Visible.Set( Visible );
+				storage.Visible.Set( Visible );
 			}
-			__VCL_TMP_Storage__ = Temp;
+			__VCL_TMP_Storage__ = storage;
 		}
 		base.VCL_PopulateStorage( InvalidateHandle );
 	}
@@ -40,16 +40,16 @@ public class DisplayToolBarButton : Vcl.VclProperty
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ Temp = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				// Storage is cleared before Visible is assigned so the setter writes to the native
 				// component instead of back into storage.
 				__VCL_TMP_Storage__ = null;
 				// Only assigned values are pushed, so an unset Visible leaves the native default
 				// alone.
-				if( Temp.Visible.IsAssigned() )
-					Visible = Temp.Visible.Get();
-				if( ( Temp as System.IDisposable ) != null )
-					( ( System.IDisposable )( Temp ) ).Dispose();
+				if( storage.Visible.IsAssigned() )
+					Visible = storage.Visible.Get();
+				if( ( storage as System.IDisposable ) != null )
+					( ( System.IDisposable )( storage ) ).Dispose();
 			}
 			// Click handlers added while there was no handle are attached to the native OnClick
 			// here, once a handle exists.

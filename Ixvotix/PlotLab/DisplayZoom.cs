@@ -394,7 +394,7 @@ public class DisplayZoom : DisplayPersistent
 	/// Copy constructor. When the container keeps storage, this object gets its own storage first,
 	/// so the copied values land there rather than on the native object.
 	/// </summary>
-	public DisplayZoom( Vcl.IVclContainer container, int handle, DisplayZoom  other ) : base( container, handle, (DisplayPersistent) other )
+	public DisplayZoom( Vcl.IVclContainer container, int handle, DisplayZoom  other ) : base( container, handle, other )
 	{
 		try
 		{
@@ -515,7 +515,7 @@ public class DisplayZoom : DisplayPersistent
 	/// Same copy rules as the handle-based copy constructor, but the base part is identified by
 	/// property name instead of handle.
 	/// </summary>
-	public DisplayZoom( Vcl.IVclContainer container, string property_name, DisplayZoom  other ) : base( container, property_name, (DisplayPersistent) other )
+	public DisplayZoom( Vcl.IVclContainer container, string property_name, DisplayZoom  other ) : base( container, property_name, other )
 	{
 		try
 		{

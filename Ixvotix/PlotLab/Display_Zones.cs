@@ -27,15 +27,15 @@ namespace PlotLab
             // values with a fresh snapshot.
             if( __VCL_TMP_Storage__ == null )
             {
-            Ixvotix.PlotLab.DisplayZonePoint.__T_VCL_TMP_STORAGE__ __VCL_Temp = new Ixvotix.PlotLab.DisplayZonePoint.__T_VCL_TMP_STORAGE__();
+            Ixvotix.PlotLab.DisplayZonePoint.__T_VCL_TMP_STORAGE__ storage = new Ixvotix.PlotLab.DisplayZonePoint.__T_VCL_TMP_STORAGE__();
                 // Values are captured from the engine only when a handle exists; without one the
                 // new store starts with X and Y unassigned.
                 if( this.Get_Own_Handle() != 0 )
-                {__VCL_Temp.X.Set(this.X);
-                __VCL_Temp.Y.Set(this.Y);
+                {storage.X.Set(this.X);
+                storage.Y.Set(this.Y);
                 }
                 
-            __VCL_TMP_Storage__ = __VCL_Temp;
+            __VCL_TMP_Storage__ = storage;
             }
             
             // The base class is called after this item's store is in place, whether or not a new
@@ -52,17 +52,17 @@ namespace PlotLab
             {
             // The store is detached before the values are written back; with the field still set,
             // the X and Y setters would write into the store again instead of reaching the engine.
-            Ixvotix.PlotLab.DisplayZonePoint.__T_VCL_TMP_STORAGE__ __VCL_Temp = __VCL_TMP_Storage__;
+            Ixvotix.PlotLab.DisplayZonePoint.__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
             __VCL_TMP_Storage__ = null;
                 // Only values that were actually set are copied, so an untouched coordinate keeps
                 // whatever the engine already holds.
-                if( __VCL_Temp.X.IsAssigned() )
-                    this.X = (double)__VCL_Temp.X.Get();
-                if( __VCL_Temp.Y.IsAssigned() )
-                    this.Y = (double)__VCL_Temp.Y.Get();
+                if( storage.X.IsAssigned() )
+                    this.X = (double)storage.X.Get();
+                if( storage.Y.IsAssigned() )
+                    this.Y = (double)storage.Y.Get();
 
-                if( __VCL_Temp is IDisposable )
-                    ((IDisposable)__VCL_Temp).Dispose();
+                if( storage is IDisposable )
+                    ((IDisposable)storage).Dispose();
             }
             base.VCL_PopulateFromStorage();
         }
@@ -75,21 +75,21 @@ namespace PlotLab
         {
             get
             {
-                double __Value;
+                double result;
                 
                 // The pending store takes priority over the native engine, so a value set before
                 // the handle existed is what a read returns until the store is handed over.
                 if( this.__VCL_TMP_Storage__ != null )
                 {
-                    __Value = this.__VCL_TMP_Storage__.X.Get();
+                    result = this.__VCL_TMP_Storage__.X.Get();
                 }
                 else if( Get_Own_Handle() != 0 )
                 {
-            __Value = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "X" );
+            result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "X" );
                 }
                 else
-                    __Value = 0;
-                return __Value;
+                    result = 0;
+                return result;
             }
 
             set
@@ -120,21 +120,21 @@ namespace PlotLab
         {
             get
             {
-                double __Value;
+                double result;
                 
                 // Same order as X: the pending store first, then the native engine, then 0 when
                 // neither exists.
                 if( this.__VCL_TMP_Storage__ != null )
                 {
-                    __Value = this.__VCL_TMP_Storage__.Y.Get();
+                    result = this.__VCL_TMP_Storage__.Y.Get();
                 }
                 else if( Get_Own_Handle() != 0 )
                 {
-            __Value = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Y" );
+            result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Y" );
                 }
                 else
-                    __Value = 0;
-                return __Value;
+                    result = 0;
+                return result;
             }
 
             set

@@ -36,8 +36,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			// unassigned.
 			if ( Get_Own_Handle() != 0 )
 			{
-				System.Drawing.Color color = Color;
-				storage.Color.Set( color );
+				storage.Color.Set( Color );
 				storage.Precision.Set( this.Precision );
 				storage.FixedPrecision.Set( this.FixedPrecision );
 				storage.Visible.Set( this.Visible );
@@ -66,8 +65,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			// control's own values as they are.
 			if ( storage.Color.IsAssigned() )
 			{
-				System.Drawing.Color	color = storage.Color.Get();
-				Color = color;
+				Color = storage.Color.Get();
 			}
 
 			if ( storage.Precision.IsAssigned() )
@@ -378,8 +376,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			{
 				if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 				{
-					System.Drawing.Color	color = other.__VCL_TMP_Storage__.Color.Get();
-					Color = color;
+					Color = other.__VCL_TMP_Storage__.Color.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.Precision.IsAssigned() )
@@ -398,8 +395,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			else
 				if( other.Get_Has_Storage() || other.Get_Own_Handle() != 0 )
 				{
-					System.Drawing.Color	color = other.Color;
-					Color = color;
+					Color = other.Color;
 					this.Precision = other.Precision;
 					this.FixedPrecision = other.FixedPrecision;
 					this.Visible = other.Visible;
@@ -460,8 +456,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			{
 				if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 				{
-					System.Drawing.Color	color = other.__VCL_TMP_Storage__.Color.Get();
-					Color = color;
+					Color = other.__VCL_TMP_Storage__.Color.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.Precision.IsAssigned() )
@@ -480,8 +475,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 			else
 				if( other.Get_Has_Storage() || other.Get_Own_Handle() != 0 )
 				{
-					System.Drawing.Color	color = other.Color;
-					Color = color;
+					Color = other.Color;
 					this.Precision = other.Precision;
 					this.FixedPrecision = other.FixedPrecision;
 					this.Visible = other.Visible;
