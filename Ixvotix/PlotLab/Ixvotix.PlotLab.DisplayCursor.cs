@@ -130,109 +130,109 @@ namespace Ixvotix.PlotLab
 
 		public  DisplayCursors( System.Int32 handle ) : base( handle )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				// The dispatcher must exist before any handler is added, since the event accessors
 				// use it unconditionally.
 				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_( this );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
 				// If building the dispatcher throws, the partly built base object is disposed
 				// before the exception escapes.
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayCursors( Vcl.IVclContainer container, System.Int32 handle, Ixvotix.PlotLab.DisplayCursors other ) : base( container, handle, other )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_( this );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayCursors( Vcl.IVclContainer container, System.Int32 handle ) : base( container, handle )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_( this );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayCursors( Vcl.IVclContainer container, String property_name, Ixvotix.PlotLab.DisplayCursors other ) : base( container, property_name, other )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_( this );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayCursors( Vcl.IVclContainer container, String property_name ) : base( container, property_name )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_( this );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayCursors( Vcl.IVclContainer container ) : base( container )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_( this );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayCursors()
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_OnPositionChangeDispatch = new Ixvotix.PlotLab.Native.SLScope._PositionChangeEvent_( this );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
@@ -300,19 +300,19 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				var LVCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				var storage = new __T_VCL_TMP_STORAGE__();
 				// With no handle there is nothing to capture, and the new storage starts with
 				// every field unassigned.
 				if( Get_Own_Handle() != 0 )
 				{
-					LVCL_TMP_Storage.XAxisIndex.Set( XAxisIndex );
-					LVCL_TMP_Storage.YAxisIndex.Set( YAxisIndex );
-					LVCL_TMP_Storage.Color.Set( Color );
-					LVCL_TMP_Storage.Width.Set( Width );
-					LVCL_TMP_Storage.ChannelMode.Set( ChannelMode );
+					storage.XAxisIndex.Set( XAxisIndex );
+					storage.YAxisIndex.Set( YAxisIndex );
+					storage.Color.Set( Color );
+					storage.Width.Set( Width );
+					storage.ChannelMode.Set( ChannelMode );
 				}
 
-				__VCL_TMP_Storage__ = LVCL_TMP_Storage;
+				__VCL_TMP_Storage__ = storage;
 			}
 
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -342,8 +342,7 @@ namespace Ixvotix.PlotLab
 
 				if( storage.Color.IsAssigned() )
 				{
-					System.Drawing.Color attr_Color = storage.Color.Get();
-					Color = attr_Color;
+					Color = storage.Color.Get();
 				}
 
 				if( storage.Width.IsAssigned() )
@@ -359,10 +358,10 @@ namespace Ixvotix.PlotLab
 				{
 					// The storage class shown does not implement IDisposable, so this cast yields
 					// null and nothing is disposed.
-					System.IDisposable LObject;
-					LObject = storage as System.IDisposable;
-					if( LObject != null )
-					LObject.Dispose();
+					System.IDisposable disposable;
+					disposable = storage as System.IDisposable;
+					if( disposable != null )
+					disposable.Dispose();
 
 				}
 			}
@@ -522,7 +521,7 @@ namespace Ixvotix.PlotLab
 				else
 				{
 					// The colour is converted to the native integer form before it is written.
-					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", (System.Int32) ( Vcl.Native.Access.GetVCLColor( value ) ));
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", Vcl.Native.Access.GetVCLColor( value ) );
 				}
 
 			}
@@ -640,10 +639,10 @@ namespace Ixvotix.PlotLab
 				// is stored without an owner call.
 				fBinaryData = value;
 				{
-					Vcl.VclBinaryData LObject;
-					LObject = fBinaryData;
-					if( LObject != null )
-					LObject.SetOwner( this );
+					Vcl.VclBinaryData binaryData;
+					binaryData = fBinaryData;
+					if( binaryData != null )
+					binaryData.SetOwner( this );
 
 				}
 			}
@@ -672,10 +671,10 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				System.IDisposable LObject;
-				LObject = __VCL_TMP_Storage__ as System.IDisposable;
-				if( LObject != null )
-				LObject.Dispose();
+				System.IDisposable disposable;
+				disposable = __VCL_TMP_Storage__ as System.IDisposable;
+				if( disposable != null )
+				disposable.Dispose();
 
 				__VCL_TMP_Storage__ = null;
 			}
@@ -687,22 +686,22 @@ namespace Ixvotix.PlotLab
 
 		public  DisplayChannel( System.Int32 handle ) : base( handle )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_Points = new Ixvotix.PlotLab.ScopePoints( this, "Points" );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayChannel( Vcl.IVclContainer container, System.Int32 handle, Ixvotix.PlotLab.DisplayChannel other ) : base( container, handle, other )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				// Inherit the container's mode: if the parent is still buffering locally, this
@@ -716,7 +715,7 @@ namespace Ixvotix.PlotLab
 				// here, and neither are any copied settings.
 				if( other == null )
 				{
-					stack_VCL__SafeConstructor = true;
+					constructed = true;
 				}
 				else
 				{
@@ -737,8 +736,7 @@ namespace Ixvotix.PlotLab
 
 						if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 						{
-							System.Drawing.Color attr_Color = other.__VCL_TMP_Storage__.Color.Get();
-							Color = attr_Color;
+							Color = other.__VCL_TMP_Storage__.Color.Get();
 						}
 
 						if( other.__VCL_TMP_Storage__.Width.IsAssigned() )
@@ -765,20 +763,20 @@ namespace Ixvotix.PlotLab
 					// InternalData is assigned through the property so the copied binary data is
 					// re-owned by this channel.
 					InternalData = other.InternalData;
-					stack_VCL__SafeConstructor = true;
+					constructed = true;
 				}
 
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayChannel( Vcl.IVclContainer container, System.Int32 handle ) : base( container, handle )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -787,18 +785,18 @@ namespace Ixvotix.PlotLab
 				}
 
 				__m_VCL_Points = new Ixvotix.PlotLab.ScopePoints( this, "Points" );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayChannel( Vcl.IVclContainer container, String property_name, Ixvotix.PlotLab.DisplayChannel other ) : base( container, property_name, other )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -808,7 +806,7 @@ namespace Ixvotix.PlotLab
 
 				if( other == null )
 				{
-					stack_VCL__SafeConstructor = true;
+					constructed = true;
 				}
 				else
 				{
@@ -827,8 +825,7 @@ namespace Ixvotix.PlotLab
 
 						if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 						{
-							System.Drawing.Color attr_Color = other.__VCL_TMP_Storage__.Color.Get();
-							Color = attr_Color;
+							Color = other.__VCL_TMP_Storage__.Color.Get();
 						}
 
 						if( other.__VCL_TMP_Storage__.Width.IsAssigned() )
@@ -853,20 +850,20 @@ namespace Ixvotix.PlotLab
 					}
 
 					InternalData = other.InternalData;
-					stack_VCL__SafeConstructor = true;
+					constructed = true;
 				}
 
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayChannel( Vcl.IVclContainer container, String property_name ) : base( container, property_name )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -875,18 +872,18 @@ namespace Ixvotix.PlotLab
 				}
 
 				__m_VCL_Points = new Ixvotix.PlotLab.ScopePoints( this, "Points" );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayChannel( Vcl.IVclContainer container ) : base( container )
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -895,29 +892,29 @@ namespace Ixvotix.PlotLab
 				}
 
 				__m_VCL_Points = new Ixvotix.PlotLab.ScopePoints( this, "Points" );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
 
 		public  DisplayChannel()
 		{
-			bool stack_VCL__SafeConstructor = false;
+			bool constructed = false;
 			try
 			{
 				// A parameterless instance has no container or handle, so it always starts in
 				// local-storage mode.
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				__m_VCL_Points = new Ixvotix.PlotLab.ScopePoints( this, "Points" );
-				stack_VCL__SafeConstructor = true;
+				constructed = true;
 			}
 			finally 
 			{
-				if( !stack_VCL__SafeConstructor )
+				if( !constructed )
 				 base.Dispose( true );
 			}
 		}
@@ -931,17 +928,17 @@ namespace Ixvotix.PlotLab
 			return;
 			if( __VCL_TMP_Storage__ != null )
 			{
-				System.IDisposable LObject;
-				LObject = __VCL_TMP_Storage__ as System.IDisposable;
-				if( LObject != null )
-				LObject.Dispose();
+				System.IDisposable disposable;
+				disposable = __VCL_TMP_Storage__ as System.IDisposable;
+				if( disposable != null )
+				disposable.Dispose();
 
 			}
 
 			{
-				var LObject = __m_VCL_Points;
-				if( LObject != null )
-				LObject.Dispose();
+				var points = __m_VCL_Points;
+				if( points != null )
+				points.Dispose();
 
 			}
 		}

@@ -29,17 +29,15 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ NewVCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-					double VCL_TMP_X = X;
-					NewVCL_TMP_Storage.X.Set( VCL_TMP_X );
+					storage.X.Set( X );
 
-					double VCL_TMP_Y = Y;
-					NewVCL_TMP_Storage.Y.Set( VCL_TMP_Y );
+					storage.Y.Set( Y );
 				}
 
-				__VCL_TMP_Storage__ = NewVCL_TMP_Storage;
+				__VCL_TMP_Storage__ = storage;
 			}
 
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -51,23 +49,21 @@ namespace Ixvotix.PlotLab
 			// call.
 			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				__T_VCL_TMP_STORAGE__ NewVCL_TMP_Storage = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				// Cleared first so the X and Y setters write to the native cursor rather than back
 				// into storage.
 				__VCL_TMP_Storage__ = null;
-				if( NewVCL_TMP_Storage.X.IsAssigned() )
+				if( storage.X.IsAssigned() )
 				{
-					double VCL_TMP_X = NewVCL_TMP_Storage.X.Get();
-					X = VCL_TMP_X;
+					X = storage.X.Get();
 				}
 
-				if( NewVCL_TMP_Storage.Y.IsAssigned() )
+				if( storage.Y.IsAssigned() )
 				{
-					double VCL_TMP_Y = NewVCL_TMP_Storage.Y.Get();
-					Y = VCL_TMP_Y;
+					Y = storage.Y.Get();
 				}
 
-				System.IDisposable Disposable = NewVCL_TMP_Storage as System.IDisposable;
+				System.IDisposable Disposable = storage as System.IDisposable;
 				if( Disposable != null )
 					Disposable.Dispose();
 			}
@@ -95,14 +91,12 @@ namespace Ixvotix.PlotLab
 			{
 				if( other.__VCL_TMP_Storage__.X.IsAssigned() )
 				{
-					double OtherX = other.__VCL_TMP_Storage__.X.Get();
-					X = OtherX;
+					X = other.__VCL_TMP_Storage__.X.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.Y.IsAssigned() )
 				{
-					double OtherY = other.__VCL_TMP_Storage__.Y.Get();
-					Y = OtherY;
+					Y = other.__VCL_TMP_Storage__.Y.Get();
 				}
 
 				return;
@@ -134,14 +128,12 @@ namespace Ixvotix.PlotLab
 			{
 				if( other.__VCL_TMP_Storage__.X.IsAssigned() )
 				{
-					double OtherX = other.__VCL_TMP_Storage__.X.Get();
-					X = OtherX;
+					X = other.__VCL_TMP_Storage__.X.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.Y.IsAssigned() )
 				{
-					double OtherY = other.__VCL_TMP_Storage__.Y.Get();
-					Y = OtherY;
+					Y = other.__VCL_TMP_Storage__.Y.Get();
 				}
 
 				return;

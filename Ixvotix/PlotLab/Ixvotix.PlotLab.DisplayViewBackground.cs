@@ -41,10 +41,8 @@ public class DisplayViewBackground : Vcl.VclProperty
 			if( Get_Own_Handle() != 0 )
 			{
 				// Fetch Tmp Strage
-				System.Drawing.Color __loc_Color = Color;
-				Storage.Color.Set( __loc_Color );
-				bool __loc_UseControlColor = UseControlColor;
-				Storage.UseControlColor.Set( __loc_UseControlColor );
+				Storage.Color.Set( Color );
+				Storage.UseControlColor.Set( UseControlColor );
 			}
 
 			// Published only after both reads succeed, since the getters above still read from
@@ -72,18 +70,16 @@ public class DisplayViewBackground : Vcl.VclProperty
 
 				{
 					// Fill Storage
-					System.Drawing.Color __Storage_Color = Storage.Color.Get();
 					// Populate
-					Color = __Storage_Color;
+					Color = Storage.Color.Get();
 				}
 				// Unassigned slots are skipped, leaving the native control's own value in place.
 				if( Storage.UseControlColor.IsAssigned() )
 
 				{
 					// Fill Storage
-					bool __Storage_UseControlColor = Storage.UseControlColor.Get();
 					// Populate
-					UseControlColor = __Storage_UseControlColor;
+					UseControlColor = Storage.UseControlColor.Get();
 				}
 
 				System.IDisposable dispValue = Storage as System.IDisposable;
@@ -145,8 +141,8 @@ public class DisplayViewBackground : Vcl.VclProperty
 			else
 			{
 				// The colour is converted to the native integer form before it is sent.
-				int __vcl_Value = Vcl.Native.Access.GetVCLColor(value);
-				Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", __vcl_Value );
+				int vclColor = Vcl.Native.Access.GetVCLColor(value);
+				Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Color", vclColor );
 			}
 		}
 	}
@@ -240,14 +236,12 @@ public class DisplayViewBackground : Vcl.VclProperty
 				if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 				{
 					// Set Value
-					System.Drawing.Color AValue = other.__VCL_TMP_Storage__.Color.Get();
-					Color = AValue;
+					Color = other.__VCL_TMP_Storage__.Color.Get();
 				}
 				if( other.__VCL_TMP_Storage__.UseControlColor.IsAssigned() )
 				{
 					// Set Value
-					bool AValue = other.__VCL_TMP_Storage__.UseControlColor.Get();
-					UseControlColor = AValue;
+					UseControlColor = other.__VCL_TMP_Storage__.UseControlColor.Get();
 				}
 				return;
 			}
@@ -257,10 +251,8 @@ public class DisplayViewBackground : Vcl.VclProperty
 			if( !other.Get_Has_Storage() && other.Get_Own_Handle() == 0 )
 				return;
 
-				System.Drawing.Color __Color = other.Color;
-				Color = __Color;
-				bool __UseControlColor = other.UseControlColor;
-				UseControlColor = __UseControlColor;
+				Color = other.Color;
+				UseControlColor = other.UseControlColor;
 		}
 		catch
 		{
@@ -301,14 +293,12 @@ public class DisplayViewBackground : Vcl.VclProperty
 				if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
 				{
 					// Set Value
-					System.Drawing.Color AValue = other.__VCL_TMP_Storage__.Color.Get();
-					Color = AValue;
+					Color = other.__VCL_TMP_Storage__.Color.Get();
 				}
 				if( other.__VCL_TMP_Storage__.UseControlColor.IsAssigned() )
 				{
 					// Set Value
-					bool AValue = other.__VCL_TMP_Storage__.UseControlColor.Get();
-					UseControlColor = AValue;
+					UseControlColor = other.__VCL_TMP_Storage__.UseControlColor.Get();
 				}
 				return;
 			}
@@ -316,10 +306,8 @@ public class DisplayViewBackground : Vcl.VclProperty
 			if( !other.Get_Has_Storage() && other.Get_Own_Handle() == 0 )
 				return;
 
-				System.Drawing.Color __Color = other.Color;
-				Color = __Color;
-				bool __UseControlColor = other.UseControlColor;
-				UseControlColor = __UseControlColor;
+				Color = other.Color;
+				UseControlColor = other.UseControlColor;
 		}
 		catch
 		{
@@ -383,10 +371,10 @@ public class DisplayViewBackground : Vcl.VclProperty
 			return;
 
 		// Dispose VCL Storage Value
-		System.IDisposable disposable__VCL_TMP_Storage__ = __VCL_TMP_Storage__ as System.IDisposable;
-		if( disposable__VCL_TMP_Storage__ != null )
+		System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+		if( disposable != null )
 		{
-			disposable__VCL_TMP_Storage__.Dispose();
+			disposable.Dispose();
 		}
 
 	}

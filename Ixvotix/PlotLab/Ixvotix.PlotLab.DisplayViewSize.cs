@@ -36,10 +36,8 @@ public class DisplayViewSize : Vcl.VclProperty
 			if( Get_Own_Handle() != 0 )
 			{
 				// Fetch Tmp Strage
-				bool __loc_AutoSize = AutoSize;
-				Storage.AutoSize.Set( __loc_AutoSize );
-				uint __loc_Size = Size;
-				Storage.Size.Set( __loc_Size );
+				Storage.AutoSize.Set( AutoSize );
+				Storage.Size.Set( Size );
 			}
 
 			__VCL_TMP_Storage__ = Storage;
@@ -63,9 +61,8 @@ public class DisplayViewSize : Vcl.VclProperty
 
 				{
 					// Fill Storage
-					bool __Storage_AutoSize = Storage.AutoSize.Get();
 					// Populate
-					AutoSize = __Storage_AutoSize;
+					AutoSize = Storage.AutoSize.Get();
 				}
 				// Size is only sent when it was assigned; a fixed size is not forced on the
 				// control just because AutoSize changed.
@@ -73,9 +70,8 @@ public class DisplayViewSize : Vcl.VclProperty
 
 				{
 					// Fill Storage
-					uint __Storage_Size = Storage.Size.Get();
 					// Populate
-					Size = __Storage_Size;
+					Size = Storage.Size.Get();
 				}
 
 				System.IDisposable dispValue = Storage as System.IDisposable;
@@ -224,14 +220,12 @@ public class DisplayViewSize : Vcl.VclProperty
 				if( other.__VCL_TMP_Storage__.AutoSize.IsAssigned() )
 				{
 					// Set Value
-					bool AValue = other.__VCL_TMP_Storage__.AutoSize.Get();
-					AutoSize = AValue;
+					AutoSize = other.__VCL_TMP_Storage__.AutoSize.Get();
 				}
 				if( other.__VCL_TMP_Storage__.Size.IsAssigned() )
 				{
 					// Set Value
-					uint AValue = other.__VCL_TMP_Storage__.Size.Get();
-					Size = AValue;
+					Size = other.__VCL_TMP_Storage__.Size.Get();
 				}
 				return;
 			}
@@ -243,10 +237,8 @@ public class DisplayViewSize : Vcl.VclProperty
 
 				// AutoSize is applied before Size, matching the order used when values are
 				// populated from the store.
-				bool __AutoSize = other.AutoSize;
-				AutoSize = __AutoSize;
-				uint __Size = other.Size;
-				Size = __Size;
+				AutoSize = other.AutoSize;
+				Size = other.Size;
 		}
 		catch
 		{
@@ -287,14 +279,12 @@ public class DisplayViewSize : Vcl.VclProperty
 				if( other.__VCL_TMP_Storage__.AutoSize.IsAssigned() )
 				{
 					// Set Value
-					bool AValue = other.__VCL_TMP_Storage__.AutoSize.Get();
-					AutoSize = AValue;
+					AutoSize = other.__VCL_TMP_Storage__.AutoSize.Get();
 				}
 				if( other.__VCL_TMP_Storage__.Size.IsAssigned() )
 				{
 					// Set Value
-					uint AValue = other.__VCL_TMP_Storage__.Size.Get();
-					Size = AValue;
+					Size = other.__VCL_TMP_Storage__.Size.Get();
 				}
 				return;
 			}
@@ -302,10 +292,8 @@ public class DisplayViewSize : Vcl.VclProperty
 			if( !other.Get_Has_Storage() && other.Get_Own_Handle() == 0 )
 				return;
 
-				bool __AutoSize = other.AutoSize;
-				AutoSize = __AutoSize;
-				uint __Size = other.Size;
-				Size = __Size;
+				AutoSize = other.AutoSize;
+				Size = other.Size;
 		}
 		catch
 		{
@@ -369,10 +357,10 @@ public class DisplayViewSize : Vcl.VclProperty
 			return;
 
 		// Dispose VCL Storage Value
-		System.IDisposable disposable__VCL_TMP_Storage__ = __VCL_TMP_Storage__ as System.IDisposable;
-		if( disposable__VCL_TMP_Storage__ != null )
+		System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+		if( disposable != null )
 		{
-			disposable__VCL_TMP_Storage__.Dispose();
+			disposable.Dispose();
 		}
 
 	}

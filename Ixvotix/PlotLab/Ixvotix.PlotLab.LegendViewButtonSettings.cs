@@ -37,28 +37,24 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ NewVCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				// Without a handle there is nothing to read, so the new storage starts with every
 				// slot unassigned.
 				if( Get_Own_Handle() != 0 )
 				{
-					System.Drawing.Color VCL_TMP_GlyphColor = GlyphColor;
-					NewVCL_TMP_Storage.GlyphColor.Set( VCL_TMP_GlyphColor );
+					storage.GlyphColor.Set( GlyphColor );
 
-					System.Drawing.Color VCL_TMP_BorderColor = BorderColor;
-					NewVCL_TMP_Storage.BorderColor.Set( VCL_TMP_BorderColor );
+					storage.BorderColor.Set( BorderColor );
 
-					System.Drawing.Color VCL_TMP_ButtonColor = ButtonColor;
-					NewVCL_TMP_Storage.ButtonColor.Set( VCL_TMP_ButtonColor );
+					storage.ButtonColor.Set( ButtonColor );
 
-					System.Drawing.Color VCL_TMP_DisabledColor = DisabledColor;
-					NewVCL_TMP_Storage.DisabledColor.Set( VCL_TMP_DisabledColor );
+					storage.DisabledColor.Set( DisabledColor );
 				}
 
 				// Assigned only after the snapshot, because the getters read storage first;
 				// setting it earlier would make them return the empty slots instead of the native
 				// values.
-				__VCL_TMP_Storage__ = NewVCL_TMP_Storage;
+				__VCL_TMP_Storage__ = storage;
 			}
 
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -72,36 +68,32 @@ namespace Ixvotix.PlotLab
 		{
 			if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 			{
-				__T_VCL_TMP_STORAGE__ NewVCL_TMP_Storage = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				// Cleared before the setters run so they take the native path instead of writing
 				// back into storage.
 				__VCL_TMP_Storage__ = null;
 				// Unassigned slots are skipped, leaving the component's own values in place.
-				if( NewVCL_TMP_Storage.GlyphColor.IsAssigned() )
+				if( storage.GlyphColor.IsAssigned() )
 				{
-					System.Drawing.Color VCL_TMP_GlyphColor = NewVCL_TMP_Storage.GlyphColor.Get();
-					GlyphColor = VCL_TMP_GlyphColor;
+					GlyphColor = storage.GlyphColor.Get();
 				}
 
-				if( NewVCL_TMP_Storage.BorderColor.IsAssigned() )
+				if( storage.BorderColor.IsAssigned() )
 				{
-					System.Drawing.Color VCL_TMP_BorderColor = NewVCL_TMP_Storage.BorderColor.Get();
-					BorderColor = VCL_TMP_BorderColor;
+					BorderColor = storage.BorderColor.Get();
 				}
 
-				if( NewVCL_TMP_Storage.ButtonColor.IsAssigned() )
+				if( storage.ButtonColor.IsAssigned() )
 				{
-					System.Drawing.Color VCL_TMP_ButtonColor = NewVCL_TMP_Storage.ButtonColor.Get();
-					ButtonColor = VCL_TMP_ButtonColor;
+					ButtonColor = storage.ButtonColor.Get();
 				}
 
-				if( NewVCL_TMP_Storage.DisabledColor.IsAssigned() )
+				if( storage.DisabledColor.IsAssigned() )
 				{
-					System.Drawing.Color VCL_TMP_DisabledColor = NewVCL_TMP_Storage.DisabledColor.Get();
-					DisabledColor = VCL_TMP_DisabledColor;
+					DisabledColor = storage.DisabledColor.Get();
 				}
 
-				System.IDisposable Disposable = NewVCL_TMP_Storage as System.IDisposable;
+				System.IDisposable Disposable = storage as System.IDisposable;
 				if( Disposable != null )
 					Disposable.Dispose();
 			}
@@ -130,26 +122,22 @@ namespace Ixvotix.PlotLab
 			{
 				if( other.__VCL_TMP_Storage__.GlyphColor.IsAssigned() )
 				{
-					System.Drawing.Color OtherGlyphColor = other.__VCL_TMP_Storage__.GlyphColor.Get();
-					GlyphColor = OtherGlyphColor;
+					GlyphColor = other.__VCL_TMP_Storage__.GlyphColor.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.BorderColor.IsAssigned() )
 				{
-					System.Drawing.Color OtherBorderColor = other.__VCL_TMP_Storage__.BorderColor.Get();
-					BorderColor = OtherBorderColor;
+					BorderColor = other.__VCL_TMP_Storage__.BorderColor.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.ButtonColor.IsAssigned() )
 				{
-					System.Drawing.Color OtherButtonColor = other.__VCL_TMP_Storage__.ButtonColor.Get();
-					ButtonColor = OtherButtonColor;
+					ButtonColor = other.__VCL_TMP_Storage__.ButtonColor.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.DisabledColor.IsAssigned() )
 				{
-					System.Drawing.Color OtherDisabledColor = other.__VCL_TMP_Storage__.DisabledColor.Get();
-					DisabledColor = OtherDisabledColor;
+					DisabledColor = other.__VCL_TMP_Storage__.DisabledColor.Get();
 				}
 
 				return;
@@ -188,26 +176,22 @@ namespace Ixvotix.PlotLab
 			{
 				if( other.__VCL_TMP_Storage__.GlyphColor.IsAssigned() )
 				{
-					System.Drawing.Color OtherGlyphColor = other.__VCL_TMP_Storage__.GlyphColor.Get();
-					GlyphColor = OtherGlyphColor;
+					GlyphColor = other.__VCL_TMP_Storage__.GlyphColor.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.BorderColor.IsAssigned() )
 				{
-					System.Drawing.Color OtherBorderColor = other.__VCL_TMP_Storage__.BorderColor.Get();
-					BorderColor = OtherBorderColor;
+					BorderColor = other.__VCL_TMP_Storage__.BorderColor.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.ButtonColor.IsAssigned() )
 				{
-					System.Drawing.Color OtherButtonColor = other.__VCL_TMP_Storage__.ButtonColor.Get();
-					ButtonColor = OtherButtonColor;
+					ButtonColor = other.__VCL_TMP_Storage__.ButtonColor.Get();
 				}
 
 				if( other.__VCL_TMP_Storage__.DisabledColor.IsAssigned() )
 				{
-					System.Drawing.Color OtherDisabledColor = other.__VCL_TMP_Storage__.DisabledColor.Get();
-					DisabledColor = OtherDisabledColor;
+					DisabledColor = other.__VCL_TMP_Storage__.DisabledColor.Get();
 				}
 
 				return;
@@ -305,8 +289,8 @@ namespace Ixvotix.PlotLab
 
 				if( Get_Own_Handle() != 0 )
 				{
-					int Color = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "GlyphColor" );
-					return Vcl.Native.Access.GetFromColorVCL( Color );
+					int vclColor = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "GlyphColor" );
+					return Vcl.Native.Access.GetFromColorVCL( vclColor );
 				}
 
 				return System.Drawing.Color.Yellow;
@@ -323,8 +307,8 @@ namespace Ixvotix.PlotLab
 				// component, converted to its color format.
 				if( __VCL_TMP_Storage__ == null )
 				{
-					int VCL_Color = Vcl.Native.Access.GetVCLColor( value );
-					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "GlyphColor", VCL_Color );
+					int vclColor = Vcl.Native.Access.GetVCLColor( value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "GlyphColor", vclColor );
 				}
 				else
 					__VCL_TMP_Storage__.GlyphColor.Set( value );
@@ -350,8 +334,8 @@ namespace Ixvotix.PlotLab
 
 				if( Get_Own_Handle() != 0 )
 				{
-					int Color = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "BorderColor" );
-					return Vcl.Native.Access.GetFromColorVCL( Color );
+					int vclColor = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "BorderColor" );
+					return Vcl.Native.Access.GetFromColorVCL( vclColor );
 				}
 
 				return System.Drawing.Color.Green;
@@ -366,8 +350,8 @@ namespace Ixvotix.PlotLab
 
 				if( __VCL_TMP_Storage__ == null )
 				{
-					int VCL_Color = Vcl.Native.Access.GetVCLColor( value );
-					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "BorderColor", VCL_Color );
+					int vclColor = Vcl.Native.Access.GetVCLColor( value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "BorderColor", vclColor );
 				}
 				else
 					__VCL_TMP_Storage__.BorderColor.Set( value );
@@ -393,8 +377,8 @@ namespace Ixvotix.PlotLab
 
 				if( Get_Own_Handle() != 0 )
 				{
-					int Color = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ButtonColor" );
-					return Vcl.Native.Access.GetFromColorVCL( Color );
+					int vclColor = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ButtonColor" );
+					return Vcl.Native.Access.GetFromColorVCL( vclColor );
 				}
 
 				return System.Drawing.Color.Black;
@@ -407,8 +391,8 @@ namespace Ixvotix.PlotLab
 
 				if( __VCL_TMP_Storage__ == null )
 				{
-					int VCL_Color = Vcl.Native.Access.GetVCLColor( value );
-					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "ButtonColor", VCL_Color );
+					int vclColor = Vcl.Native.Access.GetVCLColor( value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "ButtonColor", vclColor );
 				}
 				else
 					__VCL_TMP_Storage__.ButtonColor.Set( value );
@@ -434,8 +418,8 @@ namespace Ixvotix.PlotLab
 
 				if( Get_Own_Handle() != 0 )
 				{
-					int Color = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "DisabledColor" );
-					return Vcl.Native.Access.GetFromColorVCL( Color );
+					int vclColor = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "DisabledColor" );
+					return Vcl.Native.Access.GetFromColorVCL( vclColor );
 				}
 
 				return System.Drawing.Color.Green;
@@ -448,8 +432,8 @@ namespace Ixvotix.PlotLab
 
 				if( __VCL_TMP_Storage__ == null )
 				{
-					int VCL_Color = Vcl.Native.Access.GetVCLColor( value );
-					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "DisabledColor", VCL_Color );
+					int vclColor = Vcl.Native.Access.GetVCLColor( value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "DisabledColor", vclColor );
 				}
 				else
 					__VCL_TMP_Storage__.DisabledColor.Set( value );

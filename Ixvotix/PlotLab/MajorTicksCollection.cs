@@ -88,20 +88,20 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				System.UInt32 rImplResult = default( System.UInt32 );
+				System.UInt32 result = default( System.UInt32 );
 				if ( __VCL_TMP_Storage__ != null )
 				{
 					return __VCL_TMP_Storage__.Count.Get();
 				}
 				else if ( Get_Own_Handle() != 0 )
 				{
-					rImplResult = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Count" );
+					result = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Count" );
 				}
 				else
 				{
-					rImplResult = default (System.UInt32);
+					result = default (System.UInt32);
 				}; // if
-				return rImplResult;
+				return result;
 
 			} // function Get
 			set
@@ -754,20 +754,20 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				System.Double rImplResult = default( System.Double );
+				System.Double result = default( System.Double );
 				if ( __VCL_TMP_Storage__ != null )
 				{
 					return __VCL_TMP_Storage__.StartFrom.Get();
 				}
 				else if ( Get_Own_Handle() != 0 )
 				{
-					rImplResult = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "StartFrom" );
+					result = Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "StartFrom" );
 				}
 				else
 				{
-					rImplResult = default (System.Double);
+					result = default (System.Double);
 				}; // if
-				return rImplResult;
+				return result;
 
 			} // function Get
 			set

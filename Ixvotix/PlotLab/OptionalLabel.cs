@@ -26,16 +26,16 @@ namespace Ixvotix.PlotLab
 			// call below.
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 
 				// Without a handle there is nothing to read, so Text stays unassigned in the new
 				// cache.
 				if( Get_Own_Handle() != 0 )
 				{
-					VCL_TMP_Storage.Text.Set( Text );
+					storage.Text.Set( Text );
 				}
 
-				__VCL_TMP_Storage__ = VCL_TMP_Storage;
+				__VCL_TMP_Storage__ = storage;
 
 			}
 
@@ -47,20 +47,20 @@ namespace Ixvotix.PlotLab
 			if( Get_Own_Handle() != 0 )
 			{
 				{
-					__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = __VCL_TMP_Storage__;
-					if( VCL_TMP_Storage != null )
+					__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+					if( storage != null )
 					{
 						// Dropping the cache first routes the Text setter to the native handle.
 						__VCL_TMP_Storage__ = null;
 
 
 						// An unassigned Text leaves the native value unchanged.
-						if( VCL_TMP_Storage.Text.IsAssigned() )
+						if( storage.Text.IsAssigned() )
 						{
-							Text = VCL_TMP_Storage.Text.Get();
+							Text = storage.Text.Get();
 						}
 
-            			(VCL_TMP_Storage as IDisposable)?.Dispose();
+            			(storage as IDisposable)?.Dispose();
 
 					}
 				}
@@ -82,11 +82,11 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = __VCL_TMP_Storage__;
-				if( VCL_TMP_Storage != null )
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+				if( storage != null )
 				{
 					// An active cache answers first, even once a handle exists.
-					return VCL_TMP_Storage.Text.Get();
+					return storage.Text.Get();
 				}
 
 				if( Get_Own_Handle() != 0 )
@@ -106,10 +106,10 @@ namespace Ixvotix.PlotLab
 						__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				}
 
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = __VCL_TMP_Storage__;
-				if( VCL_TMP_Storage != null )
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+				if( storage != null )
 				{
-					VCL_TMP_Storage.Text.Set( value );
+					storage.Text.Set( value );
 				}
 				else
 				{
@@ -136,12 +136,12 @@ namespace Ixvotix.PlotLab
 			if( other == null )
 				return;
 				
-			__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = other.__VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ otherStorage = other.__VCL_TMP_Storage__;
 			// A cached source with unassigned Text copies nothing; otherwise it never touches the
 			// native handle.
-			if( VCL_TMP_Storage != null )
+			if( otherStorage != null )
 			{
-				if( !VCL_TMP_Storage.Text.IsAssigned() )
+				if( !otherStorage.Text.IsAssigned() )
 					return;
 
 				Text = other.__VCL_TMP_Storage__.Text.Get();
@@ -176,10 +176,10 @@ namespace Ixvotix.PlotLab
 			if( other == null )
 				return;
 				
-			__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = other.__VCL_TMP_Storage__;
-			if( VCL_TMP_Storage != null )
+			__T_VCL_TMP_STORAGE__ otherStorage = other.__VCL_TMP_Storage__;
+			if( otherStorage != null )
 			{
-				if( !VCL_TMP_Storage.Text.IsAssigned() )
+				if( !otherStorage.Text.IsAssigned() )
 					return;
 
 				Text = other.__VCL_TMP_Storage__.Text.Get();

@@ -37,10 +37,10 @@ public class CustomSizeDisplayView : CustomColorDisplayView
     {
         if( __VCL_TMP_Storage__ == null )
         {
-            __T_VCL_TMP_STORAGE__ Value = new __T_VCL_TMP_STORAGE__();
+            __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
             if( Get_Own_Handle() != 0 )
-                Value.Align.Set( Align );
-            __VCL_TMP_Storage__ = Value;
+                storage.Align.Set( Align );
+            __VCL_TMP_Storage__ = storage;
         }
         base.VCL_PopulateStorage( InvalidateHandle );
 
@@ -53,12 +53,12 @@ public class CustomSizeDisplayView : CustomColorDisplayView
         // and writes straight to the native object instead of refilling the storage.
         if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
         {
-			__T_VCL_TMP_STORAGE__ Value = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
-            if( Value.Align.IsAssigned() )
-                Align = Value.Align.Get();
-            if( Value is System.IDisposable )
-                ((System.IDisposable) Value).Dispose();
+            if( storage.Align.IsAssigned() )
+                Align = storage.Align.Get();
+            if( storage is System.IDisposable )
+                ((System.IDisposable) storage).Dispose();
 
 		}
 		
