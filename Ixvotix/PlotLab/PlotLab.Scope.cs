@@ -236,25 +236,25 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				bool hResult;
+				bool result;
 				// Pending storage takes priority over the native control. A value set before a
 				// handle exists is read back as set.
 				if( __VCL_TMP_Storage__ != null )
 				{
-					hResult = __VCL_TMP_Storage__.Vertical.Get();
+					result = __VCL_TMP_Storage__.Vertical.Get();
 				}
 				else
 					if( Get_Own_Handle() != 0 )
 					{
-						hResult = Vcl.Native.Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "Vertical") != 0;
+						result = Vcl.Native.Access.VCL_GetIntegerProperty(this.Get_VCL_Handle(), "Vertical") != 0;
 					}
 					else
 					{
 						// With neither storage nor a handle, this reports false, the same as the
 						// declared DefaultValue.
-						hResult = false;
+						result = false;
 					}
-				return hResult;
+				return result;
 			}
 			set
 			{
@@ -284,23 +284,23 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				uint hResult;
+				uint result;
 				if( __VCL_TMP_Storage__ != null )
 				{
-					hResult = __VCL_TMP_Storage__.SizeLimit.Get();
+					result = __VCL_TMP_Storage__.SizeLimit.Get();
 				}
 				else
 					if( Get_Own_Handle() != 0 )
 					{
-						hResult = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "SizeLimit");
+						result = Vcl.Native.Access.VCL_GetCardinalProperty(this.Get_VCL_Handle(), "SizeLimit");
 					}
 					else
 					{
 						// With neither storage nor a handle, this reports 0, the same as the
 						// declared DefaultValue.
-						hResult = 0;
+						result = 0;
 					}
-				return hResult;
+				return result;
 			}
 			set
 			{

@@ -37,17 +37,17 @@ public class DisplayEllipticPoint : VclProperty
 		// second call.
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ lst;
-			lst = new __T_VCL_TMP_STORAGE__ ();
+			__T_VCL_TMP_STORAGE__ storage;
+			storage = new __T_VCL_TMP_STORAGE__ ();
 			// Current values are copied only when a native object exists. Without one, the new
 			// storage starts with nothing assigned.
 			if( Get_Own_Handle() != 0  )
 			{
-				lst.X.Set( X );
-				lst.Y.Set( Y );
+				storage.X.Set( X );
+				storage.Y.Set( Y );
 			}
 			
-			__VCL_TMP_Storage__ = lst;
+			__VCL_TMP_Storage__ = storage;
 		}
 		
 		base.VCL_PopulateStorage( InvalidateHandle );
@@ -57,21 +57,21 @@ public class DisplayEllipticPoint : VclProperty
 	{
 		if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 		{
-			__T_VCL_TMP_STORAGE__ lst;
-			lst = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage;
+			storage = __VCL_TMP_Storage__;
 			// The storage is detached before the values are written back. Otherwise the X and Y
 			// setters would write into it again instead of into the native object.
 			__VCL_TMP_Storage__ = null;
 			// Only assigned values are pushed, so unset fields keep the native object's own
 			// values.
-			if( lst.X.IsAssigned()  )
-				X = lst.X.Get();
+			if( storage.X.IsAssigned()  )
+				X = storage.X.Get();
 			
-			if( lst.Y.IsAssigned()  )
-				Y = lst.Y.Get();
+			if( storage.Y.IsAssigned()  )
+				Y = storage.Y.Get();
 			
-			if( lst is IDisposable )
-				(lst as IDisposable).Dispose();
+			if( storage is IDisposable )
+				(storage as IDisposable).Dispose();
 			
 		}
 		

@@ -21,8 +21,7 @@ namespace Ixvotix.PlotLab
 				if( Get_Own_Handle() != 0 )
 				{
 					localStorage.Enabled.Set( Enabled );
-					System.Drawing.Color color = Color;
-					localStorage.Color.Set( color );
+					localStorage.Color.Set( Color );
 					localStorage.UseChannelColor.Set( UseChannelColor );
 				}
 				__VCL_TMP_Storage__ = localStorage;
@@ -50,8 +49,7 @@ namespace Ixvotix.PlotLab
 					}
 					if( localStorage.Color.IsAssigned() )
 					{
-						System.Drawing.Color color = localStorage.Color.Get();
-						Color = color;
+						Color = localStorage.Color.Get();
 					}
 					if( localStorage.UseChannelColor.IsAssigned() )
 					{
@@ -244,8 +242,7 @@ namespace Ixvotix.PlotLab
 						Enabled = otherStorage.Enabled.Get();
 					if( otherStorage.Color.IsAssigned() )
 					{
-						System.Drawing.Color color = otherStorage.Color.Get();
-						Color = color;
+						Color = otherStorage.Color.Get();
 					}
 					if( otherStorage.UseChannelColor.IsAssigned() ) 
 						UseChannelColor = otherStorage.UseChannelColor.Get();
@@ -257,8 +254,7 @@ namespace Ixvotix.PlotLab
 				if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != 0) )
 				{
 					Enabled = other.Enabled;
-					System.Drawing.Color color = other.Color;
-					Color = color;
+					Color = other.Color;
 					UseChannelColor = other.UseChannelColor;
 				}
 				ReturnDispose = true;
@@ -314,8 +310,7 @@ namespace Ixvotix.PlotLab
 						Enabled = otherStorage.Enabled.Get();
 					if( otherStorage.Color.IsAssigned() )
 					{
-						System.Drawing.Color color = otherStorage.Color.Get();
-						Color = color;
+						Color = otherStorage.Color.Get();
 					}
 					if( otherStorage.UseChannelColor.IsAssigned() ) 
 						UseChannelColor = otherStorage.UseChannelColor.Get();
@@ -327,8 +322,7 @@ namespace Ixvotix.PlotLab
 				if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != 0) )
 				{
 					Enabled = other.Enabled;
-					System.Drawing.Color color = other.Color;
-					Color = color;
+					Color = other.Color;
 					UseChannelColor = other.UseChannelColor;
 				}
 				ReturnDispose = true;

@@ -264,10 +264,10 @@ namespace Ixvotix.PlotLab
 
             if(__VCL_TMP_Storage__ != null)
             {
-                var localDispose = __VCL_TMP_Storage__ as System.IDisposable;
+                var disposable = __VCL_TMP_Storage__ as System.IDisposable;
 
-                if(localDispose != null)
-                    localDispose.Dispose();
+                if(disposable != null)
+                    disposable.Dispose();
             }
 	    }		// FreeObjects
 

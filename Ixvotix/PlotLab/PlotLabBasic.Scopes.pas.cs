@@ -40,15 +40,15 @@ public class ScopeChannelMarker : DisplayMarker
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ lst;
-			lst = new __T_VCL_TMP_STORAGE__ ();
+			__T_VCL_TMP_STORAGE__ storage;
+			storage = new __T_VCL_TMP_STORAGE__ ();
 			if( Get_Own_Handle() != 0  )
 			{
-				lst.Position.Set( Position );
-				lst.MarkerGroupIndex.Set( MarkerGroupIndex );
+				storage.Position.Set( Position );
+				storage.MarkerGroupIndex.Set( MarkerGroupIndex );
 			}
 			
-			__VCL_TMP_Storage__ = lst;
+			__VCL_TMP_Storage__ = storage;
 		}
 		
 		base.VCL_PopulateStorage( InvalidateHandle );
@@ -58,19 +58,19 @@ public class ScopeChannelMarker : DisplayMarker
 	{
 		if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 		{
-			__T_VCL_TMP_STORAGE__ lst;
-			lst = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage;
+			storage = __VCL_TMP_Storage__;
 			// The storage is detached first, so the setters below reach the native object and do
 			// not write back into the storage.
 			__VCL_TMP_Storage__ = null;
-			if( lst.Position.IsAssigned()  )
-				Position = lst.Position.Get();
+			if( storage.Position.IsAssigned()  )
+				Position = storage.Position.Get();
 			
-			if( lst.MarkerGroupIndex.IsAssigned()  )
-				MarkerGroupIndex = lst.MarkerGroupIndex.Get();
+			if( storage.MarkerGroupIndex.IsAssigned()  )
+				MarkerGroupIndex = storage.MarkerGroupIndex.Get();
 			
-			if( lst is IDisposable )
-				(lst as IDisposable).Dispose();
+			if( storage is IDisposable )
+				(storage as IDisposable).Dispose();
 			
 		}
 		

@@ -41,18 +41,18 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP_StorageL = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				// Without a native handle there is nothing to read, so the storage stays empty and
 				// only values set later are marked as assigned.
 				if( Get_Own_Handle() != 0 )
 				{
-					__VCL_TMP_StorageL.HiglightLegendButton.Set(HiglightLegendButton);
-					__VCL_TMP_StorageL.HiglightFromLegend.Set(HiglightFromLegend);
-					__VCL_TMP_StorageL.HiglightFromMouse.Set(HiglightFromMouse);
-					__VCL_TMP_StorageL.Color.Set(Color);
+					storage.HiglightLegendButton.Set(HiglightLegendButton);
+					storage.HiglightFromLegend.Set(HiglightFromLegend);
+					storage.HiglightFromMouse.Set(HiglightFromMouse);
+					storage.Color.Set(Color);
 				}
 
-				__VCL_TMP_Storage__ = __VCL_TMP_StorageL;
+				__VCL_TMP_Storage__ = storage;
 			}
 
 			base.VCL_PopulateStorage(InvalidateHandle);
@@ -64,26 +64,26 @@ namespace Ixvotix.PlotLab
 			// pending values are not lost.
 			if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP_StorageL = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				// The field is cleared before the values are replayed, so each setter below sees
 				// no storage and writes straight to the native control instead of back into this
 				// object.
 				__VCL_TMP_Storage__ = null;
-				if( __VCL_TMP_StorageL.HiglightLegendButton.IsAssigned() )
-					HiglightLegendButton = __VCL_TMP_StorageL.HiglightLegendButton.Get();
+				if( storage.HiglightLegendButton.IsAssigned() )
+					HiglightLegendButton = storage.HiglightLegendButton.Get();
 
-				if( __VCL_TMP_StorageL.HiglightFromLegend.IsAssigned() )
-					HiglightFromLegend = __VCL_TMP_StorageL.HiglightFromLegend.Get();
+				if( storage.HiglightFromLegend.IsAssigned() )
+					HiglightFromLegend = storage.HiglightFromLegend.Get();
 
-				if( __VCL_TMP_StorageL.HiglightFromMouse.IsAssigned() )
-					HiglightFromMouse = __VCL_TMP_StorageL.HiglightFromMouse.Get();
+				if( storage.HiglightFromMouse.IsAssigned() )
+					HiglightFromMouse = storage.HiglightFromMouse.Get();
 
-				if( __VCL_TMP_StorageL.Color.IsAssigned() )
-					Color = __VCL_TMP_StorageL.Color.Get();
+				if( storage.Color.IsAssigned() )
+					Color = storage.Color.Get();
 
-				System.IDisposable __VCL_TMP_StorageD = __VCL_TMP_StorageL as System.IDisposable;
-				if( __VCL_TMP_StorageD != null )
-					__VCL_TMP_StorageD.Dispose();
+				System.IDisposable disposable = storage as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 
 			// The base class replays its own storage after this level's values have been applied.
@@ -239,9 +239,9 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				System.IDisposable __VCL_TMP_StorageD = __VCL_TMP_Storage__ as System.IDisposable;
-				if( __VCL_TMP_StorageD != null )
-					__VCL_TMP_StorageD.Dispose();
+				System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 
 				__VCL_TMP_Storage__ = null;
 			}
@@ -424,9 +424,9 @@ namespace Ixvotix.PlotLab
 
 			if( __VCL_TMP_Storage__ != null )
 			{
-				System.IDisposable __VCL_TMP_StorageD = __VCL_TMP_Storage__ as System.IDisposable;
-				if( __VCL_TMP_StorageD != null )
-					__VCL_TMP_StorageD.Dispose();
+				System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 		}
 
@@ -484,13 +484,13 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP_StorageL = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-					__VCL_TMP_StorageL.HiglightFromMouse.Set(HiglightFromMouse);
+					storage.HiglightFromMouse.Set(HiglightFromMouse);
 				}
 
-				__VCL_TMP_Storage__ = __VCL_TMP_StorageL;
+				__VCL_TMP_Storage__ = storage;
 			}
 
 			base.VCL_PopulateStorage(InvalidateHandle);
@@ -500,16 +500,16 @@ namespace Ixvotix.PlotLab
 		{
 			if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP_StorageL = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
 				// Here HiglightFromMouse resolves to this class's new property, so the value goes
 				// through this level's setter.
-				if( __VCL_TMP_StorageL.HiglightFromMouse.IsAssigned() )
-					HiglightFromMouse = __VCL_TMP_StorageL.HiglightFromMouse.Get();
+				if( storage.HiglightFromMouse.IsAssigned() )
+					HiglightFromMouse = storage.HiglightFromMouse.Get();
 
-				System.IDisposable __VCL_TMP_StorageD = __VCL_TMP_StorageL as System.IDisposable;
-				if( __VCL_TMP_StorageD != null )
-					__VCL_TMP_StorageD.Dispose();
+				System.IDisposable disposable = storage as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 
 			base.VCL_PopulateFromStorage();
@@ -558,9 +558,9 @@ namespace Ixvotix.PlotLab
 		{
 			if( __VCL_TMP_Storage__ != null )
 			{
-				System.IDisposable __VCL_TMP_StorageD = __VCL_TMP_Storage__ as System.IDisposable;
-				if( __VCL_TMP_StorageD != null )
-					__VCL_TMP_StorageD.Dispose();
+				System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 
 				__VCL_TMP_Storage__ = null;
 			}
@@ -702,9 +702,9 @@ namespace Ixvotix.PlotLab
 
 			if( __VCL_TMP_Storage__ != null )
 			{
-				System.IDisposable __VCL_TMP_StorageD = __VCL_TMP_Storage__ as System.IDisposable;
-				if( __VCL_TMP_StorageD != null )
-					__VCL_TMP_StorageD.Dispose();
+				System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 		}
 

@@ -39,17 +39,17 @@ namespace Ixvotix.PlotLab
 			// second call.
 			if( __VCL_TMP_Storage__ == null )
             {
-                __T_VCL_TMP_STORAGE__ VCL_Storage__ = new __T_VCL_TMP_STORAGE__();
+                __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
                 // When a handle already exists, the current native values are copied into the new
                 // cache so they survive the handle being recreated; without a handle the cache
                 // starts empty.
                 if( this.Get_Own_Handle() != 0 )
                 {
-                    VCL_Storage__.Shape.Set( this.Shape );
-                    VCL_Storage__.Size.Set( this.Size );
+                    storage.Shape.Set( this.Shape );
+                    storage.Size.Set( this.Size );
                 }
 
-                __VCL_TMP_Storage__ = VCL_Storage__;
+                __VCL_TMP_Storage__ = storage;
             }
 
 			// Children and base state are cached after this object's own values.
@@ -64,7 +64,7 @@ namespace Ixvotix.PlotLab
             {
                 if( __VCL_TMP_Storage__ != null )
     			{
-                    __T_VCL_TMP_STORAGE__ VCL_Storage__ = __VCL_TMP_Storage__;
+                    __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
                     // The field is cleared before the values are applied, so the Shape and Size
                     // setters below see no cache and write through to the native control instead
                     // of back into the same cache.
@@ -72,14 +72,14 @@ namespace Ixvotix.PlotLab
 
                     // Only values that were explicitly set are replayed; unassigned entries leave
                     // the native defaults in place.
-                    if( VCL_Storage__.Shape.IsAssigned() )
-                        this.Shape = VCL_Storage__.Shape.Get();
+                    if( storage.Shape.IsAssigned() )
+                        this.Shape = storage.Shape.Get();
 
-                    if( VCL_Storage__.Size.IsAssigned() )
-                        this.Size = VCL_Storage__.Size.Get();
+                    if( storage.Size.IsAssigned() )
+                        this.Size = storage.Size.Get();
 
-                    if( VCL_Storage__ is System.IDisposable )
-                        ((System.IDisposable)VCL_Storage__).Dispose();
+                    if( storage is System.IDisposable )
+                        ((System.IDisposable)storage).Dispose();
                 }
             }
 

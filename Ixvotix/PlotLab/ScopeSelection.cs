@@ -39,17 +39,17 @@ namespace Ixvotix.PlotLab
         /// <param name="InvalidateHandle">Invalidate handle</param>
         public override void VCL_PopulateStorage([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool InvalidateHandle)
         {
-            ScopeSelection.__T_VCL_TMP_STORAGE__ Storages;
+            ScopeSelection.__T_VCL_TMP_STORAGE__ storage;
             if (__VCL_TMP_Storage__ == null)
             {
                 // Only Visible is captured here. The brush handles its own storage through its own
                 // VCL methods.
-                Storages = new ScopeSelection.__T_VCL_TMP_STORAGE__();
+                storage = new ScopeSelection.__T_VCL_TMP_STORAGE__();
                 if (Get_Own_Handle() != 0)
                 {
-                    Storages.Visible.Set(Visible);
+                    storage.Visible.Set(Visible);
                 }
-                __VCL_TMP_Storage__ = Storages;
+                __VCL_TMP_Storage__ = storage;
             }
             base.VCL_PopulateStorage(InvalidateHandle);
         }
@@ -59,15 +59,15 @@ namespace Ixvotix.PlotLab
         /// </summary>
         public override void VCL_PopulateFromStorage()
         {
-            ScopeSelection.__T_VCL_TMP_STORAGE__ Storages;
+            ScopeSelection.__T_VCL_TMP_STORAGE__ storage;
             // The field is cleared before replay so that the Visible setter writes to the native
             // handle rather than back into storage.
             if ((Get_Own_Handle() != 0) && (__VCL_TMP_Storage__ != null))
             {
-                Storages = __VCL_TMP_Storage__;
+                storage = __VCL_TMP_Storage__;
                 __VCL_TMP_Storage__ = null;
-                if (Storages.Visible.IsAssigned()) Visible = Storages.Visible.Get();
-                IDisposable disposable = Storages as IDisposable;
+                if (storage.Visible.IsAssigned()) Visible = storage.Visible.Get();
+                IDisposable disposable = storage as IDisposable;
                 if (disposable != null) disposable.Dispose();
             }
             base.VCL_PopulateFromStorage();
@@ -174,15 +174,15 @@ namespace Ixvotix.PlotLab
 
 		public ScopeSelection(int handle) : base(handle)
 		{
-			bool messageInited = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
-				messageInited = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!messageInited)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
@@ -191,7 +191,7 @@ namespace Ixvotix.PlotLab
 
         public ScopeSelection(Vcl.IVclContainer container, int handle, ScopeSelection other) : base(container, handle, other)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 if (container.Get_Has_Storage())
@@ -201,7 +201,7 @@ namespace Ixvotix.PlotLab
                 if (other == null)
                 {
                     __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
-                    messageInited = true;
+                    constructed = true;
                     return;
                 }
                 // The brush is always rebuilt from the source's brush, even when Visible is not
@@ -210,20 +210,20 @@ namespace Ixvotix.PlotLab
                 if (other.__VCL_TMP_Storage__ != null)
                 {
                     if (other.__VCL_TMP_Storage__.Visible.IsAssigned()) Visible = other.__VCL_TMP_Storage__.Visible.Get();
-                    messageInited = true;
+                    constructed = true;
                     return;
                 }
                 else if (!other.Get_Has_Storage() && (other.Get_Own_Handle() == 0))
                 {
-                    messageInited = true;
+                    constructed = true;
                     return;
                 }
                 Visible = other.Visible;
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -232,7 +232,7 @@ namespace Ixvotix.PlotLab
 
         public ScopeSelection(Vcl.IVclContainer container, int handle) : base(container, handle)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 // Storage exists only if the container is caching. The brush child is created in
@@ -242,11 +242,11 @@ namespace Ixvotix.PlotLab
                     __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
                 }
                 __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -255,7 +255,7 @@ namespace Ixvotix.PlotLab
 
         public ScopeSelection(Vcl.IVclContainer container, string property_name, ScopeSelection other) : base(container, property_name, other)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 if (container.Get_Has_Storage())
@@ -265,27 +265,27 @@ namespace Ixvotix.PlotLab
                 if (other == null)
                 {
                     __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
-                    messageInited = true;
+                    constructed = true;
                     return;
                 }
                 __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush", other.Brush);
                 if (other.__VCL_TMP_Storage__ != null)
                 {
                     if (other.__VCL_TMP_Storage__.Visible.IsAssigned()) Visible = other.__VCL_TMP_Storage__.Visible.Get();
-                    messageInited = true;
+                    constructed = true;
                     return;
                 }
                 else if (!other.Get_Has_Storage() && (other.Get_Own_Handle() == 0))
                 {
-                    messageInited = true;
+                    constructed = true;
                     return;
                 }
                 Visible = other.Visible;
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -294,7 +294,7 @@ namespace Ixvotix.PlotLab
 
         public ScopeSelection(Vcl.IVclContainer container, string property_name) : base(container, property_name)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 if (container.Get_Has_Storage())
@@ -302,11 +302,11 @@ namespace Ixvotix.PlotLab
                     __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
                 }
                 __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -315,7 +315,7 @@ namespace Ixvotix.PlotLab
 
         public ScopeSelection(Vcl.IVclContainer container) : base(container)
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 if (container.Get_Has_Storage())
@@ -323,11 +323,11 @@ namespace Ixvotix.PlotLab
                     __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
                 }
                 __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }
@@ -336,16 +336,16 @@ namespace Ixvotix.PlotLab
 
         public ScopeSelection()
         {
-            bool messageInited = false;
+            bool constructed = false;
             try
             {
                 __VCL_TMP_Storage__ = new ScopeSelection.__T_VCL_TMP_STORAGE__();
                 __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush(this, "Brush");
-                messageInited = true;
+                constructed = true;
             }
             finally
             {
-                if (!messageInited)
+                if (!constructed)
                 {
                     base.Dispose(true);
                 }

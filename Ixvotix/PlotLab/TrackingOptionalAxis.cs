@@ -34,14 +34,13 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 	{
 		if ( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ AStorage = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 			if ( Get_Own_Handle() != 0 )
 			{
-				AStorage.TrackCursor.Set(TrackCursor);
-				System.Drawing.Color AValue = TrackColor;
-				AStorage.TrackColor.Set(AValue);
+				storage.TrackCursor.Set(TrackCursor);
+				storage.TrackColor.Set(TrackColor);
 			}
-			__VCL_TMP_Storage__ = AStorage;
+			__VCL_TMP_Storage__ = storage;
 		}
 		base.VCL_PopulateStorage(InvalidateHandle);
 	}
@@ -64,8 +63,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 				}
 				if ( ( storage.TrackColor.IsAssigned() ) )
 				{
-					System.Drawing.Color AValue = storage.TrackColor.Get();
-					TrackColor = AValue;
+					TrackColor = storage.TrackColor.Get();
 				}
 				IDisposable disposable = storage as IDisposable;
 				if ( disposable != null )
@@ -286,8 +284,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 				}
 				if ( other.__VCL_TMP_Storage__.TrackColor.IsAssigned() )
 				{
-					System.Drawing.Color AValue = other.__VCL_TMP_Storage__.TrackColor.Get();
-					TrackColor = AValue;
+					TrackColor = other.__VCL_TMP_Storage__.TrackColor.Get();
 				}
 				return;
 			}
@@ -298,8 +295,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 			}
 			// Here the source has a handle, so its live values are read from it.
 			TrackCursor = other.TrackCursor;
-			System.Drawing.Color AColor = other.TrackColor;
-			TrackColor = AColor;
+			TrackColor = other.TrackColor;
 		}
 		catch
 		{
@@ -346,8 +342,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 				}
 				if ( other.__VCL_TMP_Storage__.TrackColor.IsAssigned() )
 				{
-					System.Drawing.Color AValue = other.__VCL_TMP_Storage__.TrackColor.Get();
-					TrackColor = AValue;
+					TrackColor = other.__VCL_TMP_Storage__.TrackColor.Get();
 				}
 				return;
 			}
@@ -357,8 +352,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 				return;
 			}
 			TrackCursor = other.TrackCursor;
-			System.Drawing.Color AColor = other.TrackColor;
-			TrackColor = AColor;
+			TrackColor = other.TrackColor;
 		}
 		catch
 		{

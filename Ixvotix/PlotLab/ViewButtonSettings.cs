@@ -42,24 +42,19 @@ namespace Ixvotix.PlotLab
 				if( Get_Own_Handle() != 0 )
 				{
 					{
-						System.Drawing.Color color = MouseOverBorderColor;
-						storage.MouseOverBorderColor.Set( color );
+						storage.MouseOverBorderColor.Set( MouseOverBorderColor );
 					};
 					{
-						System.Drawing.Color color = MouseOverColor;
-						storage.MouseOverColor.Set( color );
+						storage.MouseOverColor.Set( MouseOverColor );
 					};
 					{
-						System.Drawing.Color color = MouseDownBorderColor;
-						storage.MouseDownBorderColor.Set( color );
+						storage.MouseDownBorderColor.Set( MouseDownBorderColor );
 					};
 					{
-						System.Drawing.Color color = MouseDownColor;
-						storage.MouseDownColor.Set( color );
+						storage.MouseDownColor.Set( MouseDownColor );
 					};
 					{
-						bool enabled = Enabled;
-						storage.Enabled.Set( enabled );
+						storage.Enabled.Set( Enabled );
 					};
 				}
 				// The storage is assigned only after it is filled. The property reads above
@@ -366,24 +361,19 @@ namespace Ixvotix.PlotLab
 					return;
 				}
 				{
-					System.Drawing.Color color = other.MouseOverBorderColor;
-					MouseOverBorderColor = color;
+					MouseOverBorderColor = other.MouseOverBorderColor;
 				};
 				{
-					System.Drawing.Color color = other.MouseOverColor;
-					MouseOverColor = color;
+					MouseOverColor = other.MouseOverColor;
 				};
 				{
-					System.Drawing.Color color = other.MouseDownBorderColor;
-					MouseDownBorderColor = color;
+					MouseDownBorderColor = other.MouseDownBorderColor;
 				};
 				{
-					System.Drawing.Color color = other.MouseDownColor;
-					MouseDownColor = color;
+					MouseDownColor = other.MouseDownColor;
 				};
 				{
-					bool enabled = other.Enabled;
-					Enabled = enabled;
+					Enabled = other.Enabled;
 				};
 				Free = true;
 			}
@@ -471,24 +461,19 @@ namespace Ixvotix.PlotLab
 					return;
 				}
 				{
-					System.Drawing.Color color = other.MouseOverBorderColor;
-					MouseOverBorderColor = color;
+					MouseOverBorderColor = other.MouseOverBorderColor;
 				};
 				{
-					System.Drawing.Color color = other.MouseOverColor;
-					MouseOverColor = color;
+					MouseOverColor = other.MouseOverColor;
 				};
 				{
-					System.Drawing.Color color = other.MouseDownBorderColor;
-					MouseDownBorderColor = color;
+					MouseDownBorderColor = other.MouseDownBorderColor;
 				};
 				{
-					System.Drawing.Color color = other.MouseDownColor;
-					MouseDownColor = color;
+					MouseDownColor = other.MouseDownColor;
 				};
 				{
-					bool enabled = other.Enabled;
-					Enabled = enabled;
+					Enabled = other.Enabled;
 				};
 				Free = true;
 			}

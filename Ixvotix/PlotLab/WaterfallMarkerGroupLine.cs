@@ -46,18 +46,17 @@ namespace Ixvotix.PlotLab
       {
          if( __VCL_TMP_Storage__ == null )
          {
-            __T_VCL_TMP_STORAGE__ tmp = new __T_VCL_TMP_STORAGE__();
+            __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
             // Without a handle there is nothing to read, so the fields stay unassigned and later
             // reads return their unassigned values.
             if( Get_Own_Handle() != 0 ) {
-                tmp.Visible.Set( this.Visible );
-                tmp.UsePointsColor.Set( this.UsePointsColor );
-                System.Drawing.Color vclColorColor = this.Color;
-                tmp.Color.Set( vclColorColor );
-                tmp.Width.Set( this.Width );
+                storage.Visible.Set( this.Visible );
+                storage.UsePointsColor.Set( this.UsePointsColor );
+                storage.Color.Set( this.Color );
+                storage.Width.Set( this.Width );
  }
 
-            __VCL_TMP_Storage__ = tmp;
+            __VCL_TMP_Storage__ = storage;
          }
          // The base call runs after this object's storage is in place.
          base.VCL_PopulateStorage( InvalidateHandle );
@@ -70,30 +69,29 @@ namespace Ixvotix.PlotLab
       {
          if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
          {
-            __T_VCL_TMP_STORAGE__ tmp = __VCL_TMP_Storage__;
+            __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
             __VCL_TMP_Storage__ = null;
             // Visible
-            if( tmp.Visible.IsAssigned() )
+            if( storage.Visible.IsAssigned() )
             {
-                this.Visible = tmp.Visible.Get();
+                this.Visible = storage.Visible.Get();
             }
             // UsePointsColor
-            if( tmp.UsePointsColor.IsAssigned() )
+            if( storage.UsePointsColor.IsAssigned() )
             {
-                this.UsePointsColor = tmp.UsePointsColor.Get();
+                this.UsePointsColor = storage.UsePointsColor.Get();
             }
             // Color
-            if( tmp.Color.IsAssigned() )
+            if( storage.Color.IsAssigned() )
             {
-               System.Drawing.Color vclColorColor = tmp.Color.Get();
-               this.Color = vclColorColor;
+               this.Color = storage.Color.Get();
             }
             // Width
-            if( tmp.Width.IsAssigned() )
+            if( storage.Width.IsAssigned() )
             {
-                this.Width = tmp.Width.Get();
+                this.Width = storage.Width.Get();
             }
-            (tmp as IDisposable)?.Dispose();
+            (storage as IDisposable)?.Dispose();
          }
          // The base runs whether or not anything was copied here.
          base.VCL_PopulateFromStorage();
@@ -279,8 +277,7 @@ namespace Ixvotix.PlotLab
 
                   if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
                   {
-                     System.Drawing.Color vclColorColor = other.__VCL_TMP_Storage__.Color.Get();
-                     this.Color = vclColorColor;
+                     this.Color = other.__VCL_TMP_Storage__.Color.Get();
                   }
 
                   if( other.__VCL_TMP_Storage__.Width.IsAssigned() )
@@ -300,10 +297,7 @@ namespace Ixvotix.PlotLab
                // The source is live, so its current values are read through its own getters.
                this.Visible = other.Visible;
                this.UsePointsColor = other.UsePointsColor;
-               {
-                  System.Drawing.Color vclColorColor = other.Color;
-                  this.Color = vclColorColor;
-               }
+               this.Color = other.Color;
                this.Width = other.Width;
                ok = true;
          }
@@ -360,8 +354,7 @@ namespace Ixvotix.PlotLab
 
                   if( other.__VCL_TMP_Storage__.Color.IsAssigned() )
                   {
-                     System.Drawing.Color vclColorColor = other.__VCL_TMP_Storage__.Color.Get();
-                     this.Color = vclColorColor;
+                     this.Color = other.__VCL_TMP_Storage__.Color.Get();
                   }
 
                   if( other.__VCL_TMP_Storage__.Width.IsAssigned() )
@@ -379,10 +372,7 @@ namespace Ixvotix.PlotLab
 
                this.Visible = other.Visible;
                this.UsePointsColor = other.UsePointsColor;
-               {
-                  System.Drawing.Color vclColorColor = other.Color;
-                  this.Color = vclColorColor;
-               }
+               this.Color = other.Color;
                this.Width = other.Width;
                ok = true;
          }

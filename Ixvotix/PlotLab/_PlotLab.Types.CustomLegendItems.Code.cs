@@ -57,7 +57,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		new public CustomLegendItem Add()
 		{
-			return (CustomLegendItem)base.Add();
+			return base.Add();
 		}
 		
 		public override void Add(int count)

@@ -59,7 +59,7 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		new public LegendGroupCollectionItem Add()
 		{
-			return (LegendGroupCollectionItem)base.Add();
+			return base.Add();
 		}
 		
 		public override void Add(int count)
