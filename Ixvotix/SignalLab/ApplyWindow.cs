@@ -188,15 +188,15 @@ public class ApplyWindow : CommonRealFilter
 	/// </summary>
 	public ApplyWindow( bool FormInitSection ): base( FormInitSection )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( FormInitSection );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -204,16 +204,16 @@ public class ApplyWindow : CommonRealFilter
 
 	public ApplyWindow( System.ComponentModel.IComponent root ): base( root )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			// A non-null root means the component is created inside a form or designer container.
 			_VCL_InitializeDefaults( root != null ? true : false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -221,15 +221,15 @@ public class ApplyWindow : CommonRealFilter
 
 	public ApplyWindow()
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 

@@ -134,15 +134,15 @@ public class BandFilter : SimpleFilter
 
 	public BandFilter( bool FormInitSection ): base( FormInitSection )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( FormInitSection );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -150,15 +150,15 @@ public class BandFilter : SimpleFilter
 
 	public BandFilter( System.ComponentModel.IComponent root ): base( root )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( root != null ? true : false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -166,15 +166,15 @@ public class BandFilter : SimpleFilter
 
 	public BandFilter()
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 

@@ -33,15 +33,15 @@ public class BandPass : BandFilter
 	/// </summary>
 	public BandPass( bool FormInitSection ): base( FormInitSection )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( FormInitSection );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -49,15 +49,15 @@ public class BandPass : BandFilter
 
 	public BandPass( System.ComponentModel.IComponent root ): base( root )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( root != null ? true : false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -65,15 +65,15 @@ public class BandPass : BandFilter
 
 	public BandPass()
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 

@@ -41,15 +41,15 @@ public class CommonIirFilter : CommonRealFilter
 	/// </summary>
 	public CommonIirFilter( bool FormInitSection ): base( FormInitSection )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( FormInitSection );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -57,15 +57,15 @@ public class CommonIirFilter : CommonRealFilter
 
 	public CommonIirFilter( System.ComponentModel.IComponent root ): base( root )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( root != null ? true : false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -73,15 +73,15 @@ public class CommonIirFilter : CommonRealFilter
 
 	public CommonIirFilter()
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 

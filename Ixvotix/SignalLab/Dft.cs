@@ -288,45 +288,45 @@ public class Dft : Ixvotix.SignalLab.FourierComponent
   /// </summary>
   public Dft( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection ) : base(FormInitSection)
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( FormInitSection );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
 
   public Dft( System.ComponentModel.IComponent root ) : base(root)
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( root != null );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
 
   public Dft()
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( false );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }

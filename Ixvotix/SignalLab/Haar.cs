@@ -107,48 +107,48 @@ namespace Ixvotix
 
 		public Haar( [MarshalAs(UnmanagedType.U1)] bool FormInitSection ) : base( FormInitSection )
 		{
-			// Complete stays false if initialization throws, and the finally block then disposes
+			// constructed stays false if initialization throws, and the finally block then disposes
 			// the base so a partly built native object is released.
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( FormInitSection );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}
 
 		public Haar( System.ComponentModel.IComponent root ) : base( root )
 		{
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				// A non-null root means construction is part of form initialization.
 				_VCL_InitializeDefaults( root != null );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}
 
 		public Haar() // Constructor
 		{
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( false );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}

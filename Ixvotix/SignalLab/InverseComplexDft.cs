@@ -99,46 +99,46 @@ public class InverseComplexDft : Ixvotix.SignalLab.FourierComponent
   /// </summary>
   public InverseComplexDft( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection ) : base(FormInitSection)
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( FormInitSection );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
 
   public InverseComplexDft( System.ComponentModel.IComponent root ) : base(root)
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       // A non-null root is taken as construction during a form's initialization section.
       _VCL_InitializeDefaults( root != null );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
 
   public InverseComplexDft()
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( false );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }

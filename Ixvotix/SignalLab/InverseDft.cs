@@ -99,46 +99,46 @@ public class InverseDft : Ixvotix.SignalLab.FourierComponent
   /// </summary>
   public InverseDft( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection ) : base(FormInitSection)
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( FormInitSection );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
 
   public InverseDft( System.ComponentModel.IComponent root ) : base(root)
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       // A non-null root means the component is being built inside a form's initialization section.
       _VCL_InitializeDefaults( root != null );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
 
   public InverseDft()
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( false );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }

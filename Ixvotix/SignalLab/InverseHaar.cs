@@ -88,48 +88,48 @@ namespace Ixvotix
 
 		public InverseHaar( [MarshalAs(UnmanagedType.U1)] bool FormInitSection ) : base( FormInitSection )
 		{
-			// On an exception, Complete stays false and the base is disposed before the exception
+			// On an exception, constructed stays false and the base is disposed before the exception
 			// leaves the constructor.
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( FormInitSection );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}
 
 		public InverseHaar( System.ComponentModel.IComponent root ) : base( root )
 		{
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				// A non-null root is passed on as being in a form initialization section.
 				_VCL_InitializeDefaults( root != null );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}
 
 		public InverseHaar() // Constructor
 		{
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( false );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}

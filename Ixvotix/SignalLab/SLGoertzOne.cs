@@ -243,48 +243,48 @@ namespace Ixvotix
 
 		public GoertzOne( [MarshalAs(UnmanagedType.U1)] bool FormInitSection ) : base( FormInitSection )
 		{
-			// If initialization throws, Complete stays false and the base is disposed. This
+			// If initialization throws, constructed stays false and the base is disposed. This
 			// releases anything OpenVcl already created before the exception propagates.
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( FormInitSection );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}
 
 		public GoertzOne( System.ComponentModel.IComponent root ) : base( root )
 		{
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				// A non-null root is treated as being inside a form initialization section.
 				_VCL_InitializeDefaults( root != null );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}
 
 		public GoertzOne() // Constructor
 		{
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( false );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}

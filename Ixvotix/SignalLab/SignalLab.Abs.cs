@@ -24,31 +24,31 @@ public class Abs : CommonRealFilter
 	public Abs([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base(FormInitSection)
 	{
 		// If initialization throws, base.Dispose(true) runs before the exception propagates.
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(FormInitSection);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}
 
 	public Abs(System.ComponentModel.IComponent root) : base(root)
 	{
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			// A non-null root counts as form initialization.
 			_VCL_InitializeDefaults(root != null);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}
@@ -56,15 +56,15 @@ public class Abs : CommonRealFilter
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Reliability", "CA2000:DisposeObjectsBeforeLosingScope", Justification="Root Class")]
 	public Abs()
 	{
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(false);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}

@@ -112,31 +112,31 @@ public class GenericComplex : CommonComplexFilter
 	public GenericComplex([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base(FormInitSection)
 	{
 		// If initialization throws, base.Dispose(true) runs before the exception propagates.
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(FormInitSection);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}
 
 	public GenericComplex(System.ComponentModel.IComponent root) : base(root)
 	{
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			// A non-null root counts as form initialization.
 			_VCL_InitializeDefaults(root != null);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}
@@ -144,15 +144,15 @@ public class GenericComplex : CommonComplexFilter
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Reliability", "CA2000:DisposeObjectsBeforeLosingScope", Justification="Root Class")]
 	public GenericComplex()
 	{
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(false);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}

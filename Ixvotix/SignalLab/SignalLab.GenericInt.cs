@@ -110,31 +110,31 @@ public class GenericInt : CommonIntegerFilter
 	public GenericInt([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base(FormInitSection)
 	{
 		// If initialization throws, base.Dispose(true) runs and the exception still propagates.
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(FormInitSection);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}
 
 	public GenericInt(System.ComponentModel.IComponent root) : base(root)
 	{
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			// A non-null root is treated as form initialization.
 			_VCL_InitializeDefaults(root != null);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}
@@ -142,15 +142,15 @@ public class GenericInt : CommonIntegerFilter
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Reliability", "CA2000:DisposeObjectsBeforeLosingScope", Justification="Root Class")]
 	public GenericInt()
 	{
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(false);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}

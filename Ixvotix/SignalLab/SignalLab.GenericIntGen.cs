@@ -52,30 +52,30 @@ public class GenericIntGen : CommonIntGen
 	public GenericIntGen([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base(FormInitSection)
 	{
 		// If initialization throws, base.Dispose(true) runs before the exception propagates.
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(FormInitSection);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}
 
 	public GenericIntGen(System.ComponentModel.IComponent root) : base(root)
 	{
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(root != null);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}
@@ -83,15 +83,15 @@ public class GenericIntGen : CommonIntGen
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Reliability", "CA2000:DisposeObjectsBeforeLosingScope", Justification="Root Class")]
 	public GenericIntGen()
 	{
-		bool __OK = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults(false);
-			__OK = true;
+			constructed = true;
 		}
 		finally
 		{
-			if ( ! __OK )
+			if ( ! constructed )
 				base.Dispose(true);
 		}
 	}

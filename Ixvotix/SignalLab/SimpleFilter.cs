@@ -190,15 +190,15 @@ public class SimpleFilter : CommonRealFilter
 
 	public SimpleFilter( bool FormInitSection ): base( FormInitSection )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( FormInitSection );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -206,15 +206,15 @@ public class SimpleFilter : CommonRealFilter
 
 	public SimpleFilter( System.ComponentModel.IComponent root ): base( root )
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( root != null ? true : false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 
@@ -222,15 +222,15 @@ public class SimpleFilter : CommonRealFilter
 
 	public SimpleFilter()
 	{
-		bool VCL_VCL_CreateSuccessfull = false;
+		bool constructed = false;
 		try
 		{
 			_VCL_InitializeDefaults( false );
-			VCL_VCL_CreateSuccessfull = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !VCL_VCL_CreateSuccessfull )
+			if( !constructed )
 				base.Dispose( true );
 		}
 

@@ -130,45 +130,45 @@ namespace Ixvotix
 		{
 			// If initialization fails, the base is disposed before the exception propagates,
 			// releasing any native object already opened.
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( FormInitSection );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}
 
 		public HighPass( System.ComponentModel.IComponent root ) : base( root )
 		{
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( root != null );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}
 
 		public HighPass() // Constructor
 		{
-			bool Complete = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults( false );
-				Complete = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( ! Complete )
+				if( ! constructed )
 					base.Dispose( true );
 			}
 		}

@@ -337,15 +337,15 @@ namespace SignalLab
     {
         // If initialization throws, the base part is disposed before the exception leaves the
         // constructor, so a half-built component does not keep native resources.
-        bool __vcl_Ready = false;
+        bool constructed = false;
         try
         {
               this._VCL_InitializeDefaults( FormInitSection );
-              __vcl_Ready = true;
+              constructed = true;
         }
         finally
         {
-              if(!__vcl_Ready)
+              if(!constructed)
                    base.Dispose(true);
         }
 
@@ -355,17 +355,17 @@ namespace SignalLab
     public SignalGen( System.ComponentModel.IComponent root )
         : base( root )
     {
-        bool __vcl_Ready = false;
+        bool constructed = false;
         try
         {
               // A non-null root means the component is hosted, and it is treated like form
               // initialization.
               this._VCL_InitializeDefaults( ( root == null ? ( false ) : ( true ) ) );
-              __vcl_Ready = true;
+              constructed = true;
         }
         finally
         {
-              if(!__vcl_Ready)
+              if(!constructed)
                    base.Dispose(true);
         }
 
@@ -374,15 +374,15 @@ namespace SignalLab
 
     public SignalGen()
     {
-        bool __vcl_Ready = false;
+        bool constructed = false;
         try
         {
               this._VCL_InitializeDefaults( false );
-              __vcl_Ready = true;
+              constructed = true;
         }
         finally
         {
-              if(!__vcl_Ready)
+              if(!constructed)
                    base.Dispose(true);
         }
 

@@ -311,15 +311,15 @@ namespace SignalLab
     public Snapshot( bool FormInitSection )
         : base( FormInitSection )
     {
-        bool __vcl_Ready = false;
+        bool constructed = false;
         try
         {
               this._VCL_InitializeDefaults( FormInitSection );
-              __vcl_Ready = true;
+              constructed = true;
         }
         finally
         {
-              if(!__vcl_Ready)
+              if(!constructed)
                    base.Dispose(true);
         }
 
@@ -332,15 +332,15 @@ namespace SignalLab
     public Snapshot( System.ComponentModel.IComponent root )
         : base( root )
     {
-        bool __vcl_Ready = false;
+        bool constructed = false;
         try
         {
               this._VCL_InitializeDefaults( ( root == null ? ( false ) : ( true ) ) );
-              __vcl_Ready = true;
+              constructed = true;
         }
         finally
         {
-              if(!__vcl_Ready)
+              if(!constructed)
                    base.Dispose(true);
         }
 
@@ -349,15 +349,15 @@ namespace SignalLab
 
     public Snapshot()
     {
-        bool __vcl_Ready = false;
+        bool constructed = false;
         try
         {
               this._VCL_InitializeDefaults( false );
-              __vcl_Ready = true;
+              constructed = true;
         }
         finally
         {
-              if(!__vcl_Ready)
+              if(!constructed)
                    base.Dispose(true);
         }
 

@@ -105,46 +105,46 @@ public class InverseComplexFourier : Ixvotix.SignalLab.FourierComponent
   /// </summary>
   public InverseComplexFourier( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection ) : base(FormInitSection)
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( FormInitSection );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
 
   public InverseComplexFourier( System.ComponentModel.IComponent root ) : base(root)
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       // A non-null root is treated as construction inside a form's initialization section.
       _VCL_InitializeDefaults( root != null );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
 
   public InverseComplexFourier()
   {
-    bool HasDone = false;
+    bool constructed = false;
     try
     {
       _VCL_InitializeDefaults( false );
-      HasDone = true;
+      constructed = true;
     }
     finally
     {
-      if( ! HasDone )
+      if( ! constructed )
         base.Dispose( true );
     }
   }
