@@ -102,10 +102,10 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	public AxisToolBarButtons( int handle ) : 
 		base( handle )
 	{
-		// If creating any button throws, __objectValid stays false. The finally block then calls
+		// If creating any button throws, constructed stays false. The finally block then calls
 		// base.Dispose(true) before the exception leaves the constructor. The flag must be set
 		// only after the last child is created.
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			// Each name string matches its property name, as the setters use the same names. Keep
@@ -114,11 +114,11 @@ public class AxisToolBarButtons : Vcl.VclProperty
 			__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut" );
 			__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff" );
 			__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -130,14 +130,14 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	public AxisToolBarButtons( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.AxisToolBarButtons other ) : 
 		base( container, handle, other )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			// With a null source the base copy still runs, but all four button fields stay null.
 			// Dispose tolerates that, but code that reads the buttons directly does not.
 			if( other == null )
 			{
-				__objectValid = true;
+				constructed = true;
 				return;
 			}
 
@@ -145,11 +145,11 @@ public class AxisToolBarButtons : Vcl.VclProperty
 			__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut", other.ZoomOut );
 			__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff", other.ZoomOff );
 			__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir", other.ZoomOneDir );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -157,18 +157,18 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	public AxisToolBarButtons( Vcl.IVclContainer container, int handle ) : 
 		base( container, handle )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_ZoomIn = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomIn" );
 			__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut" );
 			__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff" );
 			__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -176,12 +176,12 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	public AxisToolBarButtons( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.AxisToolBarButtons other ) : 
 		base( container, property_name, other )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			if( other == null )
 			{
-				__objectValid = true;
+				constructed = true;
 				return;
 			}
 
@@ -189,11 +189,11 @@ public class AxisToolBarButtons : Vcl.VclProperty
 			__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut", other.ZoomOut );
 			__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff", other.ZoomOff );
 			__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir", other.ZoomOneDir );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -201,18 +201,18 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	public AxisToolBarButtons( Vcl.IVclContainer container, string property_name ) : 
 		base( container, property_name )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_ZoomIn = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomIn" );
 			__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut" );
 			__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff" );
 			__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -220,18 +220,18 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	public AxisToolBarButtons( Vcl.IVclContainer container ) : 
 		base( container )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_ZoomIn = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomIn" );
 			__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut" );
 			__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff" );
 			__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -239,18 +239,18 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	public AxisToolBarButtons() : 
 		base()
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_ZoomIn = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomIn" );
 			__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut" );
 			__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff" );
 			__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -343,15 +343,15 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	{
 		// If creating Buttons throws, the finally block calls base.Dispose(true) before the
 		// exception propagates.
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -363,22 +363,22 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	public AxisToolBar( Vcl.IVclContainer container, int handle, Ixvotix.PlotLab.AxisToolBar other ) : 
 		base( container, handle, other )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			// With a null source the base copy still runs, but Buttons stays null.
 			if( other == null )
 			{
-				__objectValid = true;
+				constructed = true;
 				return;
 			}
 
 			__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons", other.Buttons );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -386,15 +386,15 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	public AxisToolBar( Vcl.IVclContainer container, int handle ) : 
 		base( container, handle )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -402,21 +402,21 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	public AxisToolBar( Vcl.IVclContainer container, string property_name, Ixvotix.PlotLab.AxisToolBar other ) : 
 		base( container, property_name, other )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			if( other == null )
 			{
-				__objectValid = true;
+				constructed = true;
 				return;
 			}
 
 			__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons", other.Buttons );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -424,15 +424,15 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	public AxisToolBar( Vcl.IVclContainer container, string property_name ) : 
 		base( container, property_name )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -440,15 +440,15 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	public AxisToolBar( Vcl.IVclContainer container ) : 
 		base( container )
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}
@@ -456,15 +456,15 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 	public AxisToolBar() : 
 		base()
 	{
-		bool __objectValid = false;
+		bool constructed = false;
 		try
 		{
 			__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons" );
-			__objectValid = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( !__objectValid )
+			if( !constructed )
 				base.Dispose( true );
 		}
 	}

@@ -37,20 +37,20 @@ namespace Ixvotix.PlotLab
         {
             if( __VCL_TMP_Storage__ == null )
             {
-                __T_VCL_TMP_STORAGE__ TempStorage = new __T_VCL_TMP_STORAGE__();
+                __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
                 // Current values can only be read back when a native control exists. Without one,
                 // the new storage starts empty and each entry stays unassigned until a setter
                 // fills it.
                 if( Get_Own_Handle() != 0 )
                 {
-                    TempStorage.NavigateMode.Set( this.NavigateMode );
-                    TempStorage.Visible.Set( this.Visible );
+                    storage.NavigateMode.Set( this.NavigateMode );
+                    storage.Visible.Set( this.Visible );
                 }
 
                 // Once this field is non-null, the NavigateMode, Visible and Hold setters write
                 // into the storage instead of the native control. The getters for Visible and Hold
                 // also read from it.
-                __VCL_TMP_Storage__ = TempStorage;
+                __VCL_TMP_Storage__ = storage;
             }
 
             base.VCL_PopulateStorage( InvalidateHandle );
@@ -66,18 +66,18 @@ namespace Ixvotix.PlotLab
                     // Visible setters below write to the storage whenever it is non-null, so
                     // clearing it first sends these assignments to the native control instead of
                     // back into the storage.
-                    __T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
+                    __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
                     __VCL_TMP_Storage__ = null;
 
                     // Only values that were set while the handle was missing are applied.
                     // Unassigned entries leave the native defaults as they are.
-                    if( TempStorage.NavigateMode.IsAssigned() )
-                        this.NavigateMode = TempStorage.NavigateMode.Get();
+                    if( storage.NavigateMode.IsAssigned() )
+                        this.NavigateMode = storage.NavigateMode.Get();
 
-                    if( TempStorage.Visible.IsAssigned() )
-                        this.Visible = TempStorage.Visible.Get();
+                    if( storage.Visible.IsAssigned() )
+                        this.Visible = storage.Visible.Get();
 
-                    (TempStorage as IDisposable)?.Dispose();
+                    (storage as IDisposable)?.Dispose();
                 }
                 
                 // Handlers added before the native control existed are registered with it here.
@@ -700,7 +700,7 @@ namespace Ixvotix.PlotLab
 
 		public DataDisplay( System.ComponentModel.IComponent root, [MarshalAs(UnmanagedType.U1)] bool FormInitSection, [MarshalAs(UnmanagedType.U1)] bool Reserved ) : base( root, FormInitSection, false )
 		{
-			bool VCL_CompInitialized = false;
+			bool constructed = false;
 			try
 			{
                 // m_InUpdate stays raised while the defaults are applied and is lowered again
@@ -711,20 +711,20 @@ namespace Ixvotix.PlotLab
                 _VCL_InitializeDefaults( root != null ? (true) : (false), true );
                 
                 --m_InUpdate;
-				VCL_CompInitialized = true;
+				constructed = true;
 			}
 			finally
 			{
 				// If initialization throws, the base class is disposed before the exception
 				// propagates, so a partly built control does not keep its native resources.
-				if( !VCL_CompInitialized )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
 		
 		public DataDisplay( System.ComponentModel.IComponent root, [MarshalAs(UnmanagedType.U1)] bool FormInitSection ) : base( root, FormInitSection, false )
 		{
-			bool VCL_CompInitialized = false;
+			bool constructed = false;
 			try
 			{
                 ++m_InUpdate;
@@ -732,33 +732,33 @@ namespace Ixvotix.PlotLab
                 _VCL_InitializeDefaults( root != null ? (true) : (false), false );
                 
                 --m_InUpdate;
-				VCL_CompInitialized = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !VCL_CompInitialized )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
 		
         public DataDisplay([MarshalAs(UnmanagedType.U1)] bool FormInitSection) : base( FormInitSection )
         { 
-			bool VCL_CompInitialized = false;
+			bool constructed = false;
 			try
 			{
                 _VCL_InitializeDefaults( FormInitSection,  false  );
-				VCL_CompInitialized = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !VCL_CompInitialized )
+				if( !constructed )
 					base.Dispose( true );
 			}
         }
 
 		public DataDisplay( System.ComponentModel.IContainer container ) : base( container )
         {
-			bool VCL_CompInitialized = false;
+			bool constructed = false;
 			try
 			{
                 ++m_InUpdate;
@@ -767,18 +767,18 @@ namespace Ixvotix.PlotLab
                 _VCL_InitializeDefaults( container != null ? (true) : (false), false );
                 
                 --m_InUpdate;
-				VCL_CompInitialized = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !VCL_CompInitialized )
+				if( !constructed )
 					base.Dispose( true );
 			}
         }
 
 		public DataDisplay( System.ComponentModel.IComponent root ) : base( root )
         {
-			bool VCL_CompInitialized = false;
+			bool constructed = false;
 			try
 			{
                 ++m_InUpdate;
@@ -786,11 +786,11 @@ namespace Ixvotix.PlotLab
                 _VCL_InitializeDefaults( root != null ? (true) : (false), false );
                 
                 --m_InUpdate;
-				VCL_CompInitialized = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !VCL_CompInitialized )
+				if( !constructed )
 					base.Dispose( true );
 			}
         }
@@ -801,30 +801,30 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public DataDisplay( int Reserved ) : base( 100 )
         {
-			bool VCL_CompInitialized = false;
+			bool constructed = false;
 			try
 			{
                 _VCL_InitializeDefaults( false,  true  );
-				VCL_CompInitialized = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !VCL_CompInitialized )
+				if( !constructed )
 					base.Dispose( true );
 			}
         }
 
 		public DataDisplay() : base( 100 )
         {
-			bool VCL_CompInitialized = false;
+			bool constructed = false;
 			try
 			{
                 _VCL_InitializeDefaults( false,  false  );
-				VCL_CompInitialized = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !VCL_CompInitialized )
+				if( !constructed )
 					base.Dispose( true );
 			}
         }

@@ -79,7 +79,7 @@ namespace Ixvotix
 			{
 				if( __VCL_TMP_Storage__  == null )
 				{
-					var TempStorage = new __T_VCL_TMP_STORAGE__();
+					var storage = new __T_VCL_TMP_STORAGE__();
 					// Without a handle there is nothing to read, so the new buffer stays empty and
 					// no field is marked assigned.
 					if( Get_Own_Handle() != 0 )
@@ -87,14 +87,14 @@ namespace Ixvotix
 						// The colour is read through the getter before the buffer is stored, so it
 						// still comes from the native property rather than from the buffer being
 						// filled.
-						TempStorage.Color.Set( this.Color );
-						TempStorage.CanDrag.Set( this.CanDrag );
-						TempStorage.Kind.Set( this.Kind );
-						TempStorage.XAxisIndex.Set( this.XAxisIndex );
-						TempStorage.YAxisIndex.Set( this.YAxisIndex );
+						storage.Color.Set( this.Color );
+						storage.CanDrag.Set( this.CanDrag );
+						storage.Kind.Set( this.Kind );
+						storage.XAxisIndex.Set( this.XAxisIndex );
+						storage.YAxisIndex.Set( this.YAxisIndex );
 					}
 
-					__VCL_TMP_Storage__ = TempStorage;
+					__VCL_TMP_Storage__ = storage;
 				}
 				
 				base.VCL_PopulateStorage( InvalidateHandle );
@@ -113,33 +113,33 @@ namespace Ixvotix
 
 					if( __VCL_TMP_Storage__ != null )
 					{
-						var TempStorage = __VCL_TMP_Storage__;
+						var storage = __VCL_TMP_Storage__;
 						// The storage field is cleared before the setters run, so each setter
 						// below takes its native branch instead of writing back into the buffer
 						// being drained.
 						__VCL_TMP_Storage__ = null;
 
-						if( TempStorage.Color.IsAssigned() )
+						if( storage.Color.IsAssigned() )
 						{
-							this.Color = TempStorage.Color.Get();
+							this.Color = storage.Color.Get();
 						}
 						
-						if( TempStorage.CanDrag.IsAssigned() )
-							this.CanDrag = TempStorage.CanDrag.Get();
+						if( storage.CanDrag.IsAssigned() )
+							this.CanDrag = storage.CanDrag.Get();
 						
-						if( TempStorage.Kind.IsAssigned() )
-							this.Kind = TempStorage.Kind.Get();
+						if( storage.Kind.IsAssigned() )
+							this.Kind = storage.Kind.Get();
 						
-						if( TempStorage.XAxisIndex.IsAssigned() )
-							this.XAxisIndex = TempStorage.XAxisIndex.Get();
+						if( storage.XAxisIndex.IsAssigned() )
+							this.XAxisIndex = storage.XAxisIndex.Get();
 						
-						if( TempStorage.YAxisIndex.IsAssigned() )
-							this.YAxisIndex = TempStorage.YAxisIndex.Get();
+						if( storage.YAxisIndex.IsAssigned() )
+							this.YAxisIndex = storage.YAxisIndex.Get();
 						
 						{
-							System.IDisposable TempDisposable = TempStorage as System.IDisposable;
-							if( TempDisposable != null )
-								TempDisposable.Dispose();
+							System.IDisposable disposable = storage as System.IDisposable;
+							if( disposable != null )
+								disposable.Dispose();
 						}
 					}
 					
@@ -761,21 +761,21 @@ namespace Ixvotix
 							m_VCL_OnMouseUpDispatch.ClearReff( Get_Own_Handle(), "OnMouseUp" );
 			
 							{
-								System.IDisposable TempDisposable = m_VCL_Position;
-								if( TempDisposable != null )
-									TempDisposable.Dispose();
+								System.IDisposable disposable = m_VCL_Position;
+								if( disposable != null )
+									disposable.Dispose();
 							}
 			
 							{
-								System.IDisposable TempDisposable = m_VCL_Channels;
-								if( TempDisposable != null )
-									TempDisposable.Dispose();
+								System.IDisposable disposable = m_VCL_Channels;
+								if( disposable != null )
+									disposable.Dispose();
 							}
 			
 							{
-								System.IDisposable TempDisposable = m_VCL_CursorLinks;
-								if( TempDisposable != null )
-									TempDisposable.Dispose();
+								System.IDisposable disposable = m_VCL_CursorLinks;
+								if( disposable != null )
+									disposable.Dispose();
 							}
 						}
 					}

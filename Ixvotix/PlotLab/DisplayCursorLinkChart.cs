@@ -38,18 +38,18 @@ public override void VCL_PopulateStorage( bool InvalidateHandle )
 {
 	if( __VCL_TMP_Storage__ == null )
 	{
-		__T_VCL_TMP_STORAGE__ local = new __T_VCL_TMP_STORAGE__();
+		__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 
 		// Indices are captured only when a handle exists. Otherwise they stay unassigned, so
 		// VCL_PopulateFromStorage later leaves the handle's values untouched.
 		if( Get_Own_Handle() != 0 )
 		{
-		   local.BeginCursorIndex.Set( BeginCursorIndex );
-		   local.EndCursorIndex.Set( EndCursorIndex );
+		   storage.BeginCursorIndex.Set( BeginCursorIndex );
+		   storage.EndCursorIndex.Set( EndCursorIndex );
 		}
 		// Storage is assigned only after it is filled, so the getters above still read from the
 		// handle during the capture.
-		__VCL_TMP_Storage__ = local;
+		__VCL_TMP_Storage__ = storage;
 	}
 	base.VCL_PopulateStorage( InvalidateHandle );
 }
@@ -59,18 +59,18 @@ public override void VCL_PopulateFromStorage()
 	{
 		if( __VCL_TMP_Storage__ != null )
 		{
-			__T_VCL_TMP_STORAGE__ local = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			// Storage is detached before the indices are assigned, so the setters below write to
 			// the native handle instead of back into this storage.
 			__VCL_TMP_Storage__ = null;
 		
-			if( local.BeginCursorIndex.IsAssigned() )
-			   BeginCursorIndex = local.BeginCursorIndex.Get();
-			if( local.EndCursorIndex.IsAssigned() )
-			   EndCursorIndex = local.EndCursorIndex.Get();
-			var disp = local as System.IDisposable;
-			if( disp != null )
-				 disp.Dispose();
+			if( storage.BeginCursorIndex.IsAssigned() )
+			   BeginCursorIndex = storage.BeginCursorIndex.Get();
+			if( storage.EndCursorIndex.IsAssigned() )
+			   EndCursorIndex = storage.EndCursorIndex.Get();
+			var disposable = storage as System.IDisposable;
+			if( disposable != null )
+				 disposable.Dispose();
 		}
 	}
 	base.VCL_PopulateFromStorage();
@@ -201,9 +201,9 @@ public override void VCL_DestroyIntStorge()
 {
 	if( __VCL_TMP_Storage__ != null )
 	{
-		var disp = __VCL_TMP_Storage__ as System.IDisposable;
-		if( disp != null )
-			 disp.Dispose();
+		var disposable = __VCL_TMP_Storage__ as System.IDisposable;
+		if( disposable != null )
+			 disposable.Dispose();
 		// Cleared so Get_Has_Storage reports false and the getters fall through to the handle.
 		__VCL_TMP_Storage__ = null;
 	}
@@ -416,9 +416,9 @@ void DisposeMembers( )
 		
 	if( __VCL_TMP_Storage__ != null )
 	{
-		var disp = __VCL_TMP_Storage__ as System.IDisposable;
-		if( disp != null )
-			 disp.Dispose();
+		var disposable = __VCL_TMP_Storage__ as System.IDisposable;
+		if( disposable != null )
+			 disposable.Dispose();
 	}
 	if( __m_VCL_MeasurementLine != null ) __m_VCL_MeasurementLine.Dispose();
 	if( __m_VCL_Selection != null ) __m_VCL_Selection.Dispose();

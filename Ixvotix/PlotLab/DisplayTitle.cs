@@ -41,17 +41,17 @@ namespace Ixvotix.PlotLab
 			// Storage is created only once, so repeated calls keep values already buffered.
 			if( __VCL_TMP_Storage__ == null )
 			{
-				var VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				var storage = new __T_VCL_TMP_STORAGE__();
 				// With a handle, the current native text is captured. Without one, the entry stays
 				// unassigned.
 				if( Get_Own_Handle() != 0 )
 				{
-					VCL_TMP_Storage.Text.Set( Text );
+					storage.Text.Set( Text );
 				}
 
 				// Assigned only after the copy. Reading Text while the storage is still null goes
 				// to the native control, not to the empty buffer.
-				__VCL_TMP_Storage__ = VCL_TMP_Storage;
+				__VCL_TMP_Storage__ = storage;
 			}
 
 			base.VCL_PopulateStorage(InvalidateHandle);
@@ -62,17 +62,17 @@ namespace Ixvotix.PlotLab
 			// Without a handle the buffer is kept, so the text survives until a later call.
 			if( (Get_Own_Handle() != 0) && (__VCL_TMP_Storage__ != null) )
 			{
-				var VCL_TMP_Storage = __VCL_TMP_Storage__;
+				var storage = __VCL_TMP_Storage__;
 				// Cleared before Text is assigned, so the setter writes to the native control
 				// instead of back into the buffer.
 				__VCL_TMP_Storage__ = null;
 				// An unassigned entry leaves the native text unchanged.
-				if( VCL_TMP_Storage.Text.IsAssigned() )
+				if( storage.Text.IsAssigned() )
 				{
-					Text = VCL_TMP_Storage.Text.Get();
+					Text = storage.Text.Get();
 				} // if
 
-                (VCL_TMP_Storage as IDisposable)?.Dispose();
+                (storage as IDisposable)?.Dispose();
 			}
 
 			base.VCL_PopulateFromStorage();

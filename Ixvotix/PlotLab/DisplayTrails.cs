@@ -59,9 +59,9 @@ public class DisplayTrails : Vcl.VclProperty
 					}
 			}
 			{
-			var dis = storage as IDisposable;
-			if( dis != null )
-				dis.Dispose();
+			var disposable = storage as IDisposable;
+			if( disposable != null )
+				disposable.Dispose();
 			}
 		}
 		base.VCL_PopulateFromStorage();
@@ -100,9 +100,9 @@ public class DisplayTrails : Vcl.VclProperty
 	
 		if( __VCL_TMP_Storage__ != null )
                 {
-                        var Dis = __VCL_TMP_Storage__ as System.IDisposable;
-                        if( Dis != null )
-                            Dis.Dispose();
+                        var disposable = __VCL_TMP_Storage__ as System.IDisposable;
+                        if( disposable != null )
+                            disposable.Dispose();
                             
                         __VCL_TMP_Storage__ = null;
                }
@@ -319,15 +319,15 @@ public class DisplayTrails : Vcl.VclProperty
 
 		if( __VCL_TMP_Storage__ != null )
 		{
-			var Dis = __VCL_TMP_Storage__ as System.IDisposable;
-			if( Dis != null )
-				Dis.Dispose();
+			var disposable = __VCL_TMP_Storage__ as System.IDisposable;
+			if( disposable != null )
+				disposable.Dispose();
 		}
 			
 		{
-			var Dis = __m_VCL_Font;
-			if( Dis != null )
-				Dis.Dispose();
+			var font = __m_VCL_Font;
+			if( font != null )
+				font.Dispose();
 		}
 	}
 
