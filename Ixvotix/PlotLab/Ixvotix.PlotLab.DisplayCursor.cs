@@ -398,25 +398,25 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				System.Int32 VCLResult;
+				System.Int32 result;
 				// Local storage takes precedence over the handle, so a value set before the
 				// control existed is read back unchanged until the storage is flushed.
 				if( __VCL_TMP_Storage__ != null )
 				{
-					VCLResult = __VCL_TMP_Storage__.XAxisIndex.Get();
+					result = __VCL_TMP_Storage__.XAxisIndex.Get();
 				}
 				else
 				if( Get_Own_Handle() != 0 )
 				{
-					VCLResult = Ixvotix.PlotLab.Native.TSLDisplayChannel.GetXAxisIndex( Get_Own_Handle() );
+					result = Ixvotix.PlotLab.Native.TSLDisplayChannel.GetXAxisIndex( Get_Own_Handle() );
 				}
 				else
 				{
 					// With neither storage nor handle, the getter reports 0 as a fallback value.
-					VCLResult = 0;
+					result = 0;
 				}
 
-				return VCLResult;
+				return result;
 			}
 
 			set
@@ -446,22 +446,22 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				System.Int32 VCLResult;
+				System.Int32 result;
 				if( __VCL_TMP_Storage__ != null )
 				{
-					VCLResult = __VCL_TMP_Storage__.YAxisIndex.Get();
+					result = __VCL_TMP_Storage__.YAxisIndex.Get();
 				}
 				else
 				if( Get_Own_Handle() != 0 )
 				{
-					VCLResult = Ixvotix.PlotLab.Native.TSLDisplayChannel.GetYAxisIndex( Get_Own_Handle() );
+					result = Ixvotix.PlotLab.Native.TSLDisplayChannel.GetYAxisIndex( Get_Own_Handle() );
 				}
 				else
 				{
-					VCLResult = 0;
+					result = 0;
 				}
 
-				return VCLResult;
+				return result;
 			}
 
 			set
@@ -489,25 +489,25 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				System.Drawing.Color VCLResult;
+				System.Drawing.Color result;
 				if( __VCL_TMP_Storage__ != null )
 				{
-					VCLResult = __VCL_TMP_Storage__.Color.Get();
+					result = __VCL_TMP_Storage__.Color.Get();
 				}
 				else
 				if( Get_Own_Handle() != 0 )
 				{
 					// The native colour is kept as an integer and is converted through the
 					// library's colour mapping in both directions.
-					VCLResult = Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" ) );
+					result = Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" ) );
 				}
 				else
 				{
 					// With neither storage nor handle, the getter reports opaque black.
-					VCLResult = System.Drawing.Color.FromArgb( 0, 0, 0 );
+					result = System.Drawing.Color.FromArgb( 0, 0, 0 );
 				}
 
-				return VCLResult;
+				return result;
 			}
 
 			set
@@ -537,24 +537,24 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				System.Int32 VCLResult;
+				System.Int32 result;
 				if( __VCL_TMP_Storage__ != null )
 				{
-					VCLResult = __VCL_TMP_Storage__.Width.Get();
+					result = __VCL_TMP_Storage__.Width.Get();
 				}
 				else
 				if( Get_Own_Handle() != 0 )
 				{
-					VCLResult = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Width" );
+					result = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Width" );
 				}
 				else
 				{
 					// This fallback of 1 matches the DefaultValue attribute, so the designer does
 					// not serialize a width that was never set.
-					VCLResult = 1;
+					result = 1;
 				}
 
-				return VCLResult;
+				return result;
 			}
 
 			set
@@ -586,22 +586,22 @@ namespace Ixvotix.PlotLab
 		{
 			get
 			{
-				Ixvotix.PlotLab.ScopeChannelMode VCLResult;
+				Ixvotix.PlotLab.ScopeChannelMode result;
 				if( __VCL_TMP_Storage__ != null )
 				{
-					VCLResult = __VCL_TMP_Storage__.ChannelMode.Get();
+					result = __VCL_TMP_Storage__.ChannelMode.Get();
 				}
 				else
 				if( Get_Own_Handle() != 0 )
 				{
-					VCLResult = (Ixvotix.PlotLab.ScopeChannelMode) ( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ChannelMode" ) );
+					result = (Ixvotix.PlotLab.ScopeChannelMode) ( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ChannelMode" ) );
 				}
 				else
 				{
-					VCLResult = Ixvotix.PlotLab.ScopeChannelMode.Line;
+					result = Ixvotix.PlotLab.ScopeChannelMode.Line;
 				}
 
-				return VCLResult;
+				return result;
 			}
 
 			set

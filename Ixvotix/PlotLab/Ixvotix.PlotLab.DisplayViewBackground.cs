@@ -82,11 +82,11 @@ public class DisplayViewBackground : Vcl.VclProperty
 					UseControlColor = Storage.UseControlColor.Get();
 				}
 
-				System.IDisposable dispValue = Storage as System.IDisposable;
+				System.IDisposable disposable = Storage as System.IDisposable;
 
-				if( dispValue != null )
+				if( disposable != null )
 				{
-					dispValue.Dispose();
+					disposable.Dispose();
 					Storage = null;
 				}
 
@@ -199,11 +199,11 @@ public class DisplayViewBackground : Vcl.VclProperty
 		if ( __VCL_TMP_Storage__ != null )
 		{
 			// Destroy Value Contents
-			System.IDisposable dispValue = __VCL_TMP_Storage__ as System.IDisposable;
+			System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
 
-			if( dispValue != null )
+			if( disposable != null )
 			{
-				dispValue.Dispose();
+				disposable.Dispose();
 			}
 
 			__VCL_TMP_Storage__ = null;

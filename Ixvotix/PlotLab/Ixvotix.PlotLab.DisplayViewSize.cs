@@ -74,11 +74,11 @@ public class DisplayViewSize : Vcl.VclProperty
 					Size = Storage.Size.Get();
 				}
 
-				System.IDisposable dispValue = Storage as System.IDisposable;
+				System.IDisposable disposable = Storage as System.IDisposable;
 
-				if( dispValue != null )
+				if( disposable != null )
 				{
-					dispValue.Dispose();
+					disposable.Dispose();
 					Storage = null;
 				}
 
@@ -152,8 +152,7 @@ public class DisplayViewSize : Vcl.VclProperty
 			else if( Get_Own_Handle() != 0 )
 			{
 				// From Native Code
-				uint VCLResult = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Size" );
-				Result = VCLResult;
+				Result = Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Size" );
 				return Result;
 			}
 			else
@@ -187,11 +186,11 @@ public class DisplayViewSize : Vcl.VclProperty
 		if ( __VCL_TMP_Storage__ != null )
 		{
 			// Destroy Value Contents
-			System.IDisposable dispValue = __VCL_TMP_Storage__ as System.IDisposable;
+			System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
 
-			if( dispValue != null )
+			if( disposable != null )
 			{
-				dispValue.Dispose();
+				disposable.Dispose();
 			}
 
 			__VCL_TMP_Storage__ = null;

@@ -99,17 +99,17 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 	{
 		get
 		{
-			double VCL_RetValue;
+			double result;
 			// Storage takes priority over the handle; with neither, Step reads as 0.
 			if ( __VCL_TMP_Storage__ != null )
 			{
-				VCL_RetValue = __VCL_TMP_Storage__.Step.Get();
+				result = __VCL_TMP_Storage__.Step.Get();
 			}
 			else if (Get_Own_Handle() != 0)
-				VCL_RetValue = Access.VCL_GetDoubleProperty(Get_VCL_Handle(), "Step");
+				result = Access.VCL_GetDoubleProperty(Get_VCL_Handle(), "Step");
 			else
-				VCL_RetValue = 0D;
-			return VCL_RetValue;
+				result = 0D;
+			return result;
 		}
 		set
 		{

@@ -41,10 +41,10 @@ namespace SLScope
 		/// </summary>
 		public override void Delegate ( int P1, int P2, int P3, Ixvotix.PlotLab.RealPoint P4, ref bool P5)
 		{
-			Ixvotix.PlotLab.MarkerClickEventArgs LEventArgs = new Ixvotix.PlotLab.MarkerClickEventArgs(P2, P3, P4, P5);
-			mCallBack(mOwner, LEventArgs);
+			Ixvotix.PlotLab.MarkerClickEventArgs args = new Ixvotix.PlotLab.MarkerClickEventArgs(P2, P3, P4, P5);
+			mCallBack(mOwner, args);
 
-			P5 = LEventArgs.Handled;
+			P5 = args.Handled;
 		}
 
 
@@ -163,11 +163,11 @@ namespace SLScope
 		/// </summary>
 		public override void Delegate ( int P1, double P2, double P3, ref int P4, bool P5, ref bool P6)
 		{
-			Ixvotix.PlotLab.SampleDrawEventArgs LEventArgs = new Ixvotix.PlotLab.SampleDrawEventArgs(P2, P3, P4, P5, P6);
-			mCallBack(mOwner, LEventArgs);
+			Ixvotix.PlotLab.SampleDrawEventArgs args = new Ixvotix.PlotLab.SampleDrawEventArgs(P2, P3, P4, P5, P6);
+			mCallBack(mOwner, args);
 
-			P4 = LEventArgs.Canvas;
-			P6 = LEventArgs.DefaultDraw;
+			P4 = args.Canvas;
+			P6 = args.DefaultDraw;
 		}
 
 
@@ -226,10 +226,10 @@ namespace SLScope
 		/// </summary>
 		public override void Delegate ( int P1, int P2, int P3, int P4, Ixvotix.PlotLab.RealPoint P5, ref bool P6)
 		{
-			Ixvotix.PlotLab.ChannelClickEventArgs LEventArgs = new Ixvotix.PlotLab.ChannelClickEventArgs(P2, P3, P4, P5, P6);
-			mCallBack(mOwner, LEventArgs);
+			Ixvotix.PlotLab.ChannelClickEventArgs args = new Ixvotix.PlotLab.ChannelClickEventArgs(P2, P3, P4, P5, P6);
+			mCallBack(mOwner, args);
 
-			P6 = LEventArgs.Handled;
+			P6 = args.Handled;
 		}
 
 
@@ -278,10 +278,10 @@ namespace SLScope
 		/// </summary>
 		public override void Delegate ( int P1, System.Drawing.Point P2, Ixvotix.PlotLab.RealPoint P3, string P4)
 		{
-			Ixvotix.PlotLab.DataToolTipEventArgs LEventArgs = new Ixvotix.PlotLab.DataToolTipEventArgs(P2, P3, P4);
-			mCallBack(mOwner, LEventArgs);
+			Ixvotix.PlotLab.DataToolTipEventArgs args = new Ixvotix.PlotLab.DataToolTipEventArgs(P2, P3, P4);
+			mCallBack(mOwner, args);
 
-			P4 = LEventArgs.Text;
+			P4 = args.Text;
 		}
 
 
@@ -474,8 +474,7 @@ namespace SLScope
 		/// </summary>
 		public override void Delegate ( int P1, int P2, int P3, int P4, Ixvotix.PlotLab.RealPoint P5)
 		{
-			Ixvotix.PlotLab.OverChannelEventArgs LEventArgs = new Ixvotix.PlotLab.OverChannelEventArgs(P2, P3, P4, P5);
-			mCallBack(mOwner, LEventArgs);
+			mCallBack(mOwner, new Ixvotix.PlotLab.OverChannelEventArgs(P2, P3, P4, P5));
 
 		}
 
@@ -755,14 +754,14 @@ namespace PlotLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ LStorage = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-					LStorage.Name.Set( this.Name );
-					LStorage.Tag.Set( this.Tag );
+					storage.Name.Set( this.Name );
+					storage.Tag.Set( this.Tag );
 				}
 
-				__VCL_TMP_Storage__ = LStorage;
+				__VCL_TMP_Storage__ = storage;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
 		}
@@ -776,20 +775,20 @@ namespace PlotLab
 		{
 			if(( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null )) 
 			{
-				__T_VCL_TMP_STORAGE__ LStorage = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
 
-				if( LStorage.Name.IsAssigned() ) 
+				if( storage.Name.IsAssigned() ) 
 				{
-					this.Name = LStorage.Name.Get() ;
+					this.Name = storage.Name.Get() ;
 				}
-				if( LStorage.Tag.IsAssigned() ) 
+				if( storage.Tag.IsAssigned() ) 
 				{
-					this.Tag = LStorage.Tag.Get() ;
+					this.Tag = storage.Tag.Get() ;
 				}
-				System.IDisposable LDisposable = LStorage as System.IDisposable;
-				if( LDisposable != null )
-					LDisposable.Dispose();
+				System.IDisposable disposable = storage as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 			base.VCL_PopulateFromStorage();
 		}
@@ -864,9 +863,9 @@ namespace PlotLab
 			{
 				try
 				{
-					System.IDisposable LDisposable = __VCL_TMP_Storage__ as System.IDisposable;
-					if( LDisposable != null )
-						LDisposable.Dispose();
+					System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+					if( disposable != null )
+						disposable.Dispose();
 				}
 				finally
 				{
@@ -1077,9 +1076,9 @@ namespace PlotLab
 
 			if( __VCL_TMP_Storage__ != null )
 			{
-				System.IDisposable LDisposable = __VCL_TMP_Storage__ as System.IDisposable;
-				if( LDisposable != null )
-					LDisposable.Dispose();
+				System.IDisposable disposable = __VCL_TMP_Storage__ as System.IDisposable;
+				if( disposable != null )
+					disposable.Dispose();
 			}
 		}
 

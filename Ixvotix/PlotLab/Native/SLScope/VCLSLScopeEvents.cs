@@ -232,12 +232,12 @@ namespace Ixvotix.PlotLab.Native.SLScope
 
 		public override void Delegate( double SampleValue, ref double Step, ref bool Draw )
 		{
-			Ixvotix.PlotLab.CustomStepEventArgs LEventArgs = new Ixvotix.PlotLab.CustomStepEventArgs( SampleValue, Step, Draw );
-			mCallBack( mOwner, LEventArgs );
+			Ixvotix.PlotLab.CustomStepEventArgs args = new Ixvotix.PlotLab.CustomStepEventArgs( SampleValue, Step, Draw );
+			mCallBack( mOwner, args );
 
 			// The handler's step and drawing choice go back to the native side.
-			Step = LEventArgs.Step;
-			Draw = LEventArgs.Draw;
+			Step = args.Step;
+			Draw = args.Draw;
 		}
 
 		public void AddReff( int aHandle, string aEventName, Ixvotix.PlotLab.CustomStepEvent aDelegate )
