@@ -421,7 +421,7 @@ namespace Ixvotix.PlotLab
 		// Constructors
 		public Scope(System.ComponentModel.IComponent root, bool FormInitSection, bool __unnamed002): base(root, FormInitSection, false)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				// m_InUpdate stays raised during initialization so that OpenVcl takes its
@@ -431,11 +431,11 @@ namespace Ixvotix.PlotLab
 				m_InUpdate = m_InUpdate - 1;
 				// If initialization throws, this flag stays false and the finally block disposes
 				// the half-built control.
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -443,17 +443,17 @@ namespace Ixvotix.PlotLab
 		}
 		public Scope(System.ComponentModel.IComponent root, bool FormInitSection): base(root, FormInitSection, false)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				m_InUpdate = m_InUpdate + 1;
 				_VCL_InitializeDefaults(root != null, false);
 				m_InUpdate = m_InUpdate - 1;
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -461,16 +461,16 @@ namespace Ixvotix.PlotLab
 		}
 		public Scope(bool FormInitSection): base(FormInitSection)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				// Unlike the root and container constructors, this one does not raise m_InUpdate.
 				_VCL_InitializeDefaults(FormInitSection, false);
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -478,17 +478,17 @@ namespace Ixvotix.PlotLab
 		}
 		public Scope(System.ComponentModel.IContainer container): base(container)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				m_InUpdate = m_InUpdate + 1;
 				_VCL_InitializeDefaults(container != null, false);
 				m_InUpdate = m_InUpdate - 1;
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -496,17 +496,17 @@ namespace Ixvotix.PlotLab
 		}
 		public Scope(System.ComponentModel.IComponent root): base(root)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				m_InUpdate = m_InUpdate + 1;
 				_VCL_InitializeDefaults(root != null, false);
 				m_InUpdate = m_InUpdate - 1;
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -514,17 +514,17 @@ namespace Ixvotix.PlotLab
 		}
 		public Scope(int ExtraHandle): base(ExtraHandle)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				// Opened is true because the instance is wrapped around an existing ExtraHandle,
 				// so no new native object is created.
 				_VCL_InitializeDefaults(false, true);
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -532,15 +532,15 @@ namespace Ixvotix.PlotLab
 		}
 		public Scope(): base()
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults(false, false);
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -663,17 +663,17 @@ namespace Ixvotix.PlotLab
 		// Constructors
 		public ScopeLayer(System.ComponentModel.IComponent root, bool FormInitSection, bool __unnamed002): base(root, FormInitSection, false)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				m_InUpdate = m_InUpdate + 1;
 				_VCL_InitializeDefaults(root != null, true);
 				m_InUpdate = m_InUpdate - 1;
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -681,17 +681,17 @@ namespace Ixvotix.PlotLab
 		}
 		public ScopeLayer(System.ComponentModel.IComponent root, bool FormInitSection): base(root, FormInitSection, false)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				m_InUpdate = m_InUpdate + 1;
 				_VCL_InitializeDefaults(root != null, false);
 				m_InUpdate = m_InUpdate - 1;
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -699,15 +699,15 @@ namespace Ixvotix.PlotLab
 		}
 		public ScopeLayer(bool FormInitSection): base(FormInitSection)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults(FormInitSection, false);
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -715,17 +715,17 @@ namespace Ixvotix.PlotLab
 		}
 		public ScopeLayer(System.ComponentModel.IComponent root): base(root)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				m_InUpdate = m_InUpdate + 1;
 				_VCL_InitializeDefaults(root != null, false);
 				m_InUpdate = m_InUpdate - 1;
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -733,15 +733,15 @@ namespace Ixvotix.PlotLab
 		}
 		public ScopeLayer(int ExtraHandle): base(ExtraHandle)
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults(false, true);
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}
@@ -749,15 +749,15 @@ namespace Ixvotix.PlotLab
 		}
 		public ScopeLayer(): base()
 		{
-			bool __release_instance = false;
+			bool constructed = false;
 			try
 			{
 				_VCL_InitializeDefaults(false, false);
-				__release_instance = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( __release_instance == false )
+				if( constructed == false )
 				{
 					Dispose(true);
 				}

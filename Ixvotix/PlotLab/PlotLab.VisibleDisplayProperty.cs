@@ -35,10 +35,10 @@ public class VisibleDisplayProperty : DisplayProperty
     {
         if( __VCL_TMP_Storage__ == null )
         {
-            __T_VCL_TMP_STORAGE__ Value = new __T_VCL_TMP_STORAGE__();
+            __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
             if( Get_Own_Handle() != 0 )
-                Value.Visible.Set( Visible );
-            __VCL_TMP_Storage__ = Value;
+                storage.Visible.Set( Visible );
+            __VCL_TMP_Storage__ = storage;
         }
         base.VCL_PopulateStorage( InvalidateHandle );
 
@@ -51,12 +51,12 @@ public class VisibleDisplayProperty : DisplayProperty
         // An unassigned buffered value leaves the native value unchanged.
         if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
         {
-			__T_VCL_TMP_STORAGE__ Value = __VCL_TMP_Storage__;
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
-            if( Value.Visible.IsAssigned() )
-                Visible = Value.Visible.Get();
-            if( Value is System.IDisposable )
-                ((System.IDisposable) Value).Dispose();
+            if( storage.Visible.IsAssigned() )
+                Visible = storage.Visible.Get();
+            if( storage is System.IDisposable )
+                ((System.IDisposable) storage).Dispose();
 
 		}
 		

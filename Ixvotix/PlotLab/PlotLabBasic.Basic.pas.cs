@@ -188,8 +188,8 @@ public class DisplayEllipticPoint : VclProperty
 	public DisplayEllipticPoint( Vcl.IVclContainer container,  int handle, DisplayEllipticPoint other ) :
 		base( container, handle, other )
 	{
-		bool pbInit;
-		pbInit = false;
+		bool constructed;
+		constructed = false;
 		try
 		{
 			// This point keeps values in storage whenever its container does.
@@ -198,7 +198,7 @@ public class DisplayEllipticPoint : VclProperty
 			
 			if( other == null )
 			{
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
@@ -210,26 +210,26 @@ public class DisplayEllipticPoint : VclProperty
 				if( other.__VCL_TMP_Storage__.Y.IsAssigned()  )
 					Y = other.__VCL_TMP_Storage__.Y.Get();
 				
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
 			// A source that has neither storage nor a handle has no values to copy.
 			if( !other.Get_Has_Storage() && other.Get_Own_Handle() == 0  )
 			{
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
 			X = other.X;
 			Y = other.Y;
-			pbInit = true;
+			constructed = true;
 		}
 		finally
 		{
 			// If an exception left the object half built, the base is disposed so the object does
 			// not stay registered with its container.
-			if( ! pbInit )
+			if( ! constructed )
 				base.Dispose( true );
 			
 		}
@@ -240,22 +240,22 @@ public class DisplayEllipticPoint : VclProperty
 	public DisplayEllipticPoint( Vcl.IVclContainer container,  int handle ) :
 		base( container, handle )
 	{
-		bool pbInit;
-		pbInit = false;
+		bool constructed;
+		constructed = false;
 		try
 		{
 			if( !container.Get_Has_Storage() )
 			{
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__ ();
-			pbInit = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( ! pbInit )
+			if( ! constructed )
 				base.Dispose( true );
 			
 		}
@@ -266,8 +266,8 @@ public class DisplayEllipticPoint : VclProperty
 	public DisplayEllipticPoint( Vcl.IVclContainer container,  string property_name, DisplayEllipticPoint other ) :
 		base( container, property_name, other )
 	{
-		bool pbInit;
-		pbInit = false;
+		bool constructed;
+		constructed = false;
 		try
 		{
 			if( container.Get_Has_Storage() )
@@ -275,7 +275,7 @@ public class DisplayEllipticPoint : VclProperty
 			
 			if( other == null )
 			{
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
@@ -287,23 +287,23 @@ public class DisplayEllipticPoint : VclProperty
 				if( other.__VCL_TMP_Storage__.Y.IsAssigned()  )
 					Y = other.__VCL_TMP_Storage__.Y.Get();
 				
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
 			if( !other.Get_Has_Storage() && other.Get_Own_Handle() == 0  )
 			{
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
 			X = other.X;
 			Y = other.Y;
-			pbInit = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( ! pbInit )
+			if( ! constructed )
 				base.Dispose( true );
 			
 		}
@@ -314,22 +314,22 @@ public class DisplayEllipticPoint : VclProperty
 	public DisplayEllipticPoint( Vcl.IVclContainer container,  string property_name ) :
 		base( container, property_name )
 	{
-		bool pbInit;
-		pbInit = false;
+		bool constructed;
+		constructed = false;
 		try
 		{
 			if( !container.Get_Has_Storage() )
 			{
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__ ();
-			pbInit = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( ! pbInit )
+			if( ! constructed )
 				base.Dispose( true );
 			
 		}
@@ -340,22 +340,22 @@ public class DisplayEllipticPoint : VclProperty
 	public DisplayEllipticPoint( Vcl.IVclContainer container ) :
 		base( container )
 	{
-		bool pbInit;
-		pbInit = false;
+		bool constructed;
+		constructed = false;
 		try
 		{
 			if( !container.Get_Has_Storage() )
 			{
-				pbInit = true;
+				constructed = true;
 				return;
 			}
 			
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__ ();
-			pbInit = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( ! pbInit )
+			if( ! constructed )
 				base.Dispose( true );
 			
 		}
@@ -366,16 +366,16 @@ public class DisplayEllipticPoint : VclProperty
 	public DisplayEllipticPoint() :
 		base()
 	{
-		bool pbInit;
-		pbInit = false;
+		bool constructed;
+		constructed = false;
 		try
 		{
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__ ();
-			pbInit = true;
+			constructed = true;
 		}
 		finally
 		{
-			if( ! pbInit )
+			if( ! constructed )
 				base.Dispose( true );
 			
 		}

@@ -203,22 +203,22 @@ namespace Ixvotix.PlotLab
 			// The flag is set only on normal completion; any exception during construction leaves
 			// it false and the finally block disposes the base so a half-built object does not
 			// keep native resources.
-			bool ReturnDispose = false;
+			bool constructed = false;
 			try
 			{
 				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
-				ReturnDispose = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !ReturnDispose )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
 		
 		public ChannelMouseHitPoint( Vcl.IVclContainer container, int handle, ChannelMouseHitPoint other ) : base( container, handle, other )
 		{
-			bool ReturnDispose = false;
+			bool constructed = false;
 			try
 			{
 				//Init Start
@@ -228,7 +228,7 @@ namespace Ixvotix.PlotLab
 				//Copy Start
 				if( other == null ) 
 				{ 
-					ReturnDispose= true; 
+					constructed= true; 
 					return; 
 				} 
 				//Copy End
@@ -246,7 +246,7 @@ namespace Ixvotix.PlotLab
 					}
 					if( otherStorage.UseChannelColor.IsAssigned() ) 
 						UseChannelColor = otherStorage.UseChannelColor.Get();
-					ReturnDispose= true;
+					constructed= true;
 					return;
 				}
 				// A source with neither storage nor a handle is skipped, leaving this object's own
@@ -257,18 +257,18 @@ namespace Ixvotix.PlotLab
 					Color = other.Color;
 					UseChannelColor = other.UseChannelColor;
 				}
-				ReturnDispose = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !ReturnDispose )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
 		
 		public ChannelMouseHitPoint( Vcl.IVclContainer container, int handle ) : base( container, handle )
 		{
-			bool ReturnDispose = false;
+			bool constructed = false;
 			try
 			{
 				//VCL_Create Start
@@ -276,18 +276,18 @@ namespace Ixvotix.PlotLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				//VCL_Create End
 				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
-				ReturnDispose = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !ReturnDispose )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
 		
 		public ChannelMouseHitPoint( Vcl.IVclContainer container, string property_name, ChannelMouseHitPoint other ) : base( container, property_name, other )
 		{
-			bool ReturnDispose = false;
+			bool constructed = false;
 			try
 			{
 				//Init Start
@@ -297,7 +297,7 @@ namespace Ixvotix.PlotLab
 				//Copy Start
 				if( other == null ) 
 				{ 
-					ReturnDispose= true; 
+					constructed= true; 
 					return; 
 				} 
 				//Copy End
@@ -314,7 +314,7 @@ namespace Ixvotix.PlotLab
 					}
 					if( otherStorage.UseChannelColor.IsAssigned() ) 
 						UseChannelColor = otherStorage.UseChannelColor.Get();
-					ReturnDispose= true;
+					constructed= true;
 					return;
 				}
 				// Falls back to the source's live values only when it has storage or a native
@@ -325,18 +325,18 @@ namespace Ixvotix.PlotLab
 					Color = other.Color;
 					UseChannelColor = other.UseChannelColor;
 				}
-				ReturnDispose = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !ReturnDispose )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
 		
 		public ChannelMouseHitPoint( Vcl.IVclContainer container, string property_name ) : base( container, property_name ) 
 		{
-			bool ReturnDispose = false;
+			bool constructed = false;
 			try
 			{
 				//VCL_Create Start
@@ -344,18 +344,18 @@ namespace Ixvotix.PlotLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				//VCL_Create End
 				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
-				ReturnDispose = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !ReturnDispose )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}
 		
 		public ChannelMouseHitPoint( Vcl.IVclContainer container ) : base( container )
 		{
-			bool ReturnDispose = false;
+			bool constructed = false;
 			try
 			{
 				//VCL_Create Start
@@ -363,11 +363,11 @@ namespace Ixvotix.PlotLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				//VCL_Create End
 				__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
-				ReturnDispose = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !ReturnDispose )
+				if( !constructed )
 					base.Dispose( true );
 			}
 		}

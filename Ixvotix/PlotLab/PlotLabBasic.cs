@@ -495,9 +495,9 @@ namespace Ixvotix.PlotLab
 
         public DisplayCursorChannelLink(int handle) : base(handle)
         {
-            // WasException starts false so that a throw while the sub-objects are being built
+            // constructed starts false so that a throw while the sub-objects are being built
             // disposes this partly built instance before the exception is rethrown.
-            bool WasException = false;
+            bool constructed = false;
             try
             {
                 __m_VCL_Pen = new Vcl.VclPen( this,  "Pen" );
@@ -506,7 +506,7 @@ namespace Ixvotix.PlotLab
             }
             catch
             {
-                if(!WasException ) Dispose(true);
+                if(!constructed ) Dispose(true);
                 throw;
             }
 
@@ -514,13 +514,13 @@ namespace Ixvotix.PlotLab
             {
                 // Once the try block has finished, the flag is set so that no later path disposes
                 // the instance again.
-                WasException = true;
+                constructed = true;
             }
         }
 
         public DisplayCursorChannelLink(Vcl.IVclContainer container, int handle, DisplayCursorChannelLink other) : base(container, handle, other)
         {
-            bool WasException = false;
+            bool constructed = false;
             try
             {
                 // A container that is still buffering makes this child buffer too, so its writes
@@ -532,7 +532,7 @@ namespace Ixvotix.PlotLab
                 // left unset. The flag is set first so the return does not count as a failure.
                 if( other == null )
                 {
-                    WasException = true;
+                    constructed = true;
                     return;
                 }
                 
@@ -569,19 +569,19 @@ namespace Ixvotix.PlotLab
             }
             catch
             {
-                if(!WasException ) Dispose(true);
+                if(!constructed ) Dispose(true);
                 throw;
             }
 
             finally
             {
-                WasException = true;
+                constructed = true;
             }
         }
 
         public DisplayCursorChannelLink(Vcl.IVclContainer container, int handle) : base(container, handle)
         {
-            bool WasException = false;
+            bool constructed = false;
             try
             {
                 if ( container.Get_Has_Storage() )
@@ -593,19 +593,19 @@ namespace Ixvotix.PlotLab
             }
             catch
             {
-                if(!WasException ) Dispose(true);
+                if(!constructed ) Dispose(true);
                 throw;
             }
 
             finally
             {
-                WasException = true;
+                constructed = true;
             }
         }
 
         public DisplayCursorChannelLink(Vcl.IVclContainer container, string property_name, DisplayCursorChannelLink other) : base(container, property_name, other)
         {
-            bool WasException = false;
+            bool constructed = false;
             try
             {
                 if ( container.Get_Has_Storage() )
@@ -615,7 +615,7 @@ namespace Ixvotix.PlotLab
                 // sub-objects unset.
                 if( other == null )
                 {
-                    WasException = true;
+                    constructed = true;
                     return;
                 }
                 
@@ -649,19 +649,19 @@ namespace Ixvotix.PlotLab
             }
             catch
             {
-                if(!WasException ) Dispose(true);
+                if(!constructed ) Dispose(true);
                 throw;
             }
 
             finally
             {
-                WasException = true;
+                constructed = true;
             }
         }
 
         public DisplayCursorChannelLink(Vcl.IVclContainer container, string property_name) : base(container, property_name)
         {
-            bool WasException = false;
+            bool constructed = false;
             try
             {
                 if ( container.Get_Has_Storage() )
@@ -673,19 +673,19 @@ namespace Ixvotix.PlotLab
             }
             catch
             {
-                if(!WasException ) Dispose(true);
+                if(!constructed ) Dispose(true);
                 throw;
             }
 
             finally
             {
-                WasException = true;
+                constructed = true;
             }
         }
 
         public DisplayCursorChannelLink(Vcl.IVclContainer container) : base(container)
         {
-            bool WasException = false;
+            bool constructed = false;
             try
             {
                 if ( container.Get_Has_Storage() )
@@ -697,19 +697,19 @@ namespace Ixvotix.PlotLab
             }
             catch
             {
-                if(!WasException ) Dispose(true);
+                if(!constructed ) Dispose(true);
                 throw;
             }
 
             finally
             {
-                WasException = true;
+                constructed = true;
             }
         }
 
         public DisplayCursorChannelLink()
         {
-            bool WasException = false;
+            bool constructed = false;
             try
             {
                     // A link built with no container always starts buffered, because no native
@@ -722,13 +722,13 @@ namespace Ixvotix.PlotLab
             }
             catch
             {
-                if(!WasException ) Dispose(true);
+                if(!constructed ) Dispose(true);
                 throw;
             }
 
             finally
             {
-                WasException = true;
+                constructed = true;
             }
         }
         /// <summary>

@@ -307,9 +307,9 @@ namespace Ixvotix.PlotLab
 		public ViewButtonSettings( Vcl.IVclContainer container, int handle, ViewButtonSettings other ):
 			base( container, handle, other )
 		{
-			// Free is set on every normal exit. If an exception leaves it false, the finally block
+			// constructed is set on every normal exit. If an exception leaves it false, the finally block
 			// disposes the half-built base so that the native side is not left behind.
-			bool Free = false;
+			bool constructed = false;
 			try
 			{
 				// Storage is created only when the container holds its own values locally, so that
@@ -320,7 +320,7 @@ namespace Ixvotix.PlotLab
 				}
 				if( other == null )
 				{
-					Free = true;
+					constructed = true;
 					return;
 				}
 				// If the other object has pending storage, only its assigned entries are copied.
@@ -348,7 +348,7 @@ namespace Ixvotix.PlotLab
 					{
 						Enabled = other.__VCL_TMP_Storage__.Enabled.Get();
 					}
-					Free = true;
+					constructed = true;
 					return;
 				}
 				// If the other object has neither storage nor a handle, it holds nothing beyond
@@ -357,7 +357,7 @@ namespace Ixvotix.PlotLab
 					( other.Get_Has_Storage() == false ) &&
 					( other.Get_Own_Handle() == 0 ) )
 				{
-					Free = true;
+					constructed = true;
 					return;
 				}
 				{
@@ -375,11 +375,11 @@ namespace Ixvotix.PlotLab
 				{
 					Enabled = other.Enabled;
 				};
-				Free = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !Free )
+				if( !constructed )
 				{
 					base.Dispose( true );
 				}
@@ -388,22 +388,22 @@ namespace Ixvotix.PlotLab
 		public ViewButtonSettings( Vcl.IVclContainer container, int handle ):
 			base( container, handle )
 		{
-			bool Free = false;
+			bool constructed = false;
 			try
 			{
 				// With no local storage in the container, values go straight to the native control
 				// through the setters.
 				if( !container.Get_Has_Storage() )
 				{
-					Free = true;
+					constructed = true;
 					return;
 				}
 				__VCL_TMP_Storage__ = new ViewButtonSettings.__T_VCL_TMP_STORAGE__();
-				Free = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !Free )
+				if( !constructed )
 				{
 					base.Dispose( true );
 				}
@@ -416,7 +416,7 @@ namespace Ixvotix.PlotLab
 		public ViewButtonSettings( Vcl.IVclContainer container, string property_name, ViewButtonSettings other ):
 			base( container, property_name, other )
 		{
-			bool Free = false;
+			bool constructed = false;
 			try
 			{
 				if( container.Get_Has_Storage() )
@@ -425,7 +425,7 @@ namespace Ixvotix.PlotLab
 				}
 				if( other == null )
 				{
-					Free = true;
+					constructed = true;
 					return;
 				}
 				if( other.__VCL_TMP_Storage__ != null )
@@ -450,14 +450,14 @@ namespace Ixvotix.PlotLab
 					{
 						Enabled = other.__VCL_TMP_Storage__.Enabled.Get();
 					}
-					Free = true;
+					constructed = true;
 					return;
 				}
 				if(
 					( other.Get_Has_Storage() == false ) &&
 					( other.Get_Own_Handle() == 0 ) )
 				{
-					Free = true;
+					constructed = true;
 					return;
 				}
 				{
@@ -475,11 +475,11 @@ namespace Ixvotix.PlotLab
 				{
 					Enabled = other.Enabled;
 				};
-				Free = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !Free )
+				if( !constructed )
 				{
 					base.Dispose( true );
 				}
@@ -488,20 +488,20 @@ namespace Ixvotix.PlotLab
 		public ViewButtonSettings( Vcl.IVclContainer container, string property_name ):
 			base( container, property_name )
 		{
-			bool Free = false;
+			bool constructed = false;
 			try
 			{
 				if( !container.Get_Has_Storage() )
 				{
-					Free = true;
+					constructed = true;
 					return;
 				}
 				__VCL_TMP_Storage__ = new ViewButtonSettings.__T_VCL_TMP_STORAGE__();
-				Free = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !Free )
+				if( !constructed )
 				{
 					base.Dispose( true );
 				}
@@ -510,20 +510,20 @@ namespace Ixvotix.PlotLab
 		public ViewButtonSettings( Vcl.IVclContainer container ):
 			base( container )
 		{
-			bool Free = false;
+			bool constructed = false;
 			try
 			{
 				if( !container.Get_Has_Storage() )
 				{
-					Free = true;
+					constructed = true;
 					return;
 				}
 				__VCL_TMP_Storage__ = new ViewButtonSettings.__T_VCL_TMP_STORAGE__();
-				Free = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !Free )
+				if( !constructed )
 				{
 					base.Dispose( true );
 				}
@@ -535,15 +535,15 @@ namespace Ixvotix.PlotLab
 		/// </summary>
 		public ViewButtonSettings() 
 		{
-			bool Free = false;
+			bool constructed = false;
 			try
 			{
 				__VCL_TMP_Storage__ = new ViewButtonSettings.__T_VCL_TMP_STORAGE__();
-				Free = true;
+				constructed = true;
 			}
 			finally
 			{
-				if( !Free )
+				if( !constructed )
 				{
 					base.Dispose( true );
 				}
