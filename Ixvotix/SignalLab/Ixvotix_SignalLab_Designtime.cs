@@ -118,9 +118,9 @@ namespace Ixvotix.SignalLab
 		{
 			// Pins are unregistered before their list is disposed; a null list is skipped.
 			global::OpenWire.Proxy.Pin.OWPinDeleted(InputPins);
-			global::System.IDisposable __VCL_Dispose_Field__0 = __m_VCL_InputPins;
-			if(__VCL_Dispose_Field__0 != null)
-			__VCL_Dispose_Field__0.Dispose();
+			global::System.IDisposable disposable = __m_VCL_InputPins;
+			if(disposable != null)
+			disposable.Dispose();
 		}
 
 		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
@@ -179,10 +179,10 @@ namespace Ixvotix.SignalLab
 			get
 			{
 				// Storage takes precedence over the native object. With neither, 0.0 is returned.
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					return __VCL_TMP.RealValue.Get();
+				if(storage != null)
+					return storage.RealValue.Get();
 				
 				if(Get_Own_Handle() != 0)
 					return global::Vcl.Native.Access.VCL_GetDoubleProperty(Get_VCL_Handle(), "RealValue");
@@ -198,10 +198,10 @@ namespace Ixvotix.SignalLab
 				if((Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					__VCL_TMP.RealValue.Set(value);
+				if(storage != null)
+					storage.RealValue.Set(value);
 				else
 					global::Vcl.Native.Access.VCL_SetDoubleProperty(Get_VCL_Handle(), "RealValue", value);
 			}
@@ -216,10 +216,10 @@ namespace Ixvotix.SignalLab
 			get
 			{
 				// Same precedence as RealValue: storage, then the native object, then 0.0.
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					return __VCL_TMP.ImagValue.Get();
+				if(storage != null)
+					return storage.ImagValue.Get();
 				
 				if(Get_Own_Handle() != 0)
 					return global::Vcl.Native.Access.VCL_GetDoubleProperty(Get_VCL_Handle(), "ImagValue");
@@ -232,10 +232,10 @@ namespace Ixvotix.SignalLab
 				if((Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					__VCL_TMP.ImagValue.Set(value);
+				if(storage != null)
+					storage.ImagValue.Set(value);
 				else
 					global::Vcl.Native.Access.VCL_SetDoubleProperty(Get_VCL_Handle(), "ImagValue", value);
 			}
@@ -250,10 +250,10 @@ namespace Ixvotix.SignalLab
 		{
 			get
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					return __VCL_TMP.ApplyOperation.Get();
+				if(storage != null)
+					return storage.ApplyOperation.Get();
 				
 				// The enum crosses the native boundary as an int and is cast back on read.
 				if(Get_Own_Handle() != 0)
@@ -266,10 +266,10 @@ namespace Ixvotix.SignalLab
 				if((Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					__VCL_TMP.ApplyOperation.Set(value);
+				if(storage != null)
+					storage.ApplyOperation.Set(value);
 				else
 					global::Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "ApplyOperation", (int)value);
 			}
@@ -288,19 +288,19 @@ namespace Ixvotix.SignalLab
 			// An existing snapshot is kept, so a second call does not overwrite pending values.
 			if(__VCL_TMP_Storage__ == null)
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				
 				// The getters run while the field is still null, so they read the native values.
 				// Assigning the field first would make them read the empty storage. Without a
 				// handle the snapshot stays empty.
 				if(Get_Own_Handle() != 0)
 				{
-					__VCL_TMP.RealValue.Set(RealValue);
-					__VCL_TMP.ImagValue.Set(ImagValue);
-					__VCL_TMP.ApplyOperation.Set(ApplyOperation);
+					storage.RealValue.Set(RealValue);
+					storage.ImagValue.Set(ImagValue);
+					storage.ApplyOperation.Set(ApplyOperation);
 				}
 				
-				__VCL_TMP_Storage__ = __VCL_TMP;
+				__VCL_TMP_Storage__ = storage;
 			}
 			
 			base.VCL_PopulateStorage(InvalidateHandle);
@@ -311,9 +311,9 @@ namespace Ixvotix.SignalLab
 			// Without a handle nothing is replayed and the storage stays in place.
 			if(Get_Own_Handle() != 0)
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
+				if(storage != null)
 				{
 					// The field is cleared before replaying, so the setters write to the native
 					// object instead of back into the storage.
@@ -321,18 +321,18 @@ namespace Ixvotix.SignalLab
 					
 					// Only values that were set are sent; the others keep what the native object
 					// already holds.
-					if(__VCL_TMP.RealValue.IsAssigned())
-						RealValue = __VCL_TMP.RealValue.Get();
+					if(storage.RealValue.IsAssigned())
+						RealValue = storage.RealValue.Get();
 					
-					if(__VCL_TMP.ImagValue.IsAssigned())
-						ImagValue = __VCL_TMP.ImagValue.Get();
+					if(storage.ImagValue.IsAssigned())
+						ImagValue = storage.ImagValue.Get();
 					
-					if(__VCL_TMP.ApplyOperation.IsAssigned())
-						ApplyOperation = __VCL_TMP.ApplyOperation.Get();
+					if(storage.ApplyOperation.IsAssigned())
+						ApplyOperation = storage.ApplyOperation.Get();
 					
-					global::System.IDisposable __VCL_TMP_Dispose = __VCL_TMP as global::System.IDisposable;
-					if(__VCL_TMP_Dispose != null)
-						__VCL_TMP_Dispose.Dispose();
+					global::System.IDisposable disposable = storage as global::System.IDisposable;
+					if(disposable != null)
+						disposable.Dispose();
 				}
 			}
 			
@@ -401,12 +401,12 @@ namespace Ixvotix.SignalLab
 		{
 			// Pending storage is disposed only if it implements IDisposable; the field itself is
 			// left set.
-			__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
-			if(__VCL_TMP != null)
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if(storage != null)
 			{
-				global::System.IDisposable __VCL_Dispose_Field__0 = __VCL_TMP as global::System.IDisposable;
-				if(__VCL_Dispose_Field__0 != null)
-				__VCL_Dispose_Field__0.Dispose();
+				global::System.IDisposable disposable = storage as global::System.IDisposable;
+				if(disposable != null)
+				disposable.Dispose();
 			}
 		}
 
@@ -459,10 +459,10 @@ namespace Ixvotix.SignalLab
 			get
 			{
 				// Storage first, then the native object; with neither, 0 is returned.
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					return __VCL_TMP.Value.Get();
+				if(storage != null)
+					return storage.Value.Get();
 				
 				if(Get_Own_Handle() != 0)
 					return global::Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "Value");
@@ -476,10 +476,10 @@ namespace Ixvotix.SignalLab
 				if((Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					__VCL_TMP.Value.Set(value);
+				if(storage != null)
+					storage.Value.Set(value);
 				else
 					global::Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "Value", value);
 			}
@@ -494,10 +494,10 @@ namespace Ixvotix.SignalLab
 		{
 			get
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					return __VCL_TMP.ApplyOperation.Get();
+				if(storage != null)
+					return storage.ApplyOperation.Get();
 				
 				// Stored natively as an int and cast back to the enum.
 				if(Get_Own_Handle() != 0)
@@ -510,10 +510,10 @@ namespace Ixvotix.SignalLab
 				if((Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					__VCL_TMP.ApplyOperation.Set(value);
+				if(storage != null)
+					storage.ApplyOperation.Set(value);
 				else
 					global::Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "ApplyOperation", (int)value);
 			}
@@ -529,17 +529,17 @@ namespace Ixvotix.SignalLab
 		{
 			if(__VCL_TMP_Storage__ == null)
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				
 				// The getters read native values here because the field is still null; it is
 				// assigned only after the copy.
 				if(Get_Own_Handle() != 0)
 				{
-					__VCL_TMP.Value.Set(Value);
-					__VCL_TMP.ApplyOperation.Set(ApplyOperation);
+					storage.Value.Set(Value);
+					storage.ApplyOperation.Set(ApplyOperation);
 				}
 				
-				__VCL_TMP_Storage__ = __VCL_TMP;
+				__VCL_TMP_Storage__ = storage;
 			}
 			
 			base.VCL_PopulateStorage(InvalidateHandle);
@@ -549,23 +549,23 @@ namespace Ixvotix.SignalLab
 		{
 			if(Get_Own_Handle() != 0)
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
+				if(storage != null)
 				{
 					// Cleared before replaying so the setters reach the native object. Unset
 					// values are not sent.
 					__VCL_TMP_Storage__ = null;
 					
-					if(__VCL_TMP.Value.IsAssigned())
-						Value = __VCL_TMP.Value.Get();
+					if(storage.Value.IsAssigned())
+						Value = storage.Value.Get();
 					
-					if(__VCL_TMP.ApplyOperation.IsAssigned())
-						ApplyOperation = __VCL_TMP.ApplyOperation.Get();
+					if(storage.ApplyOperation.IsAssigned())
+						ApplyOperation = storage.ApplyOperation.Get();
 					
-					global::System.IDisposable __VCL_TMP_Dispose = __VCL_TMP as global::System.IDisposable;
-					if(__VCL_TMP_Dispose != null)
-						__VCL_TMP_Dispose.Dispose();
+					global::System.IDisposable disposable = storage as global::System.IDisposable;
+					if(disposable != null)
+						disposable.Dispose();
 				}
 			}
 			
@@ -630,12 +630,12 @@ namespace Ixvotix.SignalLab
 
 		private void VclDispose()
 		{
-			__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
-			if(__VCL_TMP != null)
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if(storage != null)
 			{
-				global::System.IDisposable __VCL_Dispose_Field__0 = __VCL_TMP as global::System.IDisposable;
-				if(__VCL_Dispose_Field__0 != null)
-				__VCL_Dispose_Field__0.Dispose();
+				global::System.IDisposable disposable = storage as global::System.IDisposable;
+				if(disposable != null)
+				disposable.Dispose();
 			}
 		}
 
@@ -688,10 +688,10 @@ namespace Ixvotix.SignalLab
 			get
 			{
 				// Storage first, then the native object; with neither, 0.0 is returned.
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					return __VCL_TMP.Value.Get();
+				if(storage != null)
+					return storage.Value.Get();
 				
 				if(Get_Own_Handle() != 0)
 					return global::Vcl.Native.Access.VCL_GetDoubleProperty(Get_VCL_Handle(), "Value");
@@ -705,10 +705,10 @@ namespace Ixvotix.SignalLab
 				if((Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					__VCL_TMP.Value.Set(value);
+				if(storage != null)
+					storage.Value.Set(value);
 				else
 					global::Vcl.Native.Access.VCL_SetDoubleProperty(Get_VCL_Handle(), "Value", value);
 			}
@@ -723,10 +723,10 @@ namespace Ixvotix.SignalLab
 		{
 			get
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					return __VCL_TMP.ApplyOperation.Get();
+				if(storage != null)
+					return storage.ApplyOperation.Get();
 				
 				if(Get_Own_Handle() != 0)
 					return (global::Ixvotix.SignalLab.RealApplyOperation)global::Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "ApplyOperation");
@@ -738,10 +738,10 @@ namespace Ixvotix.SignalLab
 				if((Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
-					__VCL_TMP.ApplyOperation.Set(value);
+				if(storage != null)
+					storage.ApplyOperation.Set(value);
 				else
 					global::Vcl.Native.Access.VCL_SetIntegerProperty(Get_VCL_Handle(), "ApplyOperation", (int)value);
 			}
@@ -757,17 +757,17 @@ namespace Ixvotix.SignalLab
 		{
 			if(__VCL_TMP_Storage__ == null)
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				
 				// Copied before the field is assigned, so these getters still read the native
 				// object.
 				if(Get_Own_Handle() != 0)
 				{
-					__VCL_TMP.Value.Set(Value);
-					__VCL_TMP.ApplyOperation.Set(ApplyOperation);
+					storage.Value.Set(Value);
+					storage.ApplyOperation.Set(ApplyOperation);
 				}
 				
-				__VCL_TMP_Storage__ = __VCL_TMP;
+				__VCL_TMP_Storage__ = storage;
 			}
 			
 			base.VCL_PopulateStorage(InvalidateHandle);
@@ -777,23 +777,23 @@ namespace Ixvotix.SignalLab
 		{
 			if(Get_Own_Handle() != 0)
 			{
-				__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				
-				if(__VCL_TMP != null)
+				if(storage != null)
 				{
 					// Cleared first so the replayed setters write to the native object and not
 					// into this storage.
 					__VCL_TMP_Storage__ = null;
 					
-					if(__VCL_TMP.Value.IsAssigned())
-						Value = __VCL_TMP.Value.Get();
+					if(storage.Value.IsAssigned())
+						Value = storage.Value.Get();
 					
-					if(__VCL_TMP.ApplyOperation.IsAssigned())
-						ApplyOperation = __VCL_TMP.ApplyOperation.Get();
+					if(storage.ApplyOperation.IsAssigned())
+						ApplyOperation = storage.ApplyOperation.Get();
 					
-					global::System.IDisposable __VCL_TMP_Dispose = __VCL_TMP as global::System.IDisposable;
-					if(__VCL_TMP_Dispose != null)
-						__VCL_TMP_Dispose.Dispose();
+					global::System.IDisposable disposable = storage as global::System.IDisposable;
+					if(disposable != null)
+						disposable.Dispose();
 				}
 			}
 			
@@ -858,12 +858,12 @@ namespace Ixvotix.SignalLab
 
 		private void VclDispose()
 		{
-			__T_VCL_TMP_STORAGE__ __VCL_TMP = __VCL_TMP_Storage__;
-			if(__VCL_TMP != null)
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if(storage != null)
 			{
-				global::System.IDisposable __VCL_Dispose_Field__0 = __VCL_TMP as global::System.IDisposable;
-				if(__VCL_Dispose_Field__0 != null)
-				__VCL_Dispose_Field__0.Dispose();
+				global::System.IDisposable disposable = storage as global::System.IDisposable;
+				if(disposable != null)
+				disposable.Dispose();
 			}
 		}
 

@@ -44,17 +44,17 @@ public class Player : CommonBaseRealGen
 	{
 		if( __VCL_TMP_Storage__ == null )
 		{
-			__T_VCL_TMP_STORAGE__ TempStorage = new __T_VCL_TMP_STORAGE__();
+			__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 			// Without a handle there is nothing to read, so the storage stays empty and the
 			// getters fall back to their defaults until a setter fills it.
 			if (Get_Own_Handle() != 0)
 			{
-				TempStorage.Mode.Set( Mode );
-				TempStorage.FileName.Set( FileName );
+				storage.Mode.Set( Mode );
+				storage.FileName.Set( FileName );
 			}
 			// Assigned only after the reads above, because the getters check the storage first and
 			// would otherwise read the empty one back.
-			__VCL_TMP_Storage__ = TempStorage;
+			__VCL_TMP_Storage__ = storage;
 		}
 		base.VCL_PopulateStorage(InvalidateHandle);
 	}
@@ -65,17 +65,17 @@ public class Player : CommonBaseRealGen
 		// kept for a later call.
 		if( Get_Own_Handle() != 0 )
 		{
-			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
-			if( TempStorage != null )
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if( storage != null )
 			{
 				// Cleared before the properties are reassigned, so the setters below write to the
 				// native object instead of back into this storage.
 				__VCL_TMP_Storage__ = null;
-				if( TempStorage.Mode.IsAssigned() )
-					Mode = TempStorage.Mode.Get();
-				if( TempStorage.FileName.IsAssigned() )
-					FileName = TempStorage.FileName.Get();
-				(TempStorage as IDisposable)?.Dispose();
+				if( storage.Mode.IsAssigned() )
+					Mode = storage.Mode.Get();
+				if( storage.FileName.IsAssigned() )
+					FileName = storage.FileName.Get();
+				(storage as IDisposable)?.Dispose();
 			}
 			// Reattaches the managed progress handlers to the new native handle, since handlers
 			// added earlier may have been registered against no handle.
@@ -91,17 +91,17 @@ public class Player : CommonBaseRealGen
 		{
 			// The combined delegate is passed on so the dispatcher always mirrors the full current
 			// handler list.
-			ProgressEvent NewItem = (ProgressEvent) Delegate.Combine( __m_VCL_OnProgress, value );
-			__m_VCL_OnProgress = NewItem;
-			__m_VCL_OnProgressDispatch.AddReff(Get_Own_Handle(), "OnProgress", NewItem);
+			ProgressEvent handlers = (ProgressEvent) Delegate.Combine( __m_VCL_OnProgress, value );
+			__m_VCL_OnProgress = handlers;
+			__m_VCL_OnProgressDispatch.AddReff(Get_Own_Handle(), "OnProgress", handlers);
 		}
 		remove
 		{
 			// Removing the last handler leaves null, which is handed to the dispatcher as the new
 			// list.
-			ProgressEvent NewItem = (ProgressEvent) Delegate.Remove( __m_VCL_OnProgress, value );
-			__m_VCL_OnProgress = NewItem;
-			__m_VCL_OnProgressDispatch.RemoveReff(Get_Own_Handle(), "OnProgress", NewItem);
+			ProgressEvent handlers = (ProgressEvent) Delegate.Remove( __m_VCL_OnProgress, value );
+			__m_VCL_OnProgress = handlers;
+			__m_VCL_OnProgressDispatch.RemoveReff(Get_Own_Handle(), "OnProgress", handlers);
 		}
 	}
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
@@ -147,9 +147,9 @@ public class Player : CommonBaseRealGen
 		{ 
 			// Pending storage wins over the native value, so a value set before the handle existed
 			// is returned until it has been pushed.
-			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
-			if( TempStorage != null )
-				return TempStorage.Mode.Get(); 
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if( storage != null )
+				return storage.Mode.Get(); 
 			if (Get_Own_Handle() != 0)
 				return ((PlayerMode) (Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode")));
 			// Matches the DefaultValue attribute so the designer does not serialize an untouched
@@ -162,9 +162,9 @@ public class Player : CommonBaseRealGen
 			// object exists never calls native code with a zero handle.
 			if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
-			if( TempStorage != null )
-				TempStorage.Mode.Set( value );
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if( storage != null )
+				storage.Mode.Set( value );
 			else
 				Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Mode", ((int) (value)));
 		}
@@ -179,9 +179,9 @@ public class Player : CommonBaseRealGen
 	{
 		get 
 		{ 
-			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
-			if( TempStorage != null )
-				return TempStorage.FileName.Get(); 
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if( storage != null )
+				return storage.FileName.Get(); 
 			if (Get_Own_Handle() != 0)
 				return Vcl.Native.Access.VCL_GetStringProperty( Get_VCL_Handle(), "FileName");
 			// Matches DefaultValue("") so an untouched FileName is not serialized.
@@ -191,9 +191,9 @@ public class Player : CommonBaseRealGen
 		{ 
 			if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			__T_VCL_TMP_STORAGE__ TempStorage = __VCL_TMP_Storage__;
-			if( TempStorage != null )
-				TempStorage.FileName.Set( value );
+			__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+			if( storage != null )
+				storage.FileName.Set( value );
 			else
 				Vcl.Native.Access.VCL_SetStringProperty( Get_VCL_Handle(), "FileName", value);
 		}

@@ -33,14 +33,14 @@ namespace Ixvotix.SignalLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-					VCL_TMP_Storage.CX.Set( CX );
-					VCL_TMP_Storage.CY.Set( CY );
+					storage.CX.Set( CX );
+					storage.CY.Set( CY );
 				}
 
-				__VCL_TMP_Storage__ = VCL_TMP_Storage;
+				__VCL_TMP_Storage__ = storage;
 			}
 
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -50,13 +50,13 @@ namespace Ixvotix.SignalLab
 		{
 			if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
-				if( VCL_TMP_Storage.CX.IsAssigned() )
-					CX = VCL_TMP_Storage.CX.Get();
+				if( storage.CX.IsAssigned() )
+					CX = storage.CX.Get();
 
-				if( VCL_TMP_Storage.CY.IsAssigned() )
-					CY = VCL_TMP_Storage.CY.Get();
+				if( storage.CY.IsAssigned() )
+					CY = storage.CY.Get();
 			}
 
 			base.VCL_PopulateFromStorage();
@@ -188,14 +188,14 @@ namespace Ixvotix.SignalLab
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != 0 )
 				{
-					VCL_TMP_Storage.Color.Set( Color );
-					VCL_TMP_Storage.Style.Set( Style );
+					storage.Color.Set( Color );
+					storage.Style.Set( Style );
 				}
 
-				__VCL_TMP_Storage__ = VCL_TMP_Storage;
+				__VCL_TMP_Storage__ = storage;
 			}
 
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -205,13 +205,13 @@ namespace Ixvotix.SignalLab
 		{
 			if( Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null )
 			{
-				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = __VCL_TMP_Storage__;
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
-				if( VCL_TMP_Storage.Color.IsAssigned() )
-					Color = VCL_TMP_Storage.Color.Get();
+				if( storage.Color.IsAssigned() )
+					Color = storage.Color.Get();
 
-				if( VCL_TMP_Storage.Style.IsAssigned() )
-					Style = VCL_TMP_Storage.Style.Get();
+				if( storage.Style.IsAssigned() )
+					Style = storage.Style.Get();
 			}
 
 			base.VCL_PopulateFromStorage();
