@@ -118,14 +118,18 @@ namespace Ixvotix.SignalLab
 		}
 
 		/// <summary>
-		/// The subclass opens the native object; this level only creates its pins.
+		/// The subclass opens the native object; this level only creates its pins, once: a subclass
+		/// runs this again after the base constructor did.
 		/// </summary>
 		protected void _VCL_InitializeDefaults( [MarshalAs(UnmanagedType.U1)] bool FormInitSection )
 		{
-			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( InputPin );
-			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			if( __m_VCL_InputPin == null )
+			{
+				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( InputPin );
+				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			}
 			base._VCL_InitializeDefaults( FormInitSection );
 		}
 
@@ -250,14 +254,18 @@ namespace Ixvotix.SignalLab
 		}
 
 		/// <summary>
-		/// The subclass opens the native object; this level only creates its pins.
+		/// The subclass opens the native object; this level only creates its pins, once: a subclass
+		/// runs this again after the base constructor did.
 		/// </summary>
 		protected void _VCL_InitializeDefaults( [MarshalAs(UnmanagedType.U1)] bool FormInitSection )
 		{
-			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( InputPin );
-			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			if( __m_VCL_InputPin == null )
+			{
+				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( InputPin );
+				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			}
 			base._VCL_InitializeDefaults( FormInitSection );
 		}
 
@@ -382,14 +390,18 @@ namespace Ixvotix.SignalLab
 		}
 
 		/// <summary>
-		/// The subclass opens the native object; this level only creates its pins.
+		/// The subclass opens the native object; this level only creates its pins, once: a subclass
+		/// runs this again after the base constructor did.
 		/// </summary>
 		protected void _VCL_InitializeDefaults( [MarshalAs(UnmanagedType.U1)] bool FormInitSection )
 		{
-			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( InputPin );
-			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			if( __m_VCL_InputPin == null )
+			{
+				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( InputPin );
+				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			}
 			base._VCL_InitializeDefaults( FormInitSection );
 		}
 

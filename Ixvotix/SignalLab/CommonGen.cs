@@ -108,12 +108,16 @@ namespace Ixvotix.SignalLab
 		}
 
 		/// <summary>
-		/// The subclass opens the native object; this level only creates its pins.
+		/// The subclass opens the native object; this level only creates its pins, once: a subclass
+		/// runs this again after the base constructor did.
 		/// </summary>
 		protected void _VCL_InitializeDefaults( [MarshalAs(UnmanagedType.U1)] bool FormInitSection )
 		{
-			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			if( __m_VCL_OutputPin == null )
+			{
+				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			}
 			base._VCL_InitializeDefaults( FormInitSection );
 		}
 
@@ -218,12 +222,16 @@ namespace Ixvotix.SignalLab
 		}
 
 		/// <summary>
-		/// The subclass opens the native object; this level only creates its pins.
+		/// The subclass opens the native object; this level only creates its pins, once: a subclass
+		/// runs this again after the base constructor did.
 		/// </summary>
 		protected void _VCL_InitializeDefaults( [MarshalAs(UnmanagedType.U1)] bool FormInitSection )
 		{
-			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			if( __m_VCL_OutputPin == null )
+			{
+				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			}
 			base._VCL_InitializeDefaults( FormInitSection );
 		}
 
@@ -328,12 +336,16 @@ namespace Ixvotix.SignalLab
 		}
 
 		/// <summary>
-		/// The subclass opens the native object; this level only creates its pins.
+		/// The subclass opens the native object; this level only creates its pins, once: a subclass
+		/// runs this again after the base constructor did.
 		/// </summary>
 		protected void _VCL_InitializeDefaults( [MarshalAs(UnmanagedType.U1)] bool FormInitSection )
 		{
-			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
-			OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			if( __m_VCL_OutputPin == null )
+			{
+				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
+				OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			}
 			base._VCL_InitializeDefaults( FormInitSection );
 		}
 

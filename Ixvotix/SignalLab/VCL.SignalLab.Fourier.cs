@@ -323,17 +323,20 @@ public class FourierBase : Ixvotix.SignalLab.FourierComponent
 		base._VCL_UnRegisterPins();
 	}
 	/// <summary>
-	/// Creates and registers the three pins with their names. These names are the strings the
-	/// proxies are bound to.
+	/// Creates and registers the three pins with their names, once: Fourier runs this again after
+	/// the base constructor did. These names are the strings the proxies are bound to.
 	/// </summary>
 	protected void _VCL_InitializeDefaults([ MarshalAsAttribute( UnmanagedType.U1 )] bool FormInitSection )
 	{
-		__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
-		OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
-		__m_VCL_SpectrumOutputPin = new OpenWire.Proxy.SourcePin( this, "SpectrumOutputPin" );
-		OpenWire.Proxy.Pin.OWPinRegister( SpectrumOutputPin );
-		__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
-		OpenWire.Proxy.Pin.OWPinRegister( InputPin );
+		if( __m_VCL_OutputPin == null )
+		{
+			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
+			OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+			__m_VCL_SpectrumOutputPin = new OpenWire.Proxy.SourcePin( this, "SpectrumOutputPin" );
+			OpenWire.Proxy.Pin.OWPinRegister( SpectrumOutputPin );
+			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
+			OpenWire.Proxy.Pin.OWPinRegister( InputPin );
+		}
 
 		base._VCL_InitializeDefaults( FormInitSection );
 	}
@@ -522,7 +525,8 @@ public class Fourier : Ixvotix.SignalLab.FourierBase
 			if( m_InUpdate == 0 )
 				OpenVcl( "TSLFourier", FormInitSection );
 
-		// The base then creates and registers the pins.
+		// The base's constructor has created and registered the pins; the base does not make them
+		// again.
 		base._VCL_InitializeDefaults( FormInitSection );
 	}
 
