@@ -45,6 +45,7 @@ namespace Ixvotix.PlotLab
                 {
                     storage.NavigateMode.Set( this.NavigateMode );
                     storage.Visible.Set( this.Visible );
+                    storage.Hold.Set( this.Hold );
                 }
 
                 // Once this field is non-null, the NavigateMode, Visible and Hold setters write
@@ -62,8 +63,8 @@ namespace Ixvotix.PlotLab
             {
                 if( __VCL_TMP_Storage__ != null )
                 {
-                    // The storage is detached before the values are applied. The NavigateMode and
-                    // Visible setters below write to the storage whenever it is non-null, so
+                    // The storage is detached before the values are applied. The NavigateMode,
+                    // Visible and Hold setters below write to the storage whenever it is non-null, so
                     // clearing it first sends these assignments to the native control instead of
                     // back into the storage.
                     __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
@@ -76,6 +77,9 @@ namespace Ixvotix.PlotLab
 
                     if( storage.Visible.IsAssigned() )
                         this.Visible = storage.Visible.Get();
+
+                    if( storage.Hold.IsAssigned() )
+                        this.Hold = storage.Hold.Get();
 
                     (storage as IDisposable)?.Dispose();
                 }
