@@ -172,8 +172,9 @@ namespace Ixvotix.Tests
                 var scope = rig.Scope;
                 scope.OverChannel += (s, e) => rig.Log.Add("Over " + e.ChannelIndex + " " + e.BeginSampleIndex);
                 scope.LeaveChannel += (s, e) => rig.Log.Add("Leave");
-                scope.DataToolTip += (s, e) => rig.Log.Add(string.Format("Tip {0:0.0}", e.DataPoint.X));
+                scope.DataToolTip += (s, e) => rig.Log.Add(e.Text = string.Format("Tip {0:0.0}", e.DataPoint.X));
                 rig.Mouse("Move", rig.At(1.5, 1.5));
+                Assert.Equal("Tip 1.5", scope.GetToolTipText());
                 rig.Mouse("Move", rig.At(1.5, 3.5));
                 Assert.Equal(new[] { "Over 0 1", "Tip 1.5", "Leave", "Tip 1.5" }, rig.Log);
             }

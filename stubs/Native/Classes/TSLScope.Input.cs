@@ -3,8 +3,9 @@
 // drew it (a channel's line, a marker, a cursor, a legend line) or where the toolbar's buttons stand,
 // and raises the events that the wrappers registered: the scope's own mouse, key and click events,
 // the channels' Click (ChannelClick), the marker groups' Click (MarkerClick), OverChannel and
-// LeaveChannel, DataToolTip, CustomMouseHitLabel, a cursor's mouse events (and, dragged, its
-// PositionChange), a toolbar button's Click before the button's own action, the legend's ItemClick.
+// LeaveChannel, DataToolTip (its handler's text is then the ToolTipText), CustomMouseHitLabel, a
+// cursor's mouse events (and, dragged, its PositionChange), a toolbar button's Click before the
+// button's own action, the legend's ItemClick.
 // Below, the native classes of the scope elements (ExternalScopeElement, ExternalScopeMatrixLayer).
 using System;
 using System.Collections.Generic;
@@ -101,7 +102,10 @@ namespace Vcl.Native.Classes
             }
             else
                 MouseLeave();
-            Raise("OnDataToolTip", Handle, new Point(x, y), RealPoint(ax, ay), Get<string>("ToolTipText", ""));
+            // The handler's text comes back in the last argument, and is the tool tip's text.
+            var tip = new object[] { Handle, new Point(x, y), RealPoint(ax, ay), Get<string>("ToolTipText", "") };
+            if (Raise("OnDataToolTip", tip))
+                Set("ToolTipText", tip[3]);
             Raise("OnMouseMove", Handle, (byte)0, x, y);
         }
 

@@ -273,10 +273,9 @@ namespace SLScope
 		}
 
 		/// <summary>
-		/// P4 is a by-value parameter here, so the handler's Text is stored only in the local copy.
-		/// The native caller receives nothing from this assignment.
+		/// P4 is taken by ref, so the handler's Text goes back to the native caller.
 		/// </summary>
-		public override void Delegate ( int P1, System.Drawing.Point P2, Ixvotix.PlotLab.RealPoint P3, string P4)
+		public override void Delegate ( int P1, System.Drawing.Point P2, Ixvotix.PlotLab.RealPoint P3, ref string P4)
 		{
 			Ixvotix.PlotLab.DataToolTipEventArgs args = new Ixvotix.PlotLab.DataToolTipEventArgs(P2, P3, P4);
 			mCallBack(mOwner, args);
@@ -674,7 +673,7 @@ namespace PlotLab
 
 	#region DataToolTipEventArgs
 	/// <summary>
-	/// Tooltip data. Text is writable, but only the bridge's own local copy picks up a change.
+	/// Tooltip data. Text is writable, and a change goes back to the native caller as the tip's text.
 	/// </summary>
 	public class DataToolTipEventArgs : System.EventArgs
 	{

@@ -79,7 +79,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
 	public abstract class _DataToolTipEventBase_ : _PlotLabEventBase_
 	{
 		protected _DataToolTipEventBase_( object aOwner ) : base( aOwner ) { }
-		public abstract void Delegate( int P1, System.Drawing.Point P2, Ixvotix.PlotLab.RealPoint P3, string P4 );
+		public abstract void Delegate( int P1, System.Drawing.Point P2, Ixvotix.PlotLab.RealPoint P3, ref string P4 );
 	}
 
 	public abstract class _KeyEventHandlerBase_ : _PlotLabEventBase_
