@@ -147,6 +147,21 @@ namespace Ixvotix.Tests
         }
 
         [Fact]
+        public void APartSetToNullIsMadeAgainWithItsOwnParts()
+        {
+            using (var scope = new Scope())
+            {
+                scope.Highlighting.MouseHitPoint = null;
+                scope.Highlighting.MouseHitPoint.PointLabel.Visible = true;
+                Assert.True(scope.Highlighting.MouseHitPoint.PointLabel.Visible);
+                var link = scope.CursorLinks.Add();
+                link.MeasurementLine = null;
+                link.MeasurementLine.MeasurementLabel.Visible = true;
+                Assert.True(link.MeasurementLine.MeasurementLabel.Visible);
+            }
+        }
+
+        [Fact]
         public void HoldKeepsThePictureAndItsRangesUntilReleased()
         {
             using (var form = NewForm())

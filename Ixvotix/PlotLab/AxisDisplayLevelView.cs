@@ -98,7 +98,10 @@ public class AxisDisplayLevelView : BasicLevelDisplayLevelView
 		try
 		{
 		if( other == null )
+		{
+			__m_VCL_Axis = new LevelAxis( this, "Axis" );
 			return;
+		}
 		__m_VCL_Axis = new LevelAxis( this, "Axis", other.Axis );
 		}
 		catch( System.Exception )

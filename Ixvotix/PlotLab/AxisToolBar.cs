@@ -86,8 +86,8 @@ public class AxisToolBarButtons : Vcl.VclProperty
 	}
 
 	/// <summary>
-	/// Child storage is destroyed before the base storage. The fields may be null when a copy
-	/// constructor received a null source, so the calls are null-conditional.
+	/// Child storage is destroyed before the base storage. The calls are null-conditional, so a
+	/// null field is skipped.
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
@@ -133,10 +133,13 @@ public class AxisToolBarButtons : Vcl.VclProperty
 		bool constructed = false;
 		try
 		{
-			// With a null source the base copy still runs, but all four button fields stay null.
-			// Dispose tolerates that, but code that reads the buttons directly does not.
+			// With a null source the base copy still runs, and the four buttons get their defaults.
 			if( other == null )
 			{
+				__m_VCL_ZoomIn = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomIn" );
+				__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut" );
+				__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff" );
+				__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir" );
 				constructed = true;
 				return;
 			}
@@ -181,6 +184,10 @@ public class AxisToolBarButtons : Vcl.VclProperty
 		{
 			if( other == null )
 			{
+				__m_VCL_ZoomIn = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomIn" );
+				__m_VCL_ZoomOut = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOut" );
+				__m_VCL_ZoomOff = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOff" );
+				__m_VCL_ZoomOneDir = new Ixvotix.PlotLab.DisplayToolBarButton( this, "ZoomOneDir" );
 				constructed = true;
 				return;
 			}
@@ -277,8 +284,8 @@ public class AxisToolBarButtons : Vcl.VclProperty
 			if( m_IsDisposed )
 				return;
 
-			// The null-conditional calls are needed because a copy constructor given a null source
-			// never creates the buttons.
+			// The null-conditional calls skip the buttons that a constructor which threw never
+			// created.
 			__m_VCL_ZoomIn?.Dispose();
 			__m_VCL_ZoomOut?.Dispose();
 			__m_VCL_ZoomOff?.Dispose();
@@ -366,9 +373,10 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 		bool constructed = false;
 		try
 		{
-			// With a null source the base copy still runs, but Buttons stays null.
+			// With a null source the base copy still runs, and Buttons gets its defaults.
 			if( other == null )
 			{
+				__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons" );
 				constructed = true;
 				return;
 			}
@@ -407,6 +415,7 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 		{
 			if( other == null )
 			{
+				__m_VCL_Buttons = new Ixvotix.PlotLab.AxisToolBarButtons( this, "Buttons" );
 				constructed = true;
 				return;
 			}
@@ -486,8 +495,7 @@ public class AxisToolBar : Ixvotix.PlotLab.BasicDisplayToolBar
 			if( m_IsDisposed )
 				return;
 
-			// Buttons stays null when a copy constructor received a null source, hence the
-			// null-conditional call.
+			// Buttons is checked for null before use.
 			__m_VCL_Buttons?.Dispose();
 		}
 		finally

@@ -216,10 +216,12 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 		// alongside its container.
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-		// With a null other, Colors stays null here; callers relying on Colors must pass an
-		// instance.
+		// With a null other, Colors gets its defaults.
 		if( other == null )
+		{
+			__m_VCL_Colors = new LevelDisplayColors( this, "Colors" );
 			return;
+		}
 		__m_VCL_Colors = new LevelDisplayColors( this, "Colors", other.Colors );
 		// Copies only the slots other explicitly assigned, so unset values keep this view's
 		// defaults.
@@ -267,7 +269,10 @@ public class BasicLevelDisplayLevelView : TrackingOptionalAxis
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 		if( other == null )
+		{
+			__m_VCL_Colors = new LevelDisplayColors( this, "Colors" );
 			return;
+		}
 		__m_VCL_Colors = new LevelDisplayColors( this, "Colors", other.Colors );
 		if( other.__VCL_TMP_Storage__ != null )
 		{

@@ -322,7 +322,17 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 
 			// With no source to copy, the constructor stops here and the sub-object fields keep
 			// their defaults.
-			if( other == null ) return;
+			if( other == null )
+			{
+				__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+				__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale" );
+				__m_VCL_Min = new ScopeAxisValue( this, "Min" );
+				__m_VCL_Max = new MaxScopeAxisValue( this, "Max" );
+				__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample" );
+				__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+				__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
+				return;
+			}
 
 			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings", other.CursorSettings );
 			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale", other.UnitScale );
@@ -381,7 +391,17 @@ public class BasicScopeXAxis : Ixvotix.PlotLab.DisplayXAxis
 			if( container.Get_Has_Storage() )
 				__VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
 
-			if( other == null ) return;
+			if( other == null )
+			{
+				__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+				__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale" );
+				__m_VCL_Min = new ScopeAxisValue( this, "Min" );
+				__m_VCL_Max = new MaxScopeAxisValue( this, "Max" );
+				__m_VCL_MaxSample = new ScopeMaxSample( this, "MaxSample" );
+				__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+				__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
+				return;
+			}
 
 			__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings", other.CursorSettings );
 			__m_VCL_UnitScale = new ScopeXAxisUnitScale( this, "UnitScale", other.UnitScale );
@@ -608,7 +628,11 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 	{
 		try
 		{
-			if( other == null ) return;
+			if( other == null )
+			{
+				__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis" );
+				return;
+			}
 
 			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis", other.Axis );
 		}
@@ -636,7 +660,11 @@ public class ScopeXAxesCollectionItem : Vcl.VclCollectionItem
 	{
 		try
 		{
-			if( other == null ) return;
+			if( other == null )
+			{
+				__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis" );
+				return;
+			}
 
 			__m_VCL_Axis = new AdditionalScopeXAxis( this, "Axis", other.Axis );
 		}

@@ -325,7 +325,7 @@ public class DisplayAxis : TrackingOptionalAxis
 			__VCL_TMP_Storage__ = null;
 		}
 
-		// A child is null when a copy constructor was given a null source, and is skipped.
+		// A null child is skipped.
 		__m_VCL_Format?.VCL_DestroyIntStorge();
 		__m_VCL_Font?.VCL_DestroyIntStorge();
 		__m_VCL_ToolBar?.VCL_DestroyIntStorge();
@@ -381,10 +381,19 @@ public class DisplayAxis : TrackingOptionalAxis
 			}
 		
 			__m_VCL_OnCustomLabelDispatch = new Ixvotix.PlotLab.Native.SLScope._CustomAxisLabelEvent_( this );
-			// With no source instance, the child objects and channel list stay null; Dispose
-			// checks each one for null before releasing it.
+			// With no source instance, the child objects and channel list are made with their
+			// defaults.
 			if( other == null )
 			{
+			__m_VCL_Format = new AxisFormat( this, "Format" ) ;
+			__m_VCL_Font = new Vcl.VclFont( this, "Font" ) ;
+			__m_VCL_ToolBar = new AxisToolBar( this, "ToolBar" ) ;
+			__m_VCL_Button = new ViewButtonSettings( this, "Button" ) ;
+			__m_VCL_AxisLabel = new DisplayTitleLabel( this, "AxisLabel" ) ;
+			if( Get_Own_Handle() != 0 )
+				__m_VCL_AssociatedChannels = new AssociatedChannelLinkList( this, Native.TSLDisplayAxis.GetVC_AssociatedChannels( Get_Own_Handle())) ;
+			else
+				__m_VCL_AssociatedChannels = new AssociatedChannelLinkList( this, 0 ) ;
 			return;
 			}
 			__m_VCL_Format = new AxisFormat( this, "Format", other.Format ) ;
@@ -473,6 +482,15 @@ public class DisplayAxis : TrackingOptionalAxis
 			__m_VCL_OnCustomLabelDispatch = new Ixvotix.PlotLab.Native.SLScope._CustomAxisLabelEvent_( this );
 			if( other == null )
 			{
+			__m_VCL_Format = new AxisFormat( this, "Format" ) ;
+			__m_VCL_Font = new Vcl.VclFont( this, "Font" ) ;
+			__m_VCL_ToolBar = new AxisToolBar( this, "ToolBar" ) ;
+			__m_VCL_Button = new ViewButtonSettings( this, "Button" ) ;
+			__m_VCL_AxisLabel = new DisplayTitleLabel( this, "AxisLabel" ) ;
+			if( Get_Own_Handle() != 0 )
+				__m_VCL_AssociatedChannels = new AssociatedChannelLinkList( this, Native.TSLDisplayAxis.GetVC_AssociatedChannels( Get_Own_Handle())) ;
+			else
+				__m_VCL_AssociatedChannels = new AssociatedChannelLinkList( this, 0 ) ;
 			return;
 			}
 			__m_VCL_Format = new AxisFormat( this, "Format", other.Format ) ;

@@ -493,10 +493,16 @@ namespace Ixvotix
 					m_VCL_OnMouseDownDispatch = new Ixvotix.PlotLab.Native.SLScope._MouseEventHandler_( this );
 					m_VCL_OnMouseUpDispatch = new Ixvotix.PlotLab.Native.SLScope._MouseEventHandler_( this );
 					
-					// With no source cursor, Position, Channels and CursorLinks are left null
-					// here, so later code that uses them must allow for that.
+					// With no source cursor, Position, Channels and CursorLinks are made with
+					// their defaults.
 					if( other == null )
 					{
+						m_VCL_Position = new DisplayCursorPosition( this, "Position" );
+						m_VCL_Channels = new DisplayCursorChannelLinks( this, "Channels" );
+						if( Get_Own_Handle() != 0 )
+							m_VCL_CursorLinks = new DisplayCursorLinkList( this, Native.TSLDisplayCursor.GetVC_CursorLinks( Get_Own_Handle() ));
+						else
+							m_VCL_CursorLinks = new DisplayCursorLinkList( this, 0 );
 						CreatingOK = true;
 						return;
 					}
@@ -598,6 +604,12 @@ namespace Ixvotix
 					
 					if( other == null )
 					{
+						m_VCL_Position = new DisplayCursorPosition( this, "Position" );
+						m_VCL_Channels = new DisplayCursorChannelLinks( this, "Channels" );
+						if( Get_Own_Handle() != 0 )
+							m_VCL_CursorLinks = new DisplayCursorLinkList( this, Native.TSLDisplayCursor.GetVC_CursorLinks( Get_Own_Handle() ));
+						else
+							m_VCL_CursorLinks = new DisplayCursorLinkList( this, 0 );
 						CreatingOK = true;
 						return;
 					}

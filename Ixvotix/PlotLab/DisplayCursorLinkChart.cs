@@ -256,6 +256,8 @@ if( container.Get_Has_Storage() )
 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 		if( other == null )
 		{
+			__m_VCL_MeasurementLine = new Ixvotix.PlotLab.ScopeMeasurementLine( this, "MeasurementLine" );
+			__m_VCL_Selection = new Ixvotix.PlotLab.ScopeSelection( this, "Selection" );
 			Success = true;
 			return;
 		}
@@ -319,6 +321,8 @@ if( container.Get_Has_Storage() )
 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 		if( other == null )
 		{
+			__m_VCL_MeasurementLine = new Ixvotix.PlotLab.ScopeMeasurementLine( this, "MeasurementLine" );
+			__m_VCL_Selection = new Ixvotix.PlotLab.ScopeSelection( this, "Selection" );
 			Success = true;
 			return;
 		}

@@ -265,10 +265,23 @@ namespace Ixvotix.PlotLab
 		{
 			try
 			{
-				// As in the property-name overload, a null other leaves every button field null,
-				// and Dispose and VCL_DestroyIntStorge allow for that.
+				// As in the property-name overload, a null other gives every button its defaults.
 				if( other == null )
+				{
+					__m_VCL_Setup = new DisplayToolBarButton( this, "Setup" );
+					__m_VCL_Hold = new DisplayToolBarButton( this, "Hold" );
+					__m_VCL_ZoomOff = new DisplayToolBarButton( this, "ZoomOff" );
+					__m_VCL_ZoomPrevious = new DisplayToolBarButton( this, "ZoomPrevious" );
+					__m_VCL_ZoomNext = new DisplayToolBarButton( this, "ZoomNext" );
+					__m_VCL_ZoomIn = new DisplayToolBarButton( this, "ZoomIn" );
+					__m_VCL_ZoomOut = new DisplayToolBarButton( this, "ZoomOut" );
+					__m_VCL_ZoomMode = new DisplayToolBarButton( this, "ZoomMode" );
+					__m_VCL_XYZoomOn = new DisplayToolBarButton( this, "XYZoomOn" );
+					__m_VCL_Copy = new DisplayToolBarButton( this, "Copy" );
+					__m_VCL_Print = new DisplayToolBarButton( this, "Print" );
+					__m_VCL_Save = new DisplayToolBarButton( this, "Save" );
 					return;
+				}
 
 				// Each button is copied from the matching button of other. The copy is owned by
 				// this instance, not shared with other.
@@ -320,11 +333,23 @@ namespace Ixvotix.PlotLab
 		{
 			try
 			{
-				// When other is null this returns before any button is created, so all twelve
-				// button fields stay null. Dispose tests each field for null so that an instance
-				// built this way can still be disposed.
+				// When other is null this makes all twelve buttons with their defaults and returns.
 				if( other == null )
+				{
+					__m_VCL_Setup = new DisplayToolBarButton( this, "Setup" );
+					__m_VCL_Hold = new DisplayToolBarButton( this, "Hold" );
+					__m_VCL_ZoomOff = new DisplayToolBarButton( this, "ZoomOff" );
+					__m_VCL_ZoomPrevious = new DisplayToolBarButton( this, "ZoomPrevious" );
+					__m_VCL_ZoomNext = new DisplayToolBarButton( this, "ZoomNext" );
+					__m_VCL_ZoomIn = new DisplayToolBarButton( this, "ZoomIn" );
+					__m_VCL_ZoomOut = new DisplayToolBarButton( this, "ZoomOut" );
+					__m_VCL_ZoomMode = new DisplayToolBarButton( this, "ZoomMode" );
+					__m_VCL_XYZoomOn = new DisplayToolBarButton( this, "XYZoomOn" );
+					__m_VCL_Copy = new DisplayToolBarButton( this, "Copy" );
+					__m_VCL_Print = new DisplayToolBarButton( this, "Print" );
+					__m_VCL_Save = new DisplayToolBarButton( this, "Save" );
 					return;
+				}
 
 				__m_VCL_Setup = new DisplayToolBarButton( this, "Setup", other.Setup );
 				__m_VCL_Hold = new DisplayToolBarButton( this, "Hold", other.Hold );

@@ -155,9 +155,10 @@ public class DisplayTrails : Vcl.VclProperty
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			
 			{
-				// A null source leaves Color at its default and the font uninitialized.
+				// A null source leaves Color and the font at their defaults.
 				if( other == null )
 				{
+					__m_VCL_Font = new Vcl.VclFont( this, "Font" );
 					AutoDispose = false;
 					return;
 				}
@@ -224,6 +225,7 @@ public class DisplayTrails : Vcl.VclProperty
 			{
 				if( other == null )
 				{
+					__m_VCL_Font = new Vcl.VclFont( this, "Font" );
 					AutoDispose = false;
 					return;
 				}

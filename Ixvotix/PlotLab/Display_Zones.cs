@@ -914,6 +914,7 @@ namespace PlotLab
         try
         {if( other == null )
             {
+                this.__m_VCL_Points = new Ixvotix.PlotLab.DisplayZonePoints( this, "Points" );
                 SuppressError = true;
                 
             }
@@ -953,6 +954,7 @@ namespace PlotLab
         try
         {if( other == null )
             {
+                this.__m_VCL_Points = new Ixvotix.PlotLab.DisplayZonePoints( this, "Points" );
                 SuppressError = true;
                 
             }

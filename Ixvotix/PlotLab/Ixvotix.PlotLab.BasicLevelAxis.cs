@@ -362,9 +362,10 @@ public class BasicLevelAxis : Vcl.VclProperty
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
     		}
 
-			// With no source to copy from, the font is not created on this path.
+			// With no source to copy from, the font is made with its defaults.
 			if( other == null )
 			{
+				__m_VCL_Font = new Vcl.VclFont( this, "Font" );
 				init_ok = true;
 				return;
 			}
@@ -447,6 +448,7 @@ public class BasicLevelAxis : Vcl.VclProperty
 
 			if( other == null )
 			{
+				__m_VCL_Font = new Vcl.VclFont( this, "Font" );
 				init_ok = true;
 				return;
 			}

@@ -29,8 +29,7 @@ public class CustomColorDisplayView : DisplayView
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
-		// The copy constructors leave the background null when other is null, so it may be
-		// missing here.
+		// A null background is skipped.
 		if( __m_VCL_Background != null )
 			__m_VCL_Background.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
@@ -53,9 +52,12 @@ public class CustomColorDisplayView : DisplayView
 	{
 		try
 		{
-			// With a null other no background child is created, and Background then returns null.
+			// With a null other the background child is made with its defaults.
 			if( other == null )
+			{
+				__m_VCL_Background = new DisplayViewBackground( this, "Background" );
 				return;
+			}
 
 			__m_VCL_Background = new DisplayViewBackground( this, "Background", other.Background );
 		}
@@ -84,7 +86,10 @@ public class CustomColorDisplayView : DisplayView
 		try
 		{
 			if( other == null )
+			{
+				__m_VCL_Background = new DisplayViewBackground( this, "Background" );
 				return;
+			}
 
 			__m_VCL_Background = new DisplayViewBackground( this, "Background", other.Background );
 		}

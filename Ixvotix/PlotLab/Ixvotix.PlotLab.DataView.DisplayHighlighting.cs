@@ -148,8 +148,8 @@ namespace PlotLab
 		}
 
 		/// <summary>
-		/// Each child's internal storage is destroyed before the base storage. Child fields left
-		/// null by a copy constructor with a null source are skipped.
+		/// Each child's internal storage is destroyed before the base storage. Null child fields
+		/// are skipped.
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
@@ -204,10 +204,17 @@ namespace PlotLab
 
 			try
 			{
-				// With a null source this returns before any child is created, so all eight child
-				// fields stay null. Any code that reads them has to allow for that.
+				// With a null source all eight children get their defaults, and this returns.
 				if( other == null )
 				{
+					__m_VCL_Channels = new Ixvotix.PlotLab.ChannelItemHighlighting( this, "Channels" );
+					__m_VCL_ChannelLinks = new Ixvotix.PlotLab.ChannelItemHighlighting( this, "ChannelLinks" );
+					__m_VCL_Markers = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "Markers" );
+					__m_VCL_Zones = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "Zones" );
+					__m_VCL_Ellipses = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "Ellipses" );
+					__m_VCL_Cursors = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "Cursors" );
+					__m_VCL_CursorLinks = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "CursorLinks" );
+					__m_VCL_MouseHitPoint = new Ixvotix.PlotLab.ChannelMouseHitPoint( this, "MouseHitPoint" );
 					ok = true;
 					return;
 				}
@@ -265,10 +272,18 @@ namespace PlotLab
 
 			try
 			{
-				// As in the handle-based copy constructor, a null source leaves all child fields
-				// null.
+				// As in the handle-based copy constructor, a null source gives all children their
+				// defaults.
 				if( other == null )
 				{
+					__m_VCL_Channels = new Ixvotix.PlotLab.ChannelItemHighlighting( this, "Channels" );
+					__m_VCL_ChannelLinks = new Ixvotix.PlotLab.ChannelItemHighlighting( this, "ChannelLinks" );
+					__m_VCL_Markers = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "Markers" );
+					__m_VCL_Zones = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "Zones" );
+					__m_VCL_Ellipses = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "Ellipses" );
+					__m_VCL_Cursors = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "Cursors" );
+					__m_VCL_CursorLinks = new Ixvotix.PlotLab.DisplayItemHighlighting( this, "CursorLinks" );
+					__m_VCL_MouseHitPoint = new Ixvotix.PlotLab.ChannelMouseHitPoint( this, "MouseHitPoint" );
 					ok = true;
 					return;
 				}
@@ -381,8 +396,8 @@ namespace PlotLab
 			if( m_IsDisposed )
 				return;
 
-			// The null-conditional calls are needed because the copy constructors return early on
-			// a null source and leave every child field null.
+			// The null-conditional calls skip the children that a constructor which threw never
+			// created.
 			__m_VCL_Channels?.Dispose();
 			__m_VCL_ChannelLinks?.Dispose();
 			__m_VCL_Markers?.Dispose();

@@ -711,10 +711,11 @@ namespace Ixvotix.PlotLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				}
 
-				// A null source only completes construction. In that case Points is not created
-				// here, and neither are any copied settings.
+				// A null source only completes construction. In that case Points gets its defaults,
+				// and no settings are copied.
 				if( other == null )
 				{
+					__m_VCL_Points = new Ixvotix.PlotLab.ScopePoints( this, "Points" );
 					constructed = true;
 				}
 				else
@@ -806,6 +807,7 @@ namespace Ixvotix.PlotLab
 
 				if( other == null )
 				{
+					__m_VCL_Points = new Ixvotix.PlotLab.ScopePoints( this, "Points" );
 					constructed = true;
 				}
 				else

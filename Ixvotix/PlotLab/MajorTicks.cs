@@ -141,8 +141,7 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 			}
 			__VCL_TMP_Storage__ = null;
 		}
-		// StartFrom may be null here; the parameterised copy constructors leave it null when
-		// other is null.
+		// A null StartFrom is skipped.
 		if ( __m_VCL_StartFrom != null )
 			__m_VCL_StartFrom.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
@@ -167,9 +166,10 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 		{
 			if ( container.Get_Has_Storage() )
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-			// A null source leaves StartFrom unset.
+			// A null source gives StartFrom its defaults.
 			if ( other == null )
 			{
+				__m_VCL_StartFrom = new Ixvotix.PlotLab.TicksStart(this, "StartFrom");
 				return;
 			}
 			__m_VCL_StartFrom = new Ixvotix.PlotLab.TicksStart(this, "StartFrom", other.StartFrom);
@@ -219,6 +219,7 @@ public class MajorTicks : Ixvotix.PlotLab.MajorTicksParam
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			if ( other == null )
 			{
+				__m_VCL_StartFrom = new Ixvotix.PlotLab.TicksStart(this, "StartFrom");
 				return;
 			}
 			__m_VCL_StartFrom = new Ixvotix.PlotLab.TicksStart(this, "StartFrom", other.StartFrom);

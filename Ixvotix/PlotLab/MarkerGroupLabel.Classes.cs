@@ -63,9 +63,10 @@ public MarkerGroupLabel(Vcl.IVclContainer container, int handle, Ixvotix.PlotLab
 bool constructed = false;
 try
 {
-// When other is null, the constructor returns before Position is created, so the field stays null.
+// When other is null, the constructor makes a default Position and returns.
 if(other == null)
 {
+	__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position");
 constructed = true;
 return;
 }
@@ -112,6 +113,7 @@ try
 {
 if(other == null)
 {
+	__m_VCL_Position = new Ixvotix.PlotLab.DisplayMarkerPosition(this, "Position");
 constructed = true;
 return;
 }

@@ -12,8 +12,7 @@ namespace Ixvotix.PlotLab
 {
 /// <summary>
 /// Keeps Align in temporary storage while no native handle exists and moves it to the native object
-/// once one does. ViewSize is a child property object that is created by every constructor except
-/// the copy constructors when other is null.
+/// once one does. ViewSize is a child property object that every constructor creates.
 /// </summary>
 [ Description("Base abstract class for display data view.") ]
 [ ToolboxItem(false) ]
@@ -137,8 +136,6 @@ public class CustomSizeDisplayView : CustomColorDisplayView
             __VCL_TMP_Storage__ = null;
         }
 
-        // Throws if ViewSize was never created, which happens after a copy constructor is called
-        // with a null other.
         __m_VCL_ViewSize.VCL_DestroyIntStorge();
         base.VCL_DestroyIntStorge();
     }
@@ -174,9 +171,12 @@ public class CustomSizeDisplayView : CustomColorDisplayView
 	            __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			
 			if( other == null )
-	        	return;
+			{
+				__m_VCL_ViewSize = new DisplayViewSize( this, "ViewSize" );
+				return;
+			}
 
-        	// Runs only when other is non-null. With a null other, ViewSize stays null.
+        	// Runs only when other is non-null. With a null other, ViewSize has its defaults.
         	__m_VCL_ViewSize = new DisplayViewSize( this, "ViewSize", other.ViewSize );
 
 			// A value buffered in other is copied only if it was actually assigned. An unassigned
@@ -231,7 +231,10 @@ public class CustomSizeDisplayView : CustomColorDisplayView
 	            __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			
 			if( other == null )
-	        	return;
+			{
+				__m_VCL_ViewSize = new DisplayViewSize( this, "ViewSize" );
+				return;
+			}
 
         	__m_VCL_ViewSize = new DisplayViewSize( this, "ViewSize", other.ViewSize );
 

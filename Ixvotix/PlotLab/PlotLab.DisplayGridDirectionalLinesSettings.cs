@@ -66,8 +66,7 @@ public class DisplayGridDirectionalLinesSettings : DisplayProperty
     // Methods
     public override void VCL_DestroyIntStorge()
     {
-        // Both children drop their buffers before the base class; children that the copy
-        // constructor left null are skipped.
+        // Both children drop their buffers before the base class; a null child is skipped.
         __m_VCL_Lines?.VCL_DestroyIntStorge();
         __m_VCL_ZeroLine?.VCL_DestroyIntStorge();
         base.VCL_DestroyIntStorge();
@@ -99,9 +98,13 @@ public class DisplayGridDirectionalLinesSettings : DisplayProperty
     {
 		try
 		{
-			// A null other leaves both children null, not default-built.
+			// A null other gives both children their defaults.
 			if( other == null )
-	        	return;
+			{
+				__m_VCL_Lines = new DisplayGridLineSettings( this, "Lines" );
+				__m_VCL_ZeroLine = new DisplayGridLineSettings( this, "ZeroLine" );
+				return;
+			}
 
         	__m_VCL_Lines = new DisplayGridLineSettings( this, "Lines", other.Lines );
 	        __m_VCL_ZeroLine = new DisplayGridLineSettings( this, "ZeroLine", other.ZeroLine );
@@ -136,7 +139,11 @@ public class DisplayGridDirectionalLinesSettings : DisplayProperty
 		try
 		{
 			if( other == null )
-	        	return;
+			{
+				__m_VCL_Lines = new DisplayGridLineSettings( this, "Lines" );
+				__m_VCL_ZeroLine = new DisplayGridLineSettings( this, "ZeroLine" );
+				return;
+			}
 
         	__m_VCL_Lines = new DisplayGridLineSettings( this, "Lines", other.Lines );
 	        __m_VCL_ZeroLine = new DisplayGridLineSettings( this, "ZeroLine", other.ZeroLine );

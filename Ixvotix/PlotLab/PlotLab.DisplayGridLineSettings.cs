@@ -45,8 +45,7 @@ public class DisplayGridLineSettings : VisibleDisplayProperty
     // Methods
     public override void VCL_DestroyIntStorge()
     {
-        // Pen is null after a copy constructor is called with a null
-        // other.
+        // A null Pen is skipped.
         if( __m_VCL_Pen != null ) __m_VCL_Pen.VCL_DestroyIntStorge();
         base.VCL_DestroyIntStorge();
     }
@@ -74,10 +73,12 @@ public class DisplayGridLineSettings : VisibleDisplayProperty
     {
 		try
 		{
-			// When other is null, Pen is never created. Methods that dereference Pen will then
-			// throw.
+			// When other is null, Pen is made with its defaults.
 			if( other == null )
-	        	return;
+			{
+				__m_VCL_Pen = new VclPen( this, "Pen" );
+				return;
+			}
 
         	__m_VCL_Pen = new VclPen( this, "Pen", other.Pen );
 		}
@@ -110,7 +111,10 @@ public class DisplayGridLineSettings : VisibleDisplayProperty
 		try
 		{
 			if( other == null )
-	        	return;
+			{
+				__m_VCL_Pen = new VclPen( this, "Pen" );
+				return;
+			}
 
         	__m_VCL_Pen = new VclPen( this, "Pen", other.Pen );
 		}

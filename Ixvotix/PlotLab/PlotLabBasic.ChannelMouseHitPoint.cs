@@ -228,6 +228,7 @@ namespace Ixvotix.PlotLab
 				//Copy Start
 				if( other == null ) 
 				{ 
+					__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
 					constructed= true; 
 					return; 
 				} 
@@ -297,6 +298,7 @@ namespace Ixvotix.PlotLab
 				//Copy Start
 				if( other == null ) 
 				{ 
+					__m_VCL_PointLabel = new Ixvotix.PlotLab.OptionalLabel( this, "PointLabel" );
 					constructed= true; 
 					return; 
 				} 

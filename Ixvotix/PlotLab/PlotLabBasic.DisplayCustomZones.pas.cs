@@ -76,7 +76,7 @@ public class DisplayEllipticZone : BasicDisplayZone
 	}
 	
 	/// <summary>
-	/// A point that is null, as after a copy constructor given a null source, is skipped.
+	/// A point that is null is skipped.
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
@@ -107,7 +107,7 @@ public class DisplayEllipticZone : BasicDisplayZone
 	}
 
 	/// <summary>
-	/// When other is null the points are not created, so Point1 and Point2 stay null.
+	/// When other is null, Point1 and Point2 get their defaults.
 	/// </summary>
 	public DisplayEllipticZone( Vcl.IVclContainer container,  int handle, DisplayEllipticZone other ) :
 		base( container, handle, other )
@@ -118,6 +118,8 @@ public class DisplayEllipticZone : BasicDisplayZone
 		{
 			if( other == null )
 			{
+				__m_VCL_Point1 = new DisplayEllipticPoint( this, "Point1" );
+				__m_VCL_Point2 = new DisplayEllipticPoint( this, "Point2" );
 				pbInit = true;
 				return;
 			}
@@ -168,6 +170,8 @@ public class DisplayEllipticZone : BasicDisplayZone
 		{
 			if( other == null )
 			{
+				__m_VCL_Point1 = new DisplayEllipticPoint( this, "Point1" );
+				__m_VCL_Point2 = new DisplayEllipticPoint( this, "Point2" );
 				pbInit = true;
 				return;
 			}

@@ -69,10 +69,12 @@ namespace Ixvotix.PlotLab
         {
             try
             {
-                // With no source item, the axis field stays null. FreeObjects checks for null for
-                // this reason.
+                // With no source item, the axis gets its defaults.
                 if(other == null)
+                {
+                    __m_VCL_Axis = new AdditionalScopeYAxis(this, "Axis");
                     return;
+                }
                 // Copies the source item's axis settings into a wrapper owned by this item.
                 __m_VCL_Axis = new AdditionalScopeYAxis(this, "Axis", other.Axis);
             }
@@ -101,7 +103,10 @@ namespace Ixvotix.PlotLab
             try
             {
                 if(other == null)
+                {
+                    __m_VCL_Axis = new AdditionalScopeYAxis(this, "Axis");
                     return;
+                }
                 __m_VCL_Axis = new AdditionalScopeYAxis(this, "Axis", other.Axis);
             }
             catch
@@ -151,8 +156,8 @@ namespace Ixvotix.PlotLab
         }
 
 	    /// <summary>
-	    /// Runs at most once: after disposal, m_IsDisposed makes this a no-op. The axis may be null
-	    /// when a copy constructor received no source.
+	    /// Runs at most once: after disposal, m_IsDisposed makes this a no-op. A null axis is
+	    /// skipped.
 	    /// </summary>
 	    private void FreeObjects()
 	    {

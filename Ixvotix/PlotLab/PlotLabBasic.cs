@@ -528,10 +528,13 @@ namespace Ixvotix.PlotLab
                 if ( container.Get_Has_Storage() )
                     __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
                 
-                // With no source to copy, construction ends early and the pen, brush and label are
-                // left unset. The flag is set first so the return does not count as a failure.
+                // With no source to copy, construction ends early with a default pen, brush and
+                // label. The flag is set first so the return does not count as a failure.
                 if( other == null )
                 {
+                    __m_VCL_Pen = new Vcl.VclPen( this,  "Pen" );
+                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this,  "Brush" );
+                    __m_VCL_ChannelLabel = new Ixvotix.PlotLab.DisplayLabel( this,  "ChannelLabel" );
                     constructed = true;
                     return;
                 }
@@ -612,9 +615,12 @@ namespace Ixvotix.PlotLab
                     __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
                 
                 // Same early exit as the handle-based copy constructor: a null source leaves the
-                // sub-objects unset.
+                // default sub-objects.
                 if( other == null )
                 {
+                    __m_VCL_Pen = new Vcl.VclPen( this,  "Pen" );
+                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this,  "Brush" );
+                    __m_VCL_ChannelLabel = new Ixvotix.PlotLab.DisplayLabel( this,  "ChannelLabel" );
                     constructed = true;
                     return;
                 }
@@ -745,8 +751,8 @@ namespace Ixvotix.PlotLab
             if( __VCL_TMP_Storage__ != null )
                 (__VCL_TMP_Storage__ as IDisposable)?.Dispose();
             
-            // The null-conditional calls cover the sub-objects that an early return in a copy
-            // constructor never created.
+            // The null-conditional calls cover the sub-objects that a constructor which threw never
+            // created.
             __m_VCL_Pen?.Dispose();
             __m_VCL_Brush?.Dispose();
             __m_VCL_ChannelLabel?.Dispose();

@@ -179,15 +179,17 @@ public override void VCL_DestroyIntStorge()
 	}
 
 	/// <summary>
-	/// Copy constructor. When other is null it returns before creating Range, leaving it null, and
-	/// later calls that touch Range will fail.
+	/// Copy constructor. When other is null it makes a default Range and returns.
 	/// </summary>
 	public BasicScopeAxisValue(Vcl.IVclContainer container, int handle, BasicScopeAxisValue other) : base(container, handle, other)
 	{
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-		if (other == null) 
+		if (other == null)
+		{
+			__m_VCL_Range = new DisplayValueRange( this,  "Range" );
 			return;
+		}
           __m_VCL_Range = new DisplayValueRange( this,  "Range", other.Range );
 		// Copies from the source's buffer if it has one, skips a source with neither storage nor
 		// handle, and otherwise reads the source's live value.
@@ -218,8 +220,11 @@ public override void VCL_DestroyIntStorge()
 	{
 		if( container.Get_Has_Storage() )
 			__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-		if (other == null) 
+		if (other == null)
+		{
+			__m_VCL_Range = new DisplayValueRange( this,  "Range" );
 			return;
+		}
           __m_VCL_Range = new DisplayValueRange( this,  "Range", other.Range );
 		if( other.__VCL_TMP_Storage__ != null )
 		{

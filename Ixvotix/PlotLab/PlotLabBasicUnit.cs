@@ -86,9 +86,13 @@ namespace Ixvotix.PlotLab
 		{
 			try
 			{
-				// A null source leaves Position and Buttons null; VCL_DestroyIntStorge skips them.
+				// A null source gives Position and Buttons their defaults.
 				if( other == null )
+				{
+					__m_VCL_Position = new ToolBarPosition( this, "Position" );
+					__m_VCL_Buttons = new DisplayToolBarButtons( this, "Buttons" );
 					return;
+				}
                   
 				__m_VCL_Position = new ToolBarPosition( this, "Position", other.Position );
 				__m_VCL_Buttons = new DisplayToolBarButtons( this, "Buttons", other.Buttons );
@@ -119,7 +123,11 @@ namespace Ixvotix.PlotLab
 			try
 			{
 				if( other == null )
+				{
+					__m_VCL_Position = new ToolBarPosition( this, "Position" );
+					__m_VCL_Buttons = new DisplayToolBarButtons( this, "Buttons" );
 					return;
+				}
                   
 				__m_VCL_Position = new ToolBarPosition( this, "Position", other.Position );
 				__m_VCL_Buttons = new DisplayToolBarButtons( this, "Buttons", other.Buttons );
@@ -475,8 +483,8 @@ namespace Ixvotix.PlotLab
 		}
 
 		/// <summary>
-		/// The local buffer is dropped first, then each child's, then the base's; a child left
-		/// null by a copy constructor given a null source is skipped.
+		/// The local buffer is dropped first, then each child's, then the base's; a null child is
+		/// skipped.
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
@@ -522,9 +530,17 @@ namespace Ixvotix.PlotLab
 				if( container.Get_Has_Storage() )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
                   
-				// A null source leaves every child field null; VCL_DestroyIntStorge skips them.
+				// A null source gives every child its defaults.
 				if( other == null )
+				{
+					__m_VCL_Min = new BasicScopeAxisValue( this, "Min" );
+					__m_VCL_Max = new BasicScopeAxisValue( this, "Max" );
+					__m_VCL_AutoScaling = new ScopeAutoScaling( this, "AutoScaling" );
+					__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+					__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+					__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
 					return;
+				}
                   
 				__m_VCL_Min = new BasicScopeAxisValue( this, "Min", other.Min );
 				__m_VCL_Max = new BasicScopeAxisValue( this, "Max", other.Max );
@@ -581,7 +597,15 @@ namespace Ixvotix.PlotLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
                   
 				if( other == null )
+				{
+					__m_VCL_Min = new BasicScopeAxisValue( this, "Min" );
+					__m_VCL_Max = new BasicScopeAxisValue( this, "Max" );
+					__m_VCL_AutoScaling = new ScopeAutoScaling( this, "AutoScaling" );
+					__m_VCL_CursorSettings = new DisplayAxisCursorSettings( this, "CursorSettings" );
+					__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
+					__m_VCL_DataView = new DisplayGridDirectionalLinesSettings( this, "DataView" );
 					return;
+				}
                   
 				__m_VCL_Min = new BasicScopeAxisValue( this, "Min", other.Min );
 				__m_VCL_Max = new BasicScopeAxisValue( this, "Max", other.Max );

@@ -104,7 +104,11 @@ public class ScopeXAxis : BasicScopeXAxis
 
 	public ScopeXAxis(Vcl.IVclContainer container, int handle, ScopeXAxis other) : base(container, handle, other)
 	{
-		if( other == null ) return;
+		if( other == null )
+		{
+			__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes");
+			return;
+		}
 		__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes", other.AdditionalAxes); 
 	}
 
@@ -115,7 +119,11 @@ public class ScopeXAxis : BasicScopeXAxis
 
 	public ScopeXAxis(Vcl.IVclContainer container, string property_name, ScopeXAxis other) : base(container, property_name, other)
 	{
-		if( other == null ) return;
+		if( other == null )
+		{
+			__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes");
+			return;
+		}
 		__m_VCL_AdditionalAxes = new ScopeXAxesCollection(this, "AdditionalAxes", other.AdditionalAxes); 
 	}
 
@@ -138,8 +146,7 @@ public class ScopeXAxis : BasicScopeXAxis
 	{
 		// Guards against running the cleanup twice when Dispose is called more than once.
 		if( m_IsDisposed ) return;
-		// The field stays null when a copy constructor gets a null other and returns early, so it
-		// is checked before use.
+		// The field is checked before use.
 		if( __m_VCL_AdditionalAxes != null) __m_VCL_AdditionalAxes.Dispose();
 	}
 

@@ -281,6 +281,12 @@ namespace Ixvotix.PlotLab
                         Size = other.Size;
                     }
                 }
+                else
+                {
+                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush" );
+                    __m_VCL_Pen = new Vcl.VclPen( this, "Pen" );
+                    __m_VCL_Labels = new MarkerGroupLabel( this, "Labels" );
+                }
 
                 constructed = true;
             }
@@ -342,6 +348,12 @@ namespace Ixvotix.PlotLab
                         Shape = other.Shape;
                         Size = other.Size;
                     }
+                }
+                else
+                {
+                    __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush" );
+                    __m_VCL_Pen = new Vcl.VclPen( this, "Pen" );
+                    __m_VCL_Labels = new MarkerGroupLabel( this, "Labels" );
                 }
 
                 constructed = true;

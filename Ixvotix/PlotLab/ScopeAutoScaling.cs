@@ -221,8 +221,7 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 			__VCL_TMP_Storage__ = null;
 		}
 
-		// The space fields may be null; a copy constructor given a null other returns before
-		// assigning them.
+		// The space fields are checked for null before use.
 		if( __m_VCL_SpaceAbove != null )
 			__m_VCL_SpaceAbove.VCL_DestroyIntStorge();
 		if( __m_VCL_SpaceBelow != null )
@@ -258,7 +257,12 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 			__VCL_TMP_Storage__ = new ScopeAutoScaling.__T_VCL_TMP_STORAGE__ ();
 		}
 			
-		if( other == null ) return;
+		if( other == null )
+		{
+			__m_VCL_SpaceAbove = new ScopeAutoScalingSpace( this, "SpaceAbove" );
+			__m_VCL_SpaceBelow = new ScopeAutoScalingSpace( this, "SpaceBelow" );
+			return;
+		}
 		__m_VCL_SpaceAbove = new ScopeAutoScalingSpace( this, "SpaceAbove", other.SpaceAbove );
 		__m_VCL_SpaceBelow = new ScopeAutoScalingSpace( this, "SpaceBelow", other.SpaceBelow );
 		// Copying from a buffered source transfers only assigned slots, leaving the rest at their
@@ -323,7 +327,12 @@ public class ScopeAutoScaling : global::Vcl.VclProperty
 			__VCL_TMP_Storage__ = new ScopeAutoScaling.__T_VCL_TMP_STORAGE__ ();
 		}
 			
-		if( other == null ) return;
+		if( other == null )
+		{
+			__m_VCL_SpaceAbove = new ScopeAutoScalingSpace( this, "SpaceAbove" );
+			__m_VCL_SpaceBelow = new ScopeAutoScalingSpace( this, "SpaceBelow" );
+			return;
+		}
 		__m_VCL_SpaceAbove = new ScopeAutoScalingSpace( this, "SpaceAbove", other.SpaceAbove );
 		__m_VCL_SpaceBelow = new ScopeAutoScalingSpace( this, "SpaceBelow", other.SpaceBelow );
 		if( other.__VCL_TMP_Storage__ != null)

@@ -50,13 +50,15 @@ public override void VCL_DestroyIntStorge()
 	}
 
 	/// <summary>
-	/// Copy constructor; when other is null Tick is never created, so VCL_DestroyIntStorge would
-	/// then fail on it.
+	/// Copy constructor; when other is null Tick is made with its defaults.
 	/// </summary>
 	public ScopeAxisValue(Vcl.IVclContainer container, int handle, ScopeAxisValue other) : base(container, handle, other)
 	{
-		if (other == null) 
+		if (other == null)
+		{
+			__m_VCL_Tick = new BasicAxisValue( this,  "Tick" );
 			return;
+		}
           __m_VCL_Tick = new BasicAxisValue( this,  "Tick", other.Tick );
 	}
 
@@ -67,8 +69,11 @@ public override void VCL_DestroyIntStorge()
 
 	public ScopeAxisValue(Vcl.IVclContainer container, string property_name, ScopeAxisValue other) : base(container, property_name, other)
 	{
-		if (other == null) 
+		if (other == null)
+		{
+			__m_VCL_Tick = new BasicAxisValue( this,  "Tick" );
 			return;
+		}
           __m_VCL_Tick = new BasicAxisValue( this,  "Tick", other.Tick );
 	}
 

@@ -168,9 +168,12 @@ namespace Ixvotix.PlotLab
 		{
 			try
 			{
-				// With no source view only the base copy runs, and the border stays unset here.
+				// With no source view only the base copy runs, and the border gets its defaults.
 				if( other == null )
+				{
+					__m_VCL_Border = new PlotLab.DisplayGridLineSettings( this, "Border");
 					return;
+				}
 
 				// The border is copied before the internal data so the data is applied to a view
 				// that already has its child settings.
@@ -205,7 +208,10 @@ namespace Ixvotix.PlotLab
 			try
 			{
 				if( other == null )
+				{
+					__m_VCL_Border = new PlotLab.DisplayGridLineSettings( this, "Border");
 					return;
+				}
 
 				__m_VCL_Border = new PlotLab.DisplayGridLineSettings( this, "Border", other.Border); 
 				 InternalData = other.InternalData;

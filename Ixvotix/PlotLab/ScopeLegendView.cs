@@ -116,7 +116,7 @@ namespace Ixvotix.PlotLab
 
 		/// <summary>
 		/// Children drop their temporary storage before the base does. Unset group fields are
-		/// skipped, as a copy constructor given a null source leaves them unset.
+		/// skipped.
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
@@ -155,10 +155,19 @@ namespace Ixvotix.PlotLab
 		{
 			try
 			{
-				// With no source, the groups stay unset. Dispose tolerates this through its
-				// null-conditional calls.
+				// With no source, the groups get their defaults.
 				if(other == null)
+				{
+					__m_VCL_Channels = new LegendGroup(this, "Channels");
+					__m_VCL_ChannelLinks = new LegendGroup(this, "ChannelLinks");
+					__m_VCL_MarkerGroups = new LegendGroup(this, "MarkerGroups");
+					__m_VCL_Zones = new LegendGroup(this, "Zones");
+					__m_VCL_Ellipses = new LegendGroup(this, "Ellipses");
+					__m_VCL_Cursors = new LegendGroup(this, "Cursors");
+					__m_VCL_CursorLinks = new LegendGroup(this, "CursorLinks");
+					__m_VCL_CustomGroups = new LegendGroupCollection(this, "CustomGroups");
 					return;
+				}
 				// Each group is built from the matching group of the source view under the same
 				// property name.
 				__m_VCL_Channels = new LegendGroup(this, "Channels", other.Channels);
@@ -200,7 +209,17 @@ namespace Ixvotix.PlotLab
 			try
 			{
 				if(other == null)
+				{
+					__m_VCL_Channels = new LegendGroup(this, "Channels");
+					__m_VCL_ChannelLinks = new LegendGroup(this, "ChannelLinks");
+					__m_VCL_MarkerGroups = new LegendGroup(this, "MarkerGroups");
+					__m_VCL_Zones = new LegendGroup(this, "Zones");
+					__m_VCL_Ellipses = new LegendGroup(this, "Ellipses");
+					__m_VCL_Cursors = new LegendGroup(this, "Cursors");
+					__m_VCL_CursorLinks = new LegendGroup(this, "CursorLinks");
+					__m_VCL_CustomGroups = new LegendGroupCollection(this, "CustomGroups");
 					return;
+				}
 				__m_VCL_Channels = new LegendGroup(this, "Channels", other.Channels);
 				__m_VCL_ChannelLinks = new LegendGroup(this, "ChannelLinks", other.ChannelLinks);
 				__m_VCL_MarkerGroups = new LegendGroup(this, "MarkerGroups", other.MarkerGroups);
@@ -283,8 +302,6 @@ namespace Ixvotix.PlotLab
 					// only the children.
 					if(m_IsDisposed)
 						return;
-					// Null-conditional calls because a copy constructor given a null source leaves
-					// the groups unset.
 					__m_VCL_Channels?.Dispose();
 					__m_VCL_ChannelLinks?.Dispose();
 					__m_VCL_MarkerGroups?.Dispose();

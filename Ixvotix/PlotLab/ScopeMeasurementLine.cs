@@ -356,6 +356,7 @@ namespace Ixvotix.PlotLab
 				// With no source there is nothing to copy, and the defaults stay.
 				if( other == null )
 				{
+					__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel" );
 					constructed = true;
 					return;
 				}
@@ -445,6 +446,7 @@ namespace Ixvotix.PlotLab
 
 				if( other == null )
 				{
+					__m_VCL_MeasurementLabel	=	new Ixvotix.PlotLab.OptionalLabel( this, "MeasurementLabel" );
 					constructed = true;
 					return;
 				}

@@ -291,9 +291,13 @@ public class ScopePoints : Vcl.VclProperty
     {
         if( container.Get_Has_Storage() )
             __VCL_TMP_Storage__ = new VCL_PropertyStorage();
-        // With a null source, the brush and pen fields stay unassigned in this constructor.
+        // With a null source, the brush and pen are made with their defaults.
         if( other == null )
+        {
+            __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush" );
+            __m_VCL_Pen = new Vcl.VclPen( this, "Pen" );
             return;
+        }
         __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush", other.Brush );
         __m_VCL_Pen = new Vcl.VclPen( this, "Pen", other.Pen );
         // If the source is buffered, only the values it explicitly assigned are copied. Otherwise
@@ -330,7 +334,11 @@ public class ScopePoints : Vcl.VclProperty
         if( container.Get_Has_Storage() )
             __VCL_TMP_Storage__ = new VCL_PropertyStorage();
         if( other == null )
+        {
+            __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush" );
+            __m_VCL_Pen = new Vcl.VclPen( this, "Pen" );
             return;
+        }
         __m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush", other.Brush );
         __m_VCL_Pen = new Vcl.VclPen( this, "Pen", other.Pen );
         if( other.__VCL_TMP_Storage__ != null )

@@ -234,8 +234,7 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 			}
 			__VCL_TMP_Storage__ = null;
 		}
-		// Either tick child may be null here; the parameterised copy constructors leave them
-		// null when other is null.
+		// A null tick child is skipped.
 		if ( __m_VCL_MinorTicks != null )
 			__m_VCL_MinorTicks.VCL_DestroyIntStorge();
 		if ( __m_VCL_MajorTicks != null )
@@ -271,6 +270,8 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 			__m_VCL_OnCustomStepDispatch = new Ixvotix.PlotLab.Native.SLScope._CustomStepEvent_(this);
 			if ( other == null )
 			{
+				__m_VCL_MinorTicks = new Ixvotix.PlotLab.MinorTicks(this, "MinorTicks");
+				__m_VCL_MajorTicks = new Ixvotix.PlotLab.MajorTicks(this, "MajorTicks");
 				return;
 			}
 			__m_VCL_MinorTicks = new Ixvotix.PlotLab.MinorTicks(this, "MinorTicks", other.MinorTicks);
@@ -330,6 +331,8 @@ public class TrackingOptionalAxis : Ixvotix.PlotLab.OptionalAxis
 			__m_VCL_OnCustomStepDispatch = new Ixvotix.PlotLab.Native.SLScope._CustomStepEvent_(this);
 			if ( other == null )
 			{
+				__m_VCL_MinorTicks = new Ixvotix.PlotLab.MinorTicks(this, "MinorTicks");
+				__m_VCL_MajorTicks = new Ixvotix.PlotLab.MajorTicks(this, "MajorTicks");
 				return;
 			}
 			__m_VCL_MinorTicks = new Ixvotix.PlotLab.MinorTicks(this, "MinorTicks", other.MinorTicks);

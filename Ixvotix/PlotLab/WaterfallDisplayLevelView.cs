@@ -50,8 +50,7 @@ public class WaterfallDisplayLevelView : DisplayLevelView
 		{
 			if( !m_IsDisposed )
 			{
-				// The button can be null because the copy constructors return before creating it
-				// when other is null.
+				// The button is null when a constructor threw before creating it.
 				if( __m_VCL_Button != null ) 
 					__m_VCL_Button.Dispose();
 			}
@@ -82,12 +81,15 @@ finally
 }
 
 /// <summary>
-/// A null other copies only the base and leaves the button unassigned.
+/// A null other copies only the base and gives the button its defaults.
 /// </summary>
 public WaterfallDisplayLevelView( Vcl.IVclContainer container, int handle, WaterfallDisplayLevelView other ) : base( container, handle, other )
 {
 	if( other == null )
+	{
+		__m_VCL_Button = new ViewButtonSettings( this, "Button" );
 		return;
+	}
 bool constructed = false;
 try
 {
@@ -119,7 +121,10 @@ finally
 public WaterfallDisplayLevelView( Vcl.IVclContainer container, string property_name, WaterfallDisplayLevelView other ) : base( container, property_name, other )
 {
 	if( other == null )
+	{
+		__m_VCL_Button = new ViewButtonSettings( this, "Button" );
 		return;
+	}
 bool constructed = false;
 try
 {

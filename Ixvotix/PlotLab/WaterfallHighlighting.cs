@@ -71,8 +71,7 @@ public class WaterfallHighlighting : Vcl.VclProperty
 		{
 			if( !m_IsDisposed )
 			{
-				// The null checks are needed because the copy constructors return early when other
-				// is null, which leaves both children unassigned.
+				// The null checks skip the children that a constructor which threw never created.
 				if( __m_VCL_Markers != null ) 
 					__m_VCL_Markers.Dispose();
 				if( __m_VCL_MouseHitPoint != null ) 
@@ -107,12 +106,16 @@ finally
 }
 
 /// <summary>
-/// When other is null, only the base is copied and both children stay null.
+/// When other is null, only the base is copied and both children get their defaults.
 /// </summary>
 public WaterfallHighlighting( Vcl.IVclContainer container, int handle, WaterfallHighlighting other ) : base( container, handle, other )
 {
 	if( other == null )
+	{
+		__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers" );
+		__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint" );
 		return;
+	}
 bool constructed = false;
 try
 {
@@ -144,13 +147,17 @@ finally
 }
 
 /// <summary>
-/// Copies by property name rather than by handle. A null other again leaves the children
-/// unassigned.
+/// Copies by property name rather than by handle. A null other again gives the children their
+/// defaults.
 /// </summary>
 public WaterfallHighlighting( Vcl.IVclContainer container, string property_name, WaterfallHighlighting other ) : base( container, property_name, other )
 {
 	if( other == null )
+	{
+		__m_VCL_Markers = new DisplayItemHighlighting( this, "Markers" );
+		__m_VCL_MouseHitPoint = new ChannelMouseHitPoint( this, "MouseHitPoint" );
 		return;
+	}
 bool constructed = false;
 try
 {

@@ -45,8 +45,7 @@ public LegendGroup MarkerGroups
 }
 public override void VCL_DestroyIntStorge()
 {
-	// MarkerGroups may not exist. The copy constructors skip creating it when the source is
-	// null.
+	// A null MarkerGroups is skipped.
 	if( __m_VCL_MarkerGroups != null )
 		__m_VCL_MarkerGroups.VCL_DestroyIntStorge();
 	base.VCL_DestroyIntStorge();
@@ -68,10 +67,12 @@ public WaterfallLegendView( Vcl.IVclContainer container, int handle, WaterfallLe
 {
 	try
 	{
-		// With a null source, MarkerGroups stays null. Dispose and VCL_DestroyIntStorge
-		// check for that.
+		// With a null source, MarkerGroups gets its defaults.
 		if( other == null )
+		{
+			__m_VCL_MarkerGroups = new LegendGroup( this, "MarkerGroups" );
 			return; // ==>
+		}
 	
 		__m_VCL_MarkerGroups = new LegendGroup( this, "MarkerGroups", other.MarkerGroups );
 	}
@@ -100,7 +101,10 @@ public WaterfallLegendView( Vcl.IVclContainer container, string property_name, W
 	try
 	{
 		if( other == null )
+		{
+			__m_VCL_MarkerGroups = new LegendGroup( this, "MarkerGroups" );
 			return; // ==>
+		}
 	
 		__m_VCL_MarkerGroups = new LegendGroup( this, "MarkerGroups", other.MarkerGroups );
 	}

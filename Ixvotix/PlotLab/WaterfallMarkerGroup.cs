@@ -174,8 +174,8 @@ namespace Ixvotix.PlotLab
             }
       }
       /// <summary>
-      /// Copy constructor. When other is null it returns before either child is created, so Markers
-      /// and Line stay null.
+      /// Copy constructor. When other is null it makes Markers and Line with their defaults and
+      /// returns.
       /// </summary>
       public WaterfallMarkerGroup( Vcl.IVclContainer container, int handle, WaterfallMarkerGroup other ) : base( container, handle, other )
       {
@@ -187,6 +187,8 @@ namespace Ixvotix.PlotLab
 
                if( other == null )
                {
+                  __m_VCL_Markers = new WaterfallMarkers( this, "Markers" );
+                  __m_VCL_Line = new WaterfallMarkerGroupLine( this, "Line" );
                   ok = true;
                   return;
                }
@@ -253,6 +255,8 @@ namespace Ixvotix.PlotLab
 
                if( other == null )
                {
+                  __m_VCL_Markers = new WaterfallMarkers( this, "Markers" );
+                  __m_VCL_Line = new WaterfallMarkerGroupLine( this, "Line" );
                   ok = true;
                   return;
                }

@@ -177,8 +177,7 @@ public override void VCL_DestroyIntStorge()
 			( storage as IDisposable ).Dispose();
 	}
 
-	// Child values may be null here. The copy constructors that return early on a null
-	// source leave both tick fields unset.
+	// A null tick field is skipped.
 	if( __m_VCL_MinTick != null )
 		__m_VCL_MinTick.VCL_DestroyIntStorge();
 	if( __m_VCL_MaxTick != null )
@@ -208,7 +207,11 @@ public WaterfallXAxis( Vcl.IVclContainer container, int handle, WaterfallXAxis o
 
 		
 		if( other == null )
+		{
+			__m_VCL_MinTick = new BasicAxisValue( this, "MinTick" );
+			__m_VCL_MaxTick = new BasicAxisValue( this, "MaxTick" );
 			return; // ==>
+		}
 	
 		// Ticks are copied before Samples and Reversed and take the source's values regardless of
 		// whether the source uses storage.
@@ -266,7 +269,11 @@ public WaterfallXAxis( Vcl.IVclContainer container, string property_name, Waterf
 
 		
 		if( other == null )
+		{
+			__m_VCL_MinTick = new BasicAxisValue( this, "MinTick" );
+			__m_VCL_MaxTick = new BasicAxisValue( this, "MaxTick" );
 			return; // ==>
+		}
 	
 		__m_VCL_MinTick = new BasicAxisValue( this, "MinTick", other.MinTick );
 		__m_VCL_MaxTick = new BasicAxisValue( this, "MaxTick", other.MaxTick );

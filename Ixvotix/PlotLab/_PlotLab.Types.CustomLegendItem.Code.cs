@@ -87,15 +87,18 @@ namespace Ixvotix.PlotLab
 		}
 
 		/// <summary>
-		/// With a null source the constructor returns early and Brush and Pen stay null;
-		/// VCL_DestroyIntStorge skips them.
+		/// With a null source the constructor returns early with a default Brush and Pen.
 		/// </summary>
 		public CustomLegendItem( Vcl.IVclContainer AContainer, int AHandle, CustomLegendItem AOther ) : base( AContainer, AHandle, AOther )
 		{
 			try
 			{
 				if( AOther == null )
+				{
+					__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush" );
+					__m_VCL_Pen = new Ixvotix.SignalLab.DisplayPen( this, "Pen" );
 					return;
+				}
 
 				__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush", AOther.Brush );
 				__m_VCL_Pen = new Ixvotix.SignalLab.DisplayPen( this, "Pen", AOther.Pen );
@@ -126,7 +129,11 @@ namespace Ixvotix.PlotLab
 			try
 			{
 				if( AOther == null )
+				{
+					__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush" );
+					__m_VCL_Pen = new Ixvotix.SignalLab.DisplayPen( this, "Pen" );
 					return;
+				}
 
 				__m_VCL_Brush = new Ixvotix.SignalLab.DisplayBrush( this, "Brush", AOther.Brush );
 				__m_VCL_Pen = new Ixvotix.SignalLab.DisplayPen( this, "Pen", AOther.Pen );

@@ -10,7 +10,7 @@ namespace Ixvotix.PlotLab
 	{
 		/// <summary>
 		/// Factory overrides let the base collection create items of the right type; a null AObject
-		/// gives an item whose Brush and Pen stay null.
+		/// gives an item with a default Brush and Pen.
 		/// </summary>
 		protected override CustomLegendItem CreateInstance( Vcl.IVclContainer AContainer, string property_name, CustomLegendItem AObject = null )
 		{
